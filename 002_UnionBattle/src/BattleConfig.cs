@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+
+public class BattleCardPosition
+{
+    public string CID;
+    public int Level;
+    public int Attack;
+    public int Defense;
+    public int HP;
+}
+
+public class BattleAnimation
+{
+    public string AnimationName;
+    public float x;
+    public float y;
+    public float z;
+    public int delay;
+    public bool isPlay;
+};
+
+
+/// <summary>
+/// Battle setup data: both sides' cards, frames per round and animation entries grouped by name and
+/// keyed by int.
+/// </summary>
+public class BattleConfig
+{
+    public BattleCardPosition[] Attacker;
+    public BattleCardPosition[] Defender;
+    public int FramePerRound;
+    public Dictionary<string, Dictionary<int, BattleAnimation>> BattleAnimationsList;
+}

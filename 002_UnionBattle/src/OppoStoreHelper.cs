@@ -1,0 +1,41 @@
+using System;
+using LitJson;
+class OppoStoreHelper : StoreHelper
+{
+    public override void Init()
+    {
+        var format = MLString.ChongZhiDesc2;
+        addItemInfo(Store.EProduct.P100001, "", 10, string.Format(format, 100, 10), string.Format(format, 100, 10));
+        addItemInfo(Store.EProduct.P100002, "", 30, string.Format(format, 300, 30), string.Format(format, 300, 30));
+        addItemInfo(Store.EProduct.P100003, "", 50, string.Format(format, 500, 60), string.Format(format, 500, 60));
+        addItemInfo(Store.EProduct.P100004, "", 100, string.Format(format, 1000, 150), string.Format(format, 1000, 150));
+        addItemInfo(Store.EProduct.P100005, "", 200, string.Format(format, 2000, 400), string.Format(format, 2000, 400));
+        addItemInfo(Store.EProduct.P100006, "", 500, string.Format(format, 5000, 1100), string.Format(format, 5000, 1100));
+        addItemInfo(Store.EProduct.P100007, "", 1000, string.Format(format, 10000, 2500), string.Format(format, 10000, 2500));
+    }
+
+    public override void Buy(string productId, string orderId)
+    {
+        var price = (int)getItemPrice(productId) * 100;
+        var name = (string)getItemName(productId);
+        var desc = (string)getItemDesc(productId);
+
+        var notifyUri =  GameDataMng.UserInfo.OppoNotifyUri;
+        MyDebug.Log("price :" + price + "\nname: " + name + "\ndesc: " + desc);
+        UnityEngine.AndroidJavaClass jc = new UnityEngine.AndroidJavaClass("com.lorberen.platform.OppoHelper");
+        jc.CallStatic("buy", price, orderId, name, desc, notifyUri);
+    }
+
+    public override void Verify(string productId, string orderId, string receipt)
+    {
+        MyPanelBase.CreatePopTip<Tip>(new UnityEngine.Vector3(0, 50, 0)).SetData(MLString.DENG_DAI_YAN_ZHENG, 2.5f);
+        new WebRequest("AppStore", string.Empty, (x) =>
+        {
+        }, "orderId", orderId, "receipt", SUCCESS, "Type", "OppoAndroid");
+    }
+
+    public override void Query(string productId, string orderId)
+    {
+        new WebRequest ("AppStore", string.Empty, this.OnQuery, "orderId", orderId, "receipt", QUERY, "Type", "OppoAndroid");
+    }
+}

@@ -1,0 +1,44 @@
+using UnityEngine;
+using LitJson;
+using System;
+
+class PubgameStoreHelper : StoreHelper, IWaitting
+{
+    private float wait;
+    
+    public float? getWaitTime()
+    {
+        return wait;
+    }
+
+    public override void afterSuccess(string orderID)
+    {
+        wait = 0;
+    }
+
+    public override void afterCancel(string orderID)
+    {
+        wait = 0;
+    }
+
+    public override void afterFailed(string orderID)
+    {
+        wait = 0;
+    }
+
+    public override void Verify(string productId, string orderId, string data)
+    {
+        BeginPassiveQuery();
+    }
+
+    public override void PassiveQuery()
+    {
+        new WebRequest ("AppStore", "getIToolsInfo", (x) => {},
+                        new string[0]);
+    }
+
+    public override void Query(string productId, string orderId)
+    {
+        new WebRequest ("AppStore", string.Empty, this.OnQuery, "orderId", orderId, "receipt", QUERY, "Type", "Pubgame");
+    }
+}
