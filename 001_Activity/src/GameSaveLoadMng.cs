@@ -161,8 +161,8 @@ public class GameDataMng
             (token as IDictionary).Remove("msgType");
         }
 
-        // Round-trips through a JSON string so JsonMapper maps the object by member names.
-        return JsonMapper.ToObject<T>(token.ToJson());
+        // Maps the object by member names; unlike JsonMapper, this also fills int-keyed dictionaries.
+        return (T)JsonDataMapper.ReadValue(typeof(T), token);
     }
 
 

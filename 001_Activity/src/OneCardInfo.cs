@@ -209,7 +209,7 @@ public class OneCardInfo
 	public string ImageBg { get { return OrgAttr == null ? "bb1" : OrgAttr.ImageBg; } }
 	public int Grade { get { return OrgAttr == null ? 0 : OrgAttr.Grade; } }
 	public int Price { get { return OrgAttr == null ? 0 : OrgAttr.Price; } }
-	public ZhenYingType ZhengYing { get { return OrgAttr == null ? ZhenYingType.Wei : OrgAttr.ZhengYing; } }
+	public ZhenYingType ZhengYing { get { return OrgAttr == null ? ZhenYingType.WEI : OrgAttr.ZhengYing; } }
 	public int ArmsID { get { return OrgAttr == null ? 1 : OrgAttr.ArmsID; } }
 	public int IsSpecialCard { get { return OrgAttr == null ? 0 : OrgAttr.IsSpecialCard; } }
 
@@ -219,7 +219,7 @@ public class OneCardInfo
 		get
 		{
 			if (OrgAttr == null) return 0;
-			int maxLevel = OrgAttr._MaxLevel;
+			int maxLevel = OrgAttr.MaxLevel;
 			// E.g. template max 60 and ComN 7 gives 75.
 			if (ComN > 4) maxLevel += (ComN - 4) * 5;
 			return maxLevel;

@@ -243,7 +243,7 @@ public class UnionInfo
 
 	public bool IsWarinTime()
 	{
-		WarConfig warConfig = GameDataMng.GameInfo.UnionConfig.WarConfig;
+		UnionBattle.WarConfig warConfig = GameDataMng.GameInfo.UnionConfig.WarConfig;
 		// Seconds since today's war start, wrapped to one day. With StartTime 72000, EndTime 75600
 		// and CurrentTime 72000 + 86400 + 1800, num is 1800, which is below 3600, so the war is
 		// on.

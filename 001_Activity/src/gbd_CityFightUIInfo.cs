@@ -1,6 +1,4 @@
-using PTD;
 using UnityEngine;
-using GB_RES;
 
 /// <summary>
 /// Static cell layouts for the city fight map frames; each has one cell drawn as a nine-grid with a

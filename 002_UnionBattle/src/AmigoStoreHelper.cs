@@ -1,6 +1,5 @@
 using System;
 using LitJson;
-using POn.Net;
 using UnityEngine;
 
 internal class AmigoStoreHelper : StoreHelper, IWaitting

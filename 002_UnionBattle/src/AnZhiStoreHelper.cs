@@ -1,6 +1,5 @@
 using System;
 using LitJson;
-using POn.Net;
 using UnityEngine;
 
 public class AnZhiStoreHelper : StoreHelper

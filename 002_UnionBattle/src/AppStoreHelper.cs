@@ -1,5 +1,4 @@
 using System;
-using POn.Net;
 using UnityEngine;
 
 public class AppStoreHelper : StoreHelper, IWaitting

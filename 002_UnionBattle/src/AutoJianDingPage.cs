@@ -440,7 +440,7 @@ class AutoJianDingPage : PageBase
         {
             var button = _btns[i];
 
-            button.SetButtonState(i == index ? (int)StateButton.BTN_STATE.HIT : (int)StateButton.BTN_STATE.DEFAULT);
+            button.SetButtonState(i == index ? (int)StateButton.BUTTON_STATE.HIGHLIGHT : (int)StateButton.BUTTON_STATE.NORMAL);
         }
     }
 }

@@ -15,7 +15,7 @@ public class BCCreateGoblin : BattleCommand
     {
         Transform parent = Timeline.Parent.transform;
 
-        Goblin obj = Goblin.CreateSimple(parent, Position, TextureName, null, GBE_Anchor.Left_Center);
+        Goblin obj = Goblin.CreateSimple(parent, Position, TextureName, null, GBE_Anchor.MiddleLeft);
 
         obj.transform.localScale = this.Scale;
         obj.transform.Rotate(-BattleField.RotationX, 0f, 0f); 

@@ -5,10 +5,6 @@ using System.Net.Sockets;
 using System.Xml.Serialization;
 
 using UnityEngine;
-using Engine;
-using Engine.Utility;
-using ProtoBuf;
-using MyCompany.Common;
 
 /// <summary>
 /// Extension helpers over bagReward: text summaries, icon rows, and merging of two bundles. Every
@@ -198,7 +194,7 @@ public static class bagRewardExt
         }
         if (bagreward.Gold > 0)
         {
-            Goblin gold = Goblin.CreateSimple(parent.transform, startPos, "DaoJu/YinLiang", default(Nullable<Rect>), GBE_Anchor.LEFT_TOP);
+            Goblin gold = Goblin.CreateSimple(parent.transform, startPos, "DaoJu/YinLiang", default(Nullable<Rect>), GBE_Anchor.UpperLeft);
             gold.transform.localScale = new Vector3(0.3f, 0.3f, 1f);
             // Advances by the icon's source width times its 0.3 scale, converted to local units.
             // The number is then placed right after the icon.
@@ -210,7 +206,7 @@ public static class bagRewardExt
         }
         if (bagreward.YuanBao > 0)
         {
-            Goblin yuanbao = Goblin.CreateSimple(parent.transform, startPos, "DaoJu/YuanBao", default(Nullable<Rect>), GBE_Anchor.LEFT_TOP);
+            Goblin yuanbao = Goblin.CreateSimple(parent.transform, startPos, "DaoJu/YuanBao", default(Nullable<Rect>), GBE_Anchor.UpperLeft);
             yuanbao.transform.localScale = new Vector3(0.3f, 0.3f, 1f);
             startPos.x += yuanbao.M_GBInfo.Cells[0].SrcRect.width * 0.3f / UIManager.ScreenPos2LocalPos;
 
@@ -226,7 +222,7 @@ public static class bagRewardExt
                 {
                     // Item icons come from "DaoJu/" plus the item's Image. Ids missing from the
                     // table are skipped, and nothing is drawn for them.
-                    Goblin yuanbao = Goblin.CreateSimple(parent.transform, startPos, "DaoJu/" + info.Image, default(Nullable<Rect>), GBE_Anchor.LEFT_TOP);
+                    Goblin yuanbao = Goblin.CreateSimple(parent.transform, startPos, "DaoJu/" + info.Image, default(Nullable<Rect>), GBE_Anchor.UpperLeft);
                     yuanbao.transform.localScale = new Vector3(0.3f, 0.3f, 1f);
                     startPos.x += yuanbao.M_GBInfo.Cells[0].SrcRect.width * 0.3f / UIManager.ScreenPos2LocalPos;
 
@@ -240,7 +236,7 @@ public static class bagRewardExt
             startPos.x += 1f;
             // The exp label is a text image at 0.9 scale. It is shifted down by 0.5913 and pushed
             // an extra 1 unit right so it lines up with the smaller icons.
-            Goblin exp = Goblin.CreateSimple(parent.transform, startPos + new Vector3(0f, -0.5913f), "WenZi/exp", default(Nullable<Rect>), GBE_Anchor.LEFT_TOP);
+            Goblin exp = Goblin.CreateSimple(parent.transform, startPos + new Vector3(0f, -0.5913f), "WenZi/exp", default(Nullable<Rect>), GBE_Anchor.UpperLeft);
             float scale = 0.9f;
             exp.transform.localScale = new Vector3(scale, scale, 1f);
             startPos.x += exp.M_GBInfo.Cells[0].SrcRect.width * scale / UIManager.ScreenPos2LocalPos;

@@ -3,8 +3,6 @@ using System.Xml.Serialization;
 using System.IO;
 
 using UnityEngine;
-using Engine;
-using Engine.Utility;
 
 /// <summary>
 /// Boss上的武将。
@@ -32,7 +30,7 @@ public class BattleBossCard : BattleCard
 
         // The card art is placed below the anchor and tilted back by the field's X rotation, so it
         // faces the camera.
-        mCard = Goblin.Create(this.transform, "card", new Vector3(0, -8.049309f, -1), (int)gbd_comm.BattleCardItem);
+        mCard = Goblin.Create(this.transform, "card", new Vector3(0, -8.049309f, -1), gbd_comm.BattleCardItem);
         mCard.SetCellTexture("Cards/" + BattleCardInfo.Image, 0, 0, 0.5f);
         mCard.transform.Rotate(-BattleField.RotationX, 0, 0);
         

@@ -554,7 +554,7 @@ public class BattleCard : MyPanelBase
         skillID = one.OrgSkill1;
 
         //创建拜阵图片
-        baizhen = Goblin.CreateSimple(transform, new Vector3(0, -17.0f, 0), "BattlePage/baizhen", null, GBE_Anchor.Bottom_Center);
+        baizhen = Goblin.CreateSimple(transform, new Vector3(0, -17.0f, 0), "BattlePage/baizhen", null, GBE_Anchor.LowerCenter);
         baizhen.transform.Rotate(-30f, 0f, 0f);
         baizhen.SetCellColor(Color.clear, 0, 0);
     }
@@ -592,7 +592,7 @@ public class BattleCard : MyPanelBase
             // Row n, counting from 1, sits at 6.433975 - (n - 1) * 5, so the third icon goes to y
             // -3.566.
             float y = 6.433975f - (buffList.Count - 1) * 5;
-            iconImg = Goblin.CreateSimple(card.transform, new Vector3(14.18817f, y, -3.0f), "BattlePage/skill_icon/"+icon.ToString(), null, GBE_Anchor.Left_Center);
+            iconImg = Goblin.CreateSimple(card.transform, new Vector3(14.18817f, y, -3.0f), "BattlePage/skill_icon/"+icon.ToString(), null, GBE_Anchor.MiddleLeft);
             iconImg.transform.Rotate(-BattleField.RotationX, 0f, 0f); 
             iconImgList.Add(icon, iconImg);
         }

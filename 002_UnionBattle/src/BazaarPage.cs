@@ -229,7 +229,7 @@ public class BazaarPage : PageBase
     /// </summary>
     private void DaZeIco()
     {
-        if (UserInfoUtils.IsActivityOpen(EActivityType.DaoJuShop))
+        if (UserInfoUtils.IsActivityOpen(ActivityInfo.DaoJuDaZhe))
         {
             Dictionary<int, int> tempMap = GameDataMng.UserInfo.Activity.Config.DaojuDazheInfo;
             if (tempMap != null && tempMap.Count != 0)

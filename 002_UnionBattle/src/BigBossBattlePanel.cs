@@ -34,19 +34,19 @@ class BigBossBattlePanel : PageBase
         SpriteText rankText,nameText, damageText;
         public RankItem(GameObject parent, Vector3 pos, int idx)
         {
-            Goblin bg = Goblin.CreateSimple(parent.transform, idx % 2 == 1 ? gbd_CommonBg.ItemBG_Cyan :  gbd_CommonBg.ItemBG_Grey, new Rect(0, 0, 256, 42), "GB_BG", GBE_Anchor.Collection_X_Center);
+            Goblin bg = Goblin.CreateSimple(parent.transform, idx % 2 == 1 ? gbd_CommonBg.ItemBG_Cyan :  gbd_CommonBg.ItemBG_Grey, new Rect(0, 0, 256, 42), "GB_BG", GBE_Anchor.UpperCenter);
             bg.transform.localPosition = pos;
 
             rankText = ComUICtrl.CreatText(bg.gameObject, new Vector3(3, 0, -1),
-                "RankText", string.Empty, Color.white, FontSize.SHI, SpriteText.Anchor_Pos.Left,
+                "RankText", string.Empty, Color.white, FontSize.SHI, SpriteText.Anchor_Pos.Middle_Left,
                 SpriteText.Alignment_Type.Left, 100, 0);
 
             nameText = ComUICtrl.CreatText(bg.gameObject, new Vector3(6.5f, 0, -1),
-                "NameText", string.Empty, Color.white, FontSize.SHI, SpriteText.Anchor_Pos.Left,
+                "NameText", string.Empty, Color.white, FontSize.SHI, SpriteText.Anchor_Pos.Middle_Left,
                 SpriteText.Alignment_Type.Left, 100, 0);
 
             damageText = ComUICtrl.CreatText(bg.gameObject, new Vector3(52.5f, 0, -1),
-                "DamageText", string.Empty, Color.white, FontSize.SHI, SpriteText.Anchor_Pos.Right,
+                "DamageText", string.Empty, Color.white, FontSize.SHI, SpriteText.Anchor_Pos.Middle_Right,
                 SpriteText.Alignment_Type.Left, 100, 0);
         }
 
@@ -102,7 +102,7 @@ class BigBossBattlePanel : PageBase
     void CreateUIs(GameObject parent)
     {
         countText = ComUICtrl.CreatText(parent, new Vector3(-61.5f, 75.5f , -1), "CountDown", string.Empty, Color.white, FontSize.BETWEEN,
-            SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left, 100, 0);
+            SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100, 0);
 
         AddHpPart(parent);
 
@@ -117,16 +117,16 @@ class BigBossBattlePanel : PageBase
     void AddHpPart(GameObject parent)
     {
         ComUICtrl.CreatText(parent, new Vector3(0, 75.5f, -1),
-        "BossName", string.Format("{0}(Lv{1})", battleInfo.BossInfo.Name, battleInfo.Level), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Center,
+        "BossName", string.Format("{0}(Lv{1})", battleInfo.BossInfo.Name, battleInfo.Level), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center,
             SpriteText.Alignment_Type.Left, 100, 0);
         if(GameConfig.Language == LanguageType.EN)
         {
             ComUICtrl.CreatText(parent, new Vector3(42f, 75.5f, -1),
-            "MyScore", string.Format("MyScore:{0}",battleInfo.AttackAll), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Center,
+            "MyScore", string.Format("MyScore:{0}",battleInfo.AttackAll), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center,
             SpriteText.Alignment_Type.Left, 100, 0);
 
             ComUICtrl.CreatText(parent, new Vector3(39f, 69, -1),
-            "MyRank", string.Format("MyRank:{0}",battleInfo.MyRank), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Center,
+            "MyRank", string.Format("MyRank:{0}",battleInfo.MyRank), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center,
             SpriteText.Alignment_Type.Left, 100, 0);
         }
 
@@ -139,14 +139,14 @@ class BigBossBattlePanel : PageBase
         hPBarChange.Init(imgBarScript, per, per, 1);
         
         hpText = ComUICtrl.CreatText(imgBarScript.gameObject, new Vector3(0, 0, -2),
-       "HPText", hpLeft + "/" + hpAll, Color.white, FontSize.MID, SpriteText.Anchor_Pos.Center,
+       "HPText", hpLeft + "/" + hpAll, Color.white, FontSize.MID, SpriteText.Anchor_Pos.Middle_Center,
            SpriteText.Alignment_Type.Left, 100, 0);
         
     }
 
     void AddBossPart(GameObject parent)
     {
-        bossImage = Goblin.CreateSimple(parent.transform, new Vector3(0,37,-1),"Cards/" + battleInfo.BossInfo.Image,null, GBE_Anchor.Alignment_X_Center);
+        bossImage = Goblin.CreateSimple(parent.transform, new Vector3(0,37,-1),"Cards/" + battleInfo.BossInfo.Image,null, GBE_Anchor.MiddleCenter);
         bossImage.transform.localScale = new Vector3(1.68f, 1.68f, 1);
 
 		// Korean boss art is shown at half the usual 1.68 scale.
@@ -154,16 +154,16 @@ class BigBossBattlePanel : PageBase
 			bossImage.transform.localScale/=2;
 		}
 
-        Goblin.CreateSimple(parent.transform, new Vector3(0, 24.5f, 0), "comm/firebg", null, GBE_Anchor.Alignment_X_Center);
+        Goblin.CreateSimple(parent.transform, new Vector3(0, 24.5f, 0), "comm/firebg", null, GBE_Anchor.MiddleCenter);
 
-        Goblin backText = Goblin.CreateSimple(parent.transform, gbd_comm.TextBackCenter, new Rect(0, 0, 640, 46), "DetailBcak", GBE_Anchor.Alignment_X_Center);
+        Goblin backText = Goblin.CreateSimple(parent.transform, gbd_comm.TextBackCenter, new Rect(0, 0, 640, 46), "DetailBcak", GBE_Anchor.MiddleCenter);
         backText.SetCellColor(new Color(0.5647059f, 0.02745098f, 0.02745098f, 0.627451f), 0, 0);
         backText.transform.localPosition = new Vector3(0, -16.5f, -3);
 
-        ComUICtrl.CreatText(backText.gameObject, new Vector3(0, 0, -1), "DetailText", string.Format(MLString.BigBoss_Battle_Mine, battleInfo.AttackNum, battleInfo.AttackAll), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Center,
+        ComUICtrl.CreatText(backText.gameObject, new Vector3(0, 0, -1), "DetailText", string.Format(MLString.BigBoss_Battle_Mine, battleInfo.AttackNum, battleInfo.AttackAll), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center,
             SpriteText.Alignment_Type.Left, 100, 0);
 
-        Goblin.CreateSimple(parent.transform, new Vector3(0, -12.4f, -3), "BigBoss/font_bg", null, GBE_Anchor.Alignment_X_Center);
+        Goblin.CreateSimple(parent.transform, new Vector3(0, -12.4f, -3), "BigBoss/font_bg", null, GBE_Anchor.MiddleCenter);
 
         
     }
@@ -181,11 +181,11 @@ class BigBossBattlePanel : PageBase
             {
                 AttackBtnCallback(0, 0);
             }
-        }, MLString.BigBoss_Attack, "CommonBtnUI/button_PVP", SpriteText.Anchor_Pos.Center, SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1f, -1.5f);
+        }, MLString.BigBoss_Attack, "CommonBtnUI/button_PVP", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1f, -1.5f);
         buffBtn = ComUICtrl.CreateTexButton(parent, new Vector3(30, -52, -1), () => {
             // Power attack costs energy taken from game config rather than the paid currency.
             AttackBtnCallback(GameDataMng.GameInfo.BigBossGameInfo.Cost, (int)AttackBtnType.Buff);
-        }, MLString.BigBoss_PowerAttack, "CommonBtnUI/button_PVP", SpriteText.Anchor_Pos.Center, SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1f, -1.5f);
+        }, MLString.BigBoss_PowerAttack, "CommonBtnUI/button_PVP", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1f, -1.5f);
 
 
     }
@@ -353,10 +353,10 @@ class BigBossBattlePanel : PageBase
     void AddRankPart(GameObject parent)
     {
         openRankBtn = ComUICtrl.CreateImageButton(parent, new Vector3(62, 18, -99),
-            "Union/Transport/jiantou_1", OpenRankCallback, string.Empty, SpriteText.Anchor_Pos.Center,
+            "Union/Transport/jiantou_1", OpenRankCallback, string.Empty, SpriteText.Anchor_Pos.Middle_Center,
             SpriteText.Alignment_Type.Center, 100);
 
-        rankTable = Goblin.CreateSimple(parent.transform, gbd_HuoDong.BlackLace, new Rect(0,0,275, 500), "RankTable", GBE_Anchor.Collection_X_Center);
+        rankTable = Goblin.CreateSimple(parent.transform, gbd_HuoDong.BlackLace, new Rect(0,0,275, 500), "RankTable", GBE_Anchor.UpperCenter);
         rankTable.transform.localPosition = new Vector3(73, 18, -100);
 		// The English layout lowers the table to leave room for the score and rank lines.
 		if(GameConfig.Language == LanguageType.EN)
@@ -366,7 +366,7 @@ class BigBossBattlePanel : PageBase
 
         closeRankBtn = ComUICtrl.CreateImageButton(rankTable.gameObject, new Vector3(-1.7f, 0, -1), "Union/Transport/jiantou_2", RankCloseCallback);
 
-        ComUICtrl.CreatText(rankTable.gameObject, new Vector3(26.8f, 46, -1),"Rank",MLString.BigBoss_Rank, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Center,
+        ComUICtrl.CreatText(rankTable.gameObject, new Vector3(26.8f, 46, -1),"Rank",MLString.BigBoss_Rank, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center,
             SpriteText.Alignment_Type.Left, 100, 0);
 
 

@@ -113,7 +113,7 @@ class BigBossHelpPanel : PageBase
 
     private void ShowGameplay(GameObject parent)
     {
-        UnityEngine.Object frameTex = gbd_comm.EmptyFrame;
+        GB_Goblin_Info frameTex = gbd_comm.EmptyFrame;
         Rect rect = new Rect(0, 0, 640, 706);
         Goblin gblin = Goblin.CreateSimple(parent.transform, frameTex, rect, "RenWu/txt_bg", GBE_Anchor.MiddleCenter);
         gblin.transform.localPosition = new Vector3(0, 4.374601f, 0);
@@ -123,11 +123,11 @@ class BigBossHelpPanel : PageBase
         Goblin gblin2 = Goblin.CreateSimple(gblin.transform, frameTex, rect, "Field_BG", GBE_Anchor.MiddleCenter);
         gblin2.transform.localPosition = new Vector3(0, 0, -1);
 
-        ComUICtrl.CreatText(parent, new Vector3(-60f, 72, -2), "InfoTop", MLString.BigBoss_Introduction_Title, Color.white, FontSize.SML, SpriteText.Anchor_Pos.UpperLeft, SpriteText.Alignment_Type.Left, 120, 0, true);
+        ComUICtrl.CreatText(parent, new Vector3(-60f, 72, -2), "InfoTop", MLString.BigBoss_Introduction_Title, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Upper_Left, SpriteText.Alignment_Type.Left, 120, 0, true);
 
         UIScrollList list = CreateScrollList(parent, 64f, 8.5f, "InfoList", 133.3f, false, 0f);
         UIListItemContainer container = ComUICtrl.CreateComponent<UIListItemContainer>();
-        ComUICtrl.CreatText(container.gameObject, new Vector3(-60f, 0f, -2), "Introduction", MLString.BigBoss_Introduction_Detail, Color.white, FontSize.SML, SpriteText.Anchor_Pos.UpperLeft, SpriteText.Alignment_Type.Left, 120, 0, true);
+        ComUICtrl.CreatText(container.gameObject, new Vector3(-60f, 0f, -2), "Introduction", MLString.BigBoss_Introduction_Detail, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Upper_Left, SpriteText.Alignment_Type.Left, 120, 0, true);
         list.AddItem(container);
 
         Goblin.CreateSimple(parent.transform, new Vector3(0, 5.5f, -2), "CommonBg/createUnionLine").transform.localScale = new Vector3(1.1f, 0.5f, 1);
@@ -140,9 +140,9 @@ class BigBossHelpPanel : PageBase
         // time is shown.
         var t = GameDataMng.UserInfo.BigBossSessionInfo.StartCountdown > 0 || GameDataMng.UserInfo.BigBossSessionInfo.StartCountdown2 < 0 ? GameDataMng.GameInfo.BigBossGameInfo.StartTime : GameDataMng.GameInfo.BigBossGameInfo.StartTime2;
         string text = ChangeTimeForm.SetTimeInfo2(t);
-        ComUICtrl.CreatText(gblin.gameObject, new Vector3(-60f, -4.3f, -2), "Time", string.Format(time, text), Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left, 100, 0, true);
+        ComUICtrl.CreatText(gblin.gameObject, new Vector3(-60f, -4.3f, -2), "Time", string.Format(time, text), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100, 0, true);
 
-        ComUICtrl.CreatText(gblin.gameObject, new Vector3(-60, -11.8f, -2), "MultipleCards", GameDataMng.UserInfo.BigBossSessionInfo.IsInBattle() ? MLString.BigBoss_ThisSession_Multi : MLString.BigBoss_NextSession_Multi, Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left, 100, 0, true);        
+        ComUICtrl.CreatText(gblin.gameObject, new Vector3(-60, -11.8f, -2), "MultipleCards", GameDataMng.UserInfo.BigBossSessionInfo.IsInBattle() ? MLString.BigBoss_ThisSession_Multi : MLString.BigBoss_NextSession_Multi, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100, 0, true);        
         float x = -50;
         float y = -29;
         // Each key is a position label with its set of cards. The cards are laid out as one row

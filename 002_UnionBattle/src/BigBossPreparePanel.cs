@@ -43,7 +43,7 @@ class BigBossPreparePanel : PageBase
         }
         Goblin.CreateSimple(parent.transform, new Vector3(0, -3.1f, -2), "BigBoss/font_boss", null, GBE_Anchor.MiddleCenter);
 
-        ComUICtrl.CreatText(parent, new Vector3(0, -25.5f, -2), "Tip", MLString.BigBoss_BattleEffect, Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleCenter, SpriteText.Alignment_Type.Center, 70, 0, true);
+        ComUICtrl.CreatText(parent, new Vector3(0, -25.5f, -2), "Tip", MLString.BigBoss_BattleEffect, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 70, 0, true);
     }
 
     private void ChangeStage()
@@ -75,7 +75,7 @@ class BigBossPreparePanel : PageBase
             {
                 BigBossPage.Inst.SwitchPanel(BigBossPage.PanelType.Battle, msg);
             }));
-        }), MLString.BigBoss_Battle_JoinIn, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.MiddleCenter, SpriteText.Alignment_Type.Center);  
+        }), MLString.BigBoss_Battle_JoinIn, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center);  
     }
 
     //备战中
@@ -85,8 +85,8 @@ class BigBossPreparePanel : PageBase
             GameObject.Destroy(stageObj);
         stageObj = ComUICtrl.CreateObj(gameObject, new Vector3(0, 0, -1), "StageObj", false);
 
-        nextTime = ComUICtrl.CreatText(stageObj, new Vector3(0, -42f, -1), "KaiZhanShiJian", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleCenter, SpriteText.Alignment_Type.Left, 100, 0, true);
-        prepareTime = ComUICtrl.CreatText(stageObj, new Vector3(0, -53.5f, -1), "PrepareTime", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleCenter, SpriteText.Alignment_Type.Left, 100, 0, true);
+        nextTime = ComUICtrl.CreatText(stageObj, new Vector3(0, -42f, -1), "KaiZhanShiJian", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100, 0, true);
+        prepareTime = ComUICtrl.CreatText(stageObj, new Vector3(0, -53.5f, -1), "PrepareTime", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100, 0, true);
         SetNextTime();
     }
 

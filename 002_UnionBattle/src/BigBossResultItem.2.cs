@@ -55,19 +55,19 @@ public class UnionBossResultItem : IUIListEffectItem
         card.transform.localScale = new Vector3(0.8088f, 0.8088f, 1f);
 
         //名字
-        nameText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(-26.80497f, 12.68964f, -1), "NameText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
+        nameText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(-26.80497f, 12.68964f, -1), "NameText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 
         //等级
-        levelText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(43.22422f, 12.68964f, -1), "LevelText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
+        levelText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(43.22422f, 12.68964f, -1), "LevelText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 
         //攻击次数
-        atkCntText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(-30, 3.82756f, -1), "AtkCntText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
+        atkCntText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(-30, 3.82756f, -1), "AtkCntText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 
         //伤害
-        damageText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(-30, -5.740616f, -1), "DamageText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
+        damageText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(-30, -5.740616f, -1), "DamageText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 
         //排名
-        rankText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(-50.70309f, -13.71956f, 0), "RankText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
+        rankText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(-50.70309f, -13.71956f, 0), "RankText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 
         //前三名皇冠
         crown = Goblin.CreateSimple(gbBg.transform, new Vector3(-42.41682f, 13.28202f, -2), "comm/1");

@@ -32,11 +32,11 @@ class BigBossResultItem : IUIListEffectItem
         card = ComUICtrl.CreateComponent<CardCommon>(gbBg.transform, new Vector3(-50.56438f, 0.7987518f, -1f));
         card.transform.localScale = new Vector3(0.8088f, 0.8088f, 1);
 
-        nameText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(-26.80497f, 12.68964f, -1), "NameText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left, 100, 0, true);
-        levelText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(43.22422f, 12.68964f, -1), "LevelText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleCenter, SpriteText.Alignment_Type.Left, 100, 0, true);
-        atkCntText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(-30, 3.82756f, -1), "AtkCntText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left, 100, 0, true);
-        damageText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(-30, -5.740616f, -1), "DamageText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left, 100, 0, true);
-        rankText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(-50.70309f, -13.71956f), "RankText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleCenter, SpriteText.Alignment_Type.Left, 100, 0, true);
+        nameText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(-26.80497f, 12.68964f, -1), "NameText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100, 0, true);
+        levelText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(43.22422f, 12.68964f, -1), "LevelText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100, 0, true);
+        atkCntText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(-30, 3.82756f, -1), "AtkCntText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100, 0, true);
+        damageText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(-30, -5.740616f, -1), "DamageText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100, 0, true);
+        rankText = ComUICtrl.CreatText(gbBg.gameObject, new Vector3(-50.70309f, -13.71956f), "RankText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100, 0, true);
 
         crown = Goblin.CreateSimple(gbBg.transform, new Vector3(-42.41682f, 13.28202f, -2), "comm/1");
         crown.transform.localScale = new Vector3(0.769355f, 0.769355f, 1);

@@ -45,11 +45,11 @@ class BigBossResultPanel : PageBase
 
         Goblin.CreateSimple(frame.transform, new Vector3(0, 15f, -1), "BigBoss/zandoujiesu", null, GBE_Anchor.MiddleCenter);
 
-        SpriteText rank = ComUICtrl.CreatText(frame.gameObject, new Vector3(0, 0.6f, -1), "Rank", string.Format(MLString.BigBoss_ResultFormat, resultInfo.Duration, resultInfo.MyRank), Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleCenter, SpriteText.Alignment_Type.Left, 100, 0, true);
-        ComUICtrl.CreatText(rank.gameObject, new Vector3(0, -8, -1), "Title", MLString.BigBoss_Result_TotalGet, Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleCenter, SpriteText.Alignment_Type.Left, 100, 0, true);
+        SpriteText rank = ComUICtrl.CreatText(frame.gameObject, new Vector3(0, 0.6f, -1), "Rank", string.Format(MLString.BigBoss_ResultFormat, resultInfo.Duration, resultInfo.MyRank), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100, 0, true);
+        ComUICtrl.CreatText(rank.gameObject, new Vector3(0, -8, -1), "Title", MLString.BigBoss_Result_TotalGet, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100, 0, true);
         // The detail line is shifted left by half the rank text's width, so it starts where the
         // centred rank line begins.
-        ComUICtrl.CreatText(rank.gameObject, new Vector3(-rank.boundary.x / 2f, -19.5f, -1), "Detail", bagRewardExt.GetCnt2(resultInfo.Reward), Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left, 100, 0, true);
+        ComUICtrl.CreatText(rank.gameObject, new Vector3(-rank.boundary.x / 2f, -19.5f, -1), "Detail", bagRewardExt.GetCnt2(resultInfo.Reward), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100, 0, true);
     }
 
     private void ShowRankList()

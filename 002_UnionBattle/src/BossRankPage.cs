@@ -119,7 +119,7 @@ public class BossRankPage : PageBase
 			float botH = BG_Botton_Y / UIManager.ScreenPos2LocalPos;
 			// Centred between the top edge (71) and the bottom bar, with height equal to the gap
 			// between them.
-			scrollList = CreateScrollList(PanelsRoot.gameObject, new Vector3(0, (stH + botH) / 2), "list", new Vector2(135, stH - botH), true, UIScrollList.ORIENTATION.HORIZENTAL_DOWN, 2);
+			scrollList = CreateScrollList(PanelsRoot.gameObject, new Vector3(0, (stH + botH) / 2), "list", new Vector2(135, stH - botH), true, UIScrollList.ORIENTATION.VERTICAL, 2);
 			CreateRewardList();
 			return;
 		}
@@ -166,7 +166,7 @@ public class BossRankPage : PageBase
 		Goblin gob = Goblin.CreateSimple(go.transform, new Vector3(-36.86546f, 0, 0), mainPath + "msg_short");
 		gob.SetCellColor(Color.clear);
 		this.paiMing = ComUICtrl.CreatText(gob.gameObject, new Vector3(-21.68674f, 3.4f, -1), "PaiMing", MLString.WODE_PAIMING,
-		                                   Color.white, FontSize.SML, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left);
+		                                   Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
 		float lenY = 0;
 		float deltY = -3.4f;
 		if (GameConfig.Language == LanguageType.EN)
@@ -177,12 +177,12 @@ public class BossRankPage : PageBase
 		if (GameConfig.Language == LanguageType.KR)
 		{
 			ComUICtrl.CreatText(gob.gameObject, new Vector3(-27.29834f, deltY, -1), "ShuaXinShiJian", MLString.SEASON_REFRESH_TIME,
-		                                   Color.white, FontSize.None, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left);
+		                                   Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
 		}
 		else
 		{
 			ComUICtrl.CreatText(gob.gameObject, new Vector3(-21.68674f, deltY, -1), "ShuaXinShiJian", MLString.SEASON_REFRESH_TIME,
-		                                   Color.white, FontSize.SML, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left, 50, lenY);
+		                                   Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 50, lenY);
 		}
 		qieHuanBtn = ComUICtrl.CreateTexButton(go, new Vector3(45.8f, 0), QieHuanFenZu, fenZuRA[indexRA]);
 		ChangeTopInfo();
@@ -215,7 +215,7 @@ public class BossRankPage : PageBase
 		else
 		{
 			ComUICtrl.CreatText(MyRankObj, new Vector3(3f, 0), "MyRank", MLString.NOTHING,
-		                    Color.white, FontSize.SML, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left);
+		                    Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
 		}
 		title.Text = fenZuLevel[bossGroup] + fenZuTitle[indexRA];
 	}
@@ -296,7 +296,7 @@ public class BossRankPage : PageBase
 	void AddTextItem(string text)
 	{
 		GameObject cell = ComUICtrl.CreateComponent<UIListItemContainer>(transform, Vector3.zero).gameObject;
-		ComUICtrl.CreatText(cell, Vector3.left * 63, "text", text, Color.yellow, FontSize.None, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left, 125);
+		ComUICtrl.CreatText(cell, Vector3.left * 63, "text", text, Color.yellow, FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 125);
 
 		scrollList.AddItem(cell);
 	}
@@ -347,7 +347,7 @@ public class BossRankPage : PageBase
 		goblin4.transform.localScale = new Vector3(1f, 0.6f, 1);
 		ComUICtrl.CreateAsyncTextureSprite(cell, new Vector3(-40f, 0f, -1f), texName);
 		ComUICtrl.CreatText(cell.gameObject, new Vector3(5.216323f, 0f, -1), "text", itemName + " X " + num, Color.yellow,
-		                    FontSize.SML, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left);
+		                    FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
 		
 		scrollList.AddItem(cell);
 	}

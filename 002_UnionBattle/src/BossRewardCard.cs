@@ -34,19 +34,19 @@ public class BossRewardCard : UIListItemContainer
 		// at 19.5, then attack at 12, defence at 4.5 and HP at -3.
 		float lenY = -7.5f;
 		ComUICtrl.CreatText(this.gameObject, new Vector3(x, y + lenY * 0, z), "Name", ZhenYing.getColorName(cardInfo.ZhengYing) + "[#ffffff]" + cardInfo.Name + (isScrap ? " " + MLString.HunYu : string.Empty),
-		                                       Color.white, FontSize.SML, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left);
+		                                       Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
 		ComUICtrl.CreatText(this.gameObject, new Vector3(x, y + lenY * 1, z), "attack", MLString.WUJIANG_INFO2 + cardInfo.Attack,
-		                                       Color.white, FontSize.SML, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left);
+		                                       Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
 		ComUICtrl.CreatText(this.gameObject, new Vector3(x, y + lenY * 2, z), "defence", MLString.WUJIANG_INFO3 + cardInfo.Defence,
-		                                       Color.white, FontSize.SML, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left);
+		                                       Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
 		ComUICtrl.CreatText(this.gameObject, new Vector3(x, y + lenY * 3, z), "HP", MLString.WUJIANG_INFO4 + cardInfo.HP,
-		                                       Color.white, FontSize.SML, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left);
+		                                       Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
 
 		// Cards with no first skill leave the fifth line out.
 		if (cardInfo.SkillInfo1 != null)
 		{
 			ComUICtrl.CreatText(this.gameObject, new Vector3(x, y + lenY * 4, z), "skillName", MLString.WUJIANG_INFO5 + cardInfo.SkillInfo1.Name,
-		                                       Color.white, FontSize.SML, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left);
+		                                       Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
 		}
 	}
 }

@@ -35,8 +35,8 @@ public class BossRewardEquip : UIListItemContainer
 			deltY = 49;
 		}
 		ComUICtrl.CreatText(this.gameObject, new Vector3(5, 12, -4), "Name", OneEquipExt.GetTypeColor(equipInfo) + OneEquipExt.GetEquipType(equipInfo) + " [#ffffff]" + equipInfo.Name + (isScrap ? " " + MLString.SUI_PIAN : string.Empty),
-		                                       Color.white, FontSize.SML, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left, deltY);
+		                                       Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, deltY);
 		ComUICtrl.CreatText(this.gameObject, new Vector3(5, 3, -4), "Attribute", "[#ffb910]" + string.Format(EquipEffect.GetAttrStr_Format(equipInfo.Type), "[#ffffff]" + equipInfo.AttributeMax + "[#ffb910]"),
-		                                       Color.white, FontSize.SML, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left);
+		                                       Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
 	}
 }

@@ -36,10 +36,10 @@ public class BuffItem : UIListItemContainer
 
         Goblin GB_Pic = Goblin.Create(this.transform, "NodeBG", Vector3.zero, gbd_ZhuangBei.bg_Node);
 
-        Goblin.CreateSimple(this.transform, new Vector3(-47.79738f, 0, -1), imageName, null, GBE_Anchor.MIDDLE_CENTER);
+        Goblin.CreateSimple(this.transform, new Vector3(-47.79738f, 0, -1), imageName, null, GBE_Anchor.MiddleCenter);
 
         ComUICtrl.CreatText(this.gameObject, new Vector3(-24.7297f, 18.58801f, -1), "title", title);
-        Goblin GB_DescBg = Goblin.CreateSimple(this.transform, new Vector3(18.10505f, 4.103836f, 0), "blackwhite/black", null, GBE_Anchor.MIDDLE_CENTER);
+        Goblin GB_DescBg = Goblin.CreateSimple(this.transform, new Vector3(18.10505f, 4.103836f, 0), "blackwhite/black", null, GBE_Anchor.MiddleCenter);
         GB_DescBg.transform.localScale = new Vector3(52f, 10f, 1f);
         GB_DescBg.SetCellColor(new Color(1, 1, 1, 0.5f), 0, 0);
         SpriteText tempSt;
@@ -68,7 +68,7 @@ public class BuffItem : UIListItemContainer
         if (yuanbao != 0)
         {
             btn.spriteText.transform.localPosition = new Vector3(-9.656109f, 0.485199f, -1);
-            Goblin yb = Goblin.CreateSimple(btn.transform, new Vector3(1.759228f, 0.7290001f, -1), "DaoJu/YuanBao", null, GBE_Anchor.MIDDLE_CENTER);
+            Goblin yb = Goblin.CreateSimple(btn.transform, new Vector3(1.759228f, 0.7290001f, -1), "DaoJu/YuanBao", null, GBE_Anchor.MiddleCenter);
             yb.transform.localScale = new Vector3(0.3f, 0.3f, 1);
             yb.transform.Rotate(0, 0, -10f);
             ComUICtrl.CreateTextDJ(btn.gameObject, new Vector3(10.79358f, 0.485199f, -1), "yb", yuanbao.ToString());

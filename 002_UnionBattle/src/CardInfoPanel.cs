@@ -104,7 +104,7 @@ class CardInfoPanel : MyPanelBase
         jt.transform.localScale = new Vector3(0.965f, 1.2234f, 1);
         #endregion
         //百分比
-        SpriteText spriteText = ComUICtrl.CreatText(ebbg.gameObject, new Vector3(6.9f, 0f, -2f), "Percent", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Centre, SpriteText.Alignment_Type.Left, 100, 0, true);
+        SpriteText spriteText = ComUICtrl.CreatText(ebbg.gameObject, new Vector3(6.9f, 0f, -2f), "Percent", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100, 0, true);
         // Approximately is used because exp is a float; the percentage is truncated, so 0.999
         // shows 99%.
         spriteText.Text = Mathf.Approximately(exp, 1) ? "MAX" : (int)(exp * 100) + "%";
@@ -115,7 +115,7 @@ class CardInfoPanel : MyPanelBase
         GameObject obj = ComUICtrl.CreateObj(this.gameObject, new Vector3(0, -49.524f), "AttrObj");
         GameObject attrMainObj = ComUICtrl.CreateObj(obj, new Vector3(-7.424315f, 13.72397f, 0), "MainAttrObj");
         GameObject attrValueMainObj = ComUICtrl.CreateObj(attrMainObj, new Vector3(47.20672f, 80.86716f, -10), "MainAttrValueObj");
-        ImageButton lv = ComUICtrl.CreateImageButton(attrValueMainObj, Vector3.zero, "comm/txtbg1", null, string.Empty, SpriteText.Anchor_Pos.Middle_Centre, SpriteText.Alignment_Type.Center, 100, 1f);
+        ImageButton lv = ComUICtrl.CreateImageButton(attrValueMainObj, Vector3.zero, "comm/txtbg1", null, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1f);
 		lv.transform.localScale = new Vector3(0.8434971f,0.8434971f, 1f);
 
 
@@ -226,9 +226,9 @@ class CardInfoPanel : MyPanelBase
         ComUICtrl.CreateButtonText(_obj1, new Vector3(0, -29.5f, -1), () => { ComUICtrl.CreateDialogTip(gameObject, message, null, null, MLString.XiLian_XiLiangShuXing); }, MLString.XiLian_XiLiangShuXing, Color.yellow);
 
         //信息背景
-        Goblin infoBg = Goblin.CreateSimple(obj.transform, gbd_comm.TextBG1, new Rect(0, 0, 610, 134), "MainInfoBg", GBE_Anchor.Centre);
+        Goblin infoBg = Goblin.CreateSimple(obj.transform, gbd_comm.TextBG1, new Rect(0, 0, 610, 134), "MainInfoBg", GBE_Anchor.MiddleCenter);
         infoBg.transform.localPosition = new Vector3(0, 20.2222f);
-        Goblin.CreateSimple(infoBg.transform, gbd_CommonBg.singleColor, new Rect(0, 0, 602, 128), "comm/bg_Fang4", GBE_Anchor.Centre).SetCellColor(new Color(1f, 1f, 1f, 0.21568628f));
+        Goblin.CreateSimple(infoBg.transform, gbd_CommonBg.singleColor, new Rect(0, 0, 602, 128), "comm/bg_Fang4", GBE_Anchor.MiddleCenter).SetCellColor(new Color(1f, 1f, 1f, 0.21568628f));
 
         #region 技能
         string skillMessage = MLString.NOTHING;
@@ -258,7 +258,7 @@ class CardInfoPanel : MyPanelBase
         SpriteText skillLvUp = ComUICtrl.CreateButtonText(obj, new Vector3(45, 27.74613f, -1), () =>
         {
             ComUICtrl.CreateDialogTip(gameObject, MLString.Card_Up_Tip);
-        }, MLString.RUHE_TISHENG, Color.yellow, FontSize.None, SpriteText.Anchor_Pos.Middle_Centre, SpriteText.Alignment_Type.Left, 0, null, 100, false);
+        }, MLString.RUHE_TISHENG, Color.yellow, FontSize.None, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 0, null, 100, false);
 
         Goblin line = Goblin.CreateSimple(skillLvUp.transform, new Vector3(0, -2.771423f), "comm/bg_Fang4");
         line.SetCellColor(Color.yellow);

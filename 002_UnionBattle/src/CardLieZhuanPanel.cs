@@ -30,7 +30,7 @@ class CardLieZhuanPanel : MyPanelBase
         // Only the part after the last '·' is shown as the name; a name without '·' is shown
         // whole.
         string[] words = cardInfo.OrgAttr.Name.Split('·');
-        ComUICtrl.CreatText(obj, new Vector3(0, 14, 0), "Name", words[words.Length - 1], Color.white, FontSize.BIG, SpriteText.Anchor_Pos.Middle_Centre, SpriteText.Alignment_Type.Left);
+        ComUICtrl.CreatText(obj, new Vector3(0, 14, 0), "Name", words[words.Length - 1], Color.white, FontSize.BIG, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left);
         string sex = string.Empty;
         string first = string.Empty;
 
@@ -43,7 +43,7 @@ class CardLieZhuanPanel : MyPanelBase
         {
             sex = string.Format(MLString.WuJiangSex, MLString.Sex_Woman);
         }
-        SpriteText spriteText = ComUICtrl.CreatText(obj, new Vector3(-21, -53, 0), "WuJiang_Sex", sex, Color.white, FontSize.BIG, SpriteText.Anchor_Pos.Middle_Centre, SpriteText.Alignment_Type.Left);
+        SpriteText spriteText = ComUICtrl.CreatText(obj, new Vector3(-21, -53, 0), "WuJiang_Sex", sex, Color.white, FontSize.BIG, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left);
         if (GameConfig.Language == LanguageType.EN)
         {
             spriteText.transform.localPosition = new Vector3(-28, -53, 0);
@@ -90,16 +90,16 @@ class CardLieZhuanPanel : MyPanelBase
             }
         }
 
-        ComUICtrl.CreatText(obj, new Vector3(-14, -60, 0), "WuJiang_Wuqi", first, Color.white, FontSize.BIG, SpriteText.Anchor_Pos.Middle_Centre, SpriteText.Alignment_Type.Left);
+        ComUICtrl.CreatText(obj, new Vector3(-14, -60, 0), "WuJiang_Wuqi", first, Color.white, FontSize.BIG, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left);
 
         if (GameConfig.Language == LanguageType.EN)
         {
             // English uses a wider box and different line spacing than other languages.
-            ComUICtrl.CreatText(obj, new Vector3(0, 6.895248f, 0), "LieZhuan", cardInfo.Descr, Color.white, FontSize.MID, SpriteText.Anchor_Pos.Upper_Centre, SpriteText.Alignment_Type.Left, 90, -1);
+            ComUICtrl.CreatText(obj, new Vector3(0, 6.895248f, 0), "LieZhuan", cardInfo.Descr, Color.white, FontSize.MID, SpriteText.Anchor_Pos.Upper_Center, SpriteText.Alignment_Type.Left, 90, -1);
         }
         else
         {
-            ComUICtrl.CreatText(obj, new Vector3(0, 6.895248f, 0), "LieZhuan", cardInfo.Descr, Color.white, FontSize.MID, SpriteText.Anchor_Pos.Upper_Centre, SpriteText.Alignment_Type.Left, 60, 1);
+            ComUICtrl.CreatText(obj, new Vector3(0, 6.895248f, 0), "LieZhuan", cardInfo.Descr, Color.white, FontSize.MID, SpriteText.Anchor_Pos.Upper_Center, SpriteText.Alignment_Type.Left, 60, 1);
         }
 
         // The text block slides up from y -55.58 to its placed position at a constant speed.

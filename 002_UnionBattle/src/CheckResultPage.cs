@@ -1,5 +1,4 @@
 using UnityEngine;
-using Apprentice;
 /// <summary>
 /// Full-screen reward pop-up showing an item, its count and an optional extra line.
 /// </summary>

@@ -1,5 +1,4 @@
 using System;
-using Apprentice;
 
 /// <summary>
 /// Data for one top-up offer; the constructors fill only some fields, so the rest keep their

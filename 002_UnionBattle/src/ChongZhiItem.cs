@@ -52,7 +52,7 @@ public class ChongZhiItem : UIEffectListItem
             && GameConfig.PlatformType != PlatformType.PP && GameConfig.PlatformType != PlatformType.FHXM && GameConfig.PlatformType != PlatformType.FHOppo && GameConfig.PlatformType != PlatformType.FHAs)
         { 
 	        //网龙渠道没有人民币，UCube平台没有人民币 //泰国三方平台没有人民币
-	        Goblin rmbIcon=  Goblin.CreateSimple(GB_Bg.transform, new Vector3(-32.5f, 2.6f, -1), "CommonBg/rmb", anchor: GBE_Anchor.Middle_Left);//游戏币图标
+	        Goblin rmbIcon=  Goblin.CreateSimple(GB_Bg.transform, new Vector3(-32.5f, 2.6f, -1), "CommonBg/rmb", anchor: GBE_Anchor.MiddleLeft);//游戏币图标
 		}
         // Running x offset to lay out price, "=", coin icon, amount and bonus in one row, each
         // piece starting where the previous one ends.
@@ -63,7 +63,7 @@ public class ChongZhiItem : UIEffectListItem
         SpriteText dengHao = ComUICtrl.CreatText(renMinBiText.gameObject, new Vector3(boundary, 0), "dengHao", " = ", Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left);
         boundary += dengHao.boundary.x;//等于号
 
-        Goblin yuanBaoIcon = Goblin.CreateSimple(renMinBiText.transform, new Vector3(boundary, -0.35f, -1), "CommonBg/yuanbao", anchor: GBE_Anchor.Middle_Left);//元宝图标
+        Goblin yuanBaoIcon = Goblin.CreateSimple(renMinBiText.transform, new Vector3(boundary, -0.35f, -1), "CommonBg/yuanbao", anchor: GBE_Anchor.MiddleLeft);//元宝图标
         boundary += yuanBaoIcon.GetCellSrcRect().width / UIManager.ScreenPos2LocalPos;
 
         SpriteText yuanBaoText = ComUICtrl.CreatText(renMinBiText.gameObject, new Vector3(boundary, 0, -1), "yuanBao", name, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left);//多少元宝
@@ -72,12 +72,12 @@ public class ChongZhiItem : UIEffectListItem
         //增加
         if (yuanbao != totalYuanbao)
         {
-            Goblin song = Goblin.CreateSimple(renMinBiText.transform, new Vector3(boundary, -0.35f, -1), "CommonBg/song", anchor: GBE_Anchor.Middle_Left);
+            Goblin song = Goblin.CreateSimple(renMinBiText.transform, new Vector3(boundary, -0.35f, -1), "CommonBg/song", anchor: GBE_Anchor.MiddleLeft);
             boundary += song.GetCellSrcRect().width / UIManager.ScreenPos2LocalPos;
             SpriteText songText = ComUICtrl.CreatText(renMinBiText.gameObject, new Vector3(boundary, 0, -1), "SongText", string.Format(MLString.ChongZhiName1, totalYuanbao - yuanbao), Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left);
         }
 
-        ComUICtrl.CreateTexButton(GB_Bg.gameObject, new Vector3(40.50546f, -11.71451f, -2), actionPay1, MLString.GOU_MAI, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.CenterCenter,offset:30 , uvAnchorOffsetY: -1.5f);
+        ComUICtrl.CreateTexButton(GB_Bg.gameObject, new Vector3(40.50546f, -11.71451f, -2), actionPay1, MLString.GOU_MAI, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center,offset:30 , uvAnchorOffsetY: -1.5f);
     }
 
     Goblin CreatBg()

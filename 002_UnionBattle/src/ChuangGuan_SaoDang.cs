@@ -90,10 +90,10 @@ internal class ChuangGuan_SaoDang : PageBase
     private void createUIs(GameObject parent)
     {
         //生成背景botton
-        Goblin bLoading = Goblin.CreateSimple(parent.transform, gbd_CommonBg.MsgBoxTextBg, new Rect(0f, 0f, 570f, 240f), "CommonBg/MsgBoxBgTextBg", GBE_Anchor.UpCenter);
+        Goblin bLoading = Goblin.CreateSimple(parent.transform, gbd_CommonBg.MsgBoxTextBg, new Rect(0f, 0f, 570f, 240f), "CommonBg/MsgBoxBgTextBg", GBE_Anchor.UpperCenter);
         bLoading.transform.localPosition = new Vector3(0f, 35.38438f, -1f);
         bLoading.transform.localScale = new Vector3(1f, 0.8f, 1f);
-        ComUICtrl.CreatText(parent, new Vector3(0f, 65.8653f, -1f), "Title", MLString.UnionInfo_Affairs_AutoTitle, Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleCenter, SpriteText.Alignment_Type.Left, 100f, 0f, true);
+        ComUICtrl.CreatText(parent, new Vector3(0f, 65.8653f, -1f), "Title", MLString.UnionInfo_Affairs_AutoTitle, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
         GameObject go = ComUICtrl.CreateObj(bLoading.gameObject, Vector3.back, "ListObj", false);
         go.transform.localScale = new Vector3(0.86f, 1f, 1f);
         list = CreateScrollList(go.gameObject, 23.5541f, -23.5541f, "List", 135f, false, DELTA);
@@ -112,8 +112,8 @@ internal class ChuangGuan_SaoDang : PageBase
         float tiLiPer = (float)GameDataMng.UserInfo.Energy / GameDataMng.UserInfo.EnergyMax;
         tiLiBar = parent.AddComponent<ProChanged>();
         tiLiBar.Init(tiLiImgBar, tiLiPer, tiLiPer, 1f);
-        ComUICtrl.CreatText(parent, new Vector3(x, baseY, -1f), "TiLi", MLString.TI_LI, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left);
-        tiLiValue = ComUICtrl.CreatText(parent, new Vector3(6.926443f, baseY, -1f), "TiLiValue", string.Format("{0}/{1}", GameDataMng.UserInfo.Energy, GameDataMng.UserInfo.EnergyMax), Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left);
+        ComUICtrl.CreatText(parent, new Vector3(x, baseY, -1f), "TiLi", MLString.TI_LI, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
+        tiLiValue = ComUICtrl.CreatText(parent, new Vector3(6.926443f, baseY, -1f), "TiLiValue", string.Format("{0}/{1}", GameDataMng.UserInfo.Energy, GameDataMng.UserInfo.EnergyMax), Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
 
         //ExpBar
         float baseY2 = -9f;
@@ -124,8 +124,8 @@ internal class ChuangGuan_SaoDang : PageBase
         float expPer = (float)exp / expMax;
         expBar = parent.AddComponent<ProChanged>();
         expBar.Init(expImgBar, expPer, expPer, 1f);
-        ComUICtrl.CreatText(parent, new Vector3(x, baseY2, -1f), "Exp", MLString.JING_YAN, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left);
-        expValue = ComUICtrl.CreatText(parent, new Vector3(6.926443f, baseY2, -1f), "ExpValue", string.Format("{0}/{1}", exp, expMax), Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left);
+        ComUICtrl.CreatText(parent, new Vector3(x, baseY2, -1f), "Exp", MLString.JING_YAN, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
+        expValue = ComUICtrl.CreatText(parent, new Vector3(6.926443f, baseY2, -1f), "ExpValue", string.Format("{0}/{1}", exp, expMax), Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
 
         //autosale
         //摧毁星级以下的武将
@@ -139,7 +139,7 @@ internal class ChuangGuan_SaoDang : PageBase
             baseY3 = -18f;
         }
 
-        SpriteText wuJiangSaleText = ComUICtrl.CreatText(parent, new Vector3(baseX, 0f, -1f), "WuJiangSaleText", MLString.ChuangGuan_WuJiangAutoSale, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left);
+        SpriteText wuJiangSaleText = ComUICtrl.CreatText(parent, new Vector3(baseX, 0f, -1f), "WuJiangSaleText", MLString.ChuangGuan_WuJiangAutoSale, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
         StateButton wuJiangSaleBtn = ComUICtrl.CreateStateButton(parent, new Vector3(baseX1, 0f), "CommonBtnUI/select_big", null);
         wuJiangSaleBtn.transform.localScale = new Vector3(0.7419438f, 0.7419438f, 1f);
         // Button state 1 is unchecked and 2 is checked, hence the +1 on a 0/1 flag.
@@ -153,7 +153,7 @@ internal class ChuangGuan_SaoDang : PageBase
         };
 
         //摧毁等级不足20级的装备
-        SpriteText equipSaleText = ComUICtrl.CreatText(parent, new Vector3(baseX, baseY3, -1f), "AutoText", MLString.ChuangGuan_EquipAutoSale, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left);
+        SpriteText equipSaleText = ComUICtrl.CreatText(parent, new Vector3(baseX, baseY3, -1f), "AutoText", MLString.ChuangGuan_EquipAutoSale, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
         StateButton equipSaleBtn = ComUICtrl.CreateStateButton(parent, new Vector3(baseX1, baseY3), "CommonBtnUI/select_big", null);
         equipSaleBtn.transform.localScale = new Vector3(0.7419438f, 0.7419438f, 1f);
         equipSaleBtn.SetButtonState(equipSaleState + 1, 0);
@@ -205,7 +205,7 @@ internal class ChuangGuan_SaoDang : PageBase
             };
         }
 
-        ComUICtrl.CreatText(parent, new Vector3(15.1385f, -26.7f, -1f), "jituiText", MLString.jiTui_Use, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left);
+        ComUICtrl.CreatText(parent, new Vector3(15.1385f, -26.7f, -1f), "jituiText", MLString.jiTui_Use, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
 
         float baseY4 = -18f;
         float baseY5 = -27f;
@@ -215,8 +215,8 @@ internal class ChuangGuan_SaoDang : PageBase
         OneItemInfo itemInfo = GameDataMng.GameInfo.Item[4];
         GameDataMng.UserInfo.userItem.TryGetValue(itemInfo.ID, out jiTuiNum);
         SpriteText jiTui;
-        jiTui = ComUICtrl.CreatText(parent, new Vector3(x, baseY5, -1f), "JiTui", itemInfo.Name + " ", Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left);
-        jiTuiValue = ComUICtrl.CreatText(parent, new Vector3(jiTui.transform.localPosition.x + jiTui.boundary.x, baseY5, -1f), "JiTuiValue", jiTuiNum.ToString(), Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left);
+        jiTui = ComUICtrl.CreatText(parent, new Vector3(x, baseY5, -1f), "JiTui", itemInfo.Name + " ", Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
+        jiTuiValue = ComUICtrl.CreatText(parent, new Vector3(jiTui.transform.localPosition.x + jiTui.boundary.x, baseY5, -1f), "JiTuiValue", jiTuiNum.ToString(), Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
 
         //Separator line
         Goblin.CreateSimple(parent.transform, new Vector3(0f, -32f, -1f), "CommonBg/Separator", null);
@@ -225,13 +225,13 @@ internal class ChuangGuan_SaoDang : PageBase
         if (GetComplete() != 100)
         {
             SpriteText wanChengDu;
-            wanChengDu = ComUICtrl.CreatText(parent, new Vector3(x, baseY4, -1f), "JiTui", MLString.WAN_CHENG_DU, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left);
+            wanChengDu = ComUICtrl.CreatText(parent, new Vector3(x, baseY4, -1f), "JiTui", MLString.WAN_CHENG_DU, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
             complete_value = GetComplete() / 100f;
             Goblin completeBarGoblin = Goblin.CreateSimple(parent.transform, new Vector3(-19.66292f, baseY4, -1f), "RenWu/bar_short");
             completePro = ComUICtrl.CreatUIProgressBarBtn(completeBarGoblin.gameObject, Vector3.back, "RenWu/bar_yellow", 1f, ProgressBarType.blue);
             completeBar = parent.AddComponent<ProChanged>();
             completeBar.Init(completePro, complete_value, complete_value, 1f);
-            complete = ComUICtrl.CreatText(parent, new Vector3(6.926443f, baseY4, -1f), "Complete", GetComplete() + "%", Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left);
+            complete = ComUICtrl.CreatText(parent, new Vector3(6.926443f, baseY4, -1f), "Complete", GetComplete() + "%", Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
         }
 
         //扫荡次数选择控件
@@ -253,7 +253,7 @@ internal class ChuangGuan_SaoDang : PageBase
 
         //开始按钮
         float baseY7 = -56.66231f;
-        startBtn = ComUICtrl.CreateTexButton(parent, new Vector3(-30f, baseY7, -1f), null, MLString.ChuangGuan_SaoDang, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.MiddleCenter, SpriteText.Alignment_Type.Center, FontSize.None, 30);
+        startBtn = ComUICtrl.CreateTexButton(parent, new Vector3(-30f, baseY7, -1f), null, MLString.ChuangGuan_SaoDang, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30);
         startBtn.ButtonCallBack = () =>
         {
             // Pressing during an auto sweep stops it and resets the count, so the next start
@@ -293,7 +293,7 @@ internal class ChuangGuan_SaoDang : PageBase
                 else
                 {
                     //show dialog with recommend
-                    ComUICtrl.createLackTipPanel(gameObject, DaoJuID.TiLiDan,() =>
+                    ComUICtrl.createLackTipPanel(gameObject, DaoJuID.Energy,() =>
                     {
                         resetUIs();
                         alreadyTime = 0;
@@ -319,7 +319,7 @@ internal class ChuangGuan_SaoDang : PageBase
         {
             Parent.UpdateSnappedItem();
             DestroySelf();
-        }, MLString.FAN_HUI, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.MiddleCenter, SpriteText.Alignment_Type.Center, FontSize.None, 30);
+        }, MLString.FAN_HUI, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30);
     }
 
     /// <summary>
@@ -329,7 +329,7 @@ internal class ChuangGuan_SaoDang : PageBase
     {
         alreadyTime = 0;
         UIListItemContainer uiLIC = ComUICtrl.CreateComponent<UIListItemContainer>(null, Vector3.zero);
-        ComUICtrl.CreatText(uiLIC.gameObject, new Vector3(-41.65263f, 0f, -1f), "Start", MLString.ChuangGuan_SaoDang_KaiShi, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.MiddleCenter, SpriteText.Alignment_Type.Left);
+        ComUICtrl.CreatText(uiLIC.gameObject, new Vector3(-41.65263f, 0f, -1f), "Start", MLString.ChuangGuan_SaoDang_KaiShi, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left);
         Goblin gbGuaFa = ComUICtrl.CreateAsyncTextureSprite(uiLIC.gameObject, new Vector3(-1.365087f, -3.325441f, -1f), "CommonBtnUI/BaiXian");
         gbGuaFa.transform.localScale = new Vector3(0.8999999f, 0.5750002f, 1f);
         list.AddItem(uiLIC);
@@ -347,7 +347,7 @@ internal class ChuangGuan_SaoDang : PageBase
         FontSize size = FontSize.BETWEEN;
         if (GameConfig.Language == LanguageType.EN)
             size = FontSize.SHI;
-        SpriteText timeTxt = ComUICtrl.CreatText(obj, new Vector3(0f, 0f), "Times", key, Color.white, size, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left, 20f, 0f, true);
+        SpriteText timeTxt = ComUICtrl.CreatText(obj, new Vector3(0f, 0f), "Times", key, Color.white, size, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 20f, 0f, true);
         baseX += timeTxt.boundary.x;
         StateButton btn = ComUICtrl.CreateStateButton(obj, new Vector3(0f, 0f), "CommonBtnUI/select_big", () =>
         {
@@ -384,7 +384,7 @@ internal class ChuangGuan_SaoDang : PageBase
         for (int i = 0; i < selectBtnlist.Count; i++)
         {
             StateButton btn = selectBtnlist[i];
-            btn.SetColor(enable ? Color.white : Color.gray);
+            btn.setColor(enable ? Color.white : Color.gray);
             btn.controlIsEnabled = enable;
         }
     }
@@ -460,7 +460,7 @@ internal class ChuangGuan_SaoDang : PageBase
                     {
                         // Without item use, the sweep is stopped when the lack-of-stamina panel
                         // closes.
-                        ComUICtrl.createLackTipPanel(gameObject, DaoJuID.TiLiDan, () =>
+                        ComUICtrl.createLackTipPanel(gameObject, DaoJuID.Energy, () =>
                         {
                             resetUIs();
                             AutoStart = false;
@@ -511,7 +511,7 @@ internal class ChuangGuan_SaoDang : PageBase
         // The new row takes the current size as its index so the list scrolls to it.
         int count = list.Count;
         UIListItemContainer uiLIC = ComUICtrl.CreateComponent<UIListItemContainer>(null, Vector3.zero);
-        ComUICtrl.CreatText(uiLIC.gameObject, new Vector3(-49.84321f, 0f, -1f), "State", state, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left);
+        ComUICtrl.CreatText(uiLIC.gameObject, new Vector3(-49.84321f, 0f, -1f), "State", state, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
         list.AddItem(uiLIC);
         list.ScrollToItem(count, .5f);
         // Every status row ends the auto sweep.
@@ -639,9 +639,9 @@ internal class ChuangGuan_SaoDang : PageBase
         {
             name += getOrdinalSuffix(count);
         }
-        ComUICtrl.CreatText(uiLIC.gameObject, new Vector3(-49.84321f, 2.5f, -1f), "Count", string.Format(MLString.ChuangGuan_SaoDangCount, name), Color.green, FontSize.BETWEEN, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left);
-        ComUICtrl.CreatText(uiLIC.gameObject, new Vector3(-49.84321f, -2.5f, -1f), "Exp&Gold", MLString.JING_YAN + ":" + commonGet.Exp + "    " + string.Format(MLString.YIN_LIANG_N, commonGet.Gold), Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.MiddleLeft, SpriteText.Alignment_Type.Left);
-        SpriteText extra = ComUICtrl.CreatText(uiLIC.gameObject, new Vector3(-6.916033f, -5f, -1f), "Extra", string.Empty, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.UpLeft, SpriteText.Alignment_Type.Left, 60f);
+        ComUICtrl.CreatText(uiLIC.gameObject, new Vector3(-49.84321f, 2.5f, -1f), "Count", string.Format(MLString.ChuangGuan_SaoDangCount, name), Color.green, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
+        ComUICtrl.CreatText(uiLIC.gameObject, new Vector3(-49.84321f, -2.5f, -1f), "Exp&Gold", MLString.JING_YAN + ":" + commonGet.Exp + "    " + string.Format(MLString.YIN_LIANG_N, commonGet.Gold), Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
+        SpriteText extra = ComUICtrl.CreatText(uiLIC.gameObject, new Vector3(-6.916033f, -5f, -1f), "Extra", string.Empty, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Upper_Left, SpriteText.Alignment_Type.Left, 60f);
         Goblin gbGuaFa3 = ComUICtrl.CreateAsyncTextureSprite(uiLIC.gameObject, new Vector3(-1.365087f, -5.8f, -1f), "CommonBtnUI/BaiXian");
         gbGuaFa3.transform.localScale = new Vector3(0.8999999f, 0.5750002f, 1f);
         list.AddItem(uiLIC);

@@ -81,7 +81,7 @@ public class ComUICtrl
             SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left);
         btn.spriteText = st;
         st.Anchor = SpriteText.Anchor_Pos.Middle_Center;
-        st.alignment = SpriteText.Alignment_Type.CenterAligned;
+        st.alignment = SpriteText.Alignment_Type.Center;
         btn.ButtonCallBack = method;
         return btn;
     }
@@ -112,7 +112,7 @@ public class ComUICtrl
     static public void CreatBgFullScreenWithColor(GameObject parent, Vector3 pos, float colorA, Color color)
     {
         ImageButton img = CreatBlackBg(parent, new Vector3(0, 9.27f, 14f), 20, 27.5f, colorA);
-        img.SetColor(color);
+        img.setColor(color);
     }
 
     static public ImageButton CreatBlackNoBottom(GameObject parent, float colorA)
@@ -129,7 +129,7 @@ public class ComUICtrl
         float colorA = 1, bool isCollider = true)
     {
         ImageButton img = ComUICtrl.CreateImageButton(parent, pos, path, null, string.Empty,
-            SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.CenterAligned, 100, 1.0f);
+            SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1.0f);
         img.setColor(new Color(1, 1, 1, colorA));
         // The black and white textures are scaled by four times the requested size. The
         // full-screen default of 20x30 becomes 80x120.
@@ -199,7 +199,7 @@ public class ComUICtrl
         // Converts the rect's top-left corner to its centre. The rect y is the top edge, so the
         // centre is yMin - height/2.
         ImageButton img = CreateImageButton(parent, new Vector3(rect.xMin + rect.width / 2, rect.yMin - rect.height / 2, -0.5f),
-            BUTTON_RESOURCE, action, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.CenterAligned, 100, 1.0f);
+            BUTTON_RESOURCE, action, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1.0f);
         // The width and height are converted to local units and divided by 8, which is how the
         // texture maps to the quad.
         img.transform.localScale = new Vector3(rect.width, rect.height, 1f) * UIManager.ScreenPos2LocalPos / 8f;
@@ -283,7 +283,7 @@ public class ComUICtrl
     }
 
     public static UIButton CreateTextButton(GameObject parent, Vector3 localWorldPos, System.Action method, string btnText,
-        SpriteText.Anchor_Pos anchor = SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type align = SpriteText.Alignment_Type.CenterAligned)
+        SpriteText.Anchor_Pos anchor = SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type align = SpriteText.Alignment_Type.Center)
     {
         if (btnText.Equals(string.Empty))
         {
@@ -317,12 +317,12 @@ public class ComUICtrl
         CreatBlackBg(con.gameObject, new Vector3(0, 0, 0), 20, 10, 0.5f);
         CreatText(con.gameObject, new Vector3(0, tipPosition, -1), "tip",
             tipText, Color.yellow, FontSize.SML,
-            SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.CenterAligned);
+            SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center);
         if (isWantBtn)
         {
             CreateTexButton(con.gameObject, new Vector3(0, 0, -10f), btnCallBack,
                 btnName, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center,
-                SpriteText.Alignment_Type.CenterAligned, FontSize.None, 30, true, 1, -1.5f);
+                SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1, -1.5f);
         }
 
         list.AddItem(con.gameObject);
@@ -580,7 +580,7 @@ public class ComUICtrl
             default:
                 return null;
         }
-        Goblin go = Goblin.CreateSimple(parent.transform, pos, texStr, null, GBE_Anchor.LeftUp);
+        Goblin go = Goblin.CreateSimple(parent.transform, pos, texStr, null, GBE_Anchor.UpperLeft);
         return go;
     }
 
@@ -789,14 +789,14 @@ public class ComUICtrl
 
     public static TexButton CreateTexButton_ScreenPos(GameObject parent, Vector3 localWorldPos, System.Action method, string btnText,
         SpriteText.Anchor_Pos anchor = SpriteText.Anchor_Pos.Middle_Center,
-        SpriteText.Alignment_Type align = SpriteText.Alignment_Type.CenterAligned, string textureName = "CommonBtnUI/tex_botton")
+        SpriteText.Alignment_Type align = SpriteText.Alignment_Type.Center, string textureName = "CommonBtnUI/tex_botton")
     {
         return CreateTexButton(parent, screenPos2WorldPos(localWorldPos), method, btnText, textureName, anchor, align);
     }
 
     static public TexButton CreateTexButton(GameObject parent, Vector3 localWorldPos, System.Action method, string btnText,
         string textureName = "CommonBtnUI/button_H", SpriteText.Anchor_Pos anchor = SpriteText.Anchor_Pos.Middle_Center,
-        SpriteText.Alignment_Type align = SpriteText.Alignment_Type.CenterAligned, FontSize fontsize = FontSize.None, int maxwidth = 30, bool forceText = true, float btnAreaOfTexScale = 1, float closing=-1.5f)
+        SpriteText.Alignment_Type align = SpriteText.Alignment_Type.Center, FontSize fontsize = FontSize.None, int maxwidth = 30, bool forceText = true, float btnAreaOfTexScale = 1, float closing=-1.5f)
     {
         // The texture path is trimmed so stray whitespace does not break the resource lookup.
         return new TexButton(parent, localWorldPos, method, btnText, anchor, align, textureName.Trim(), fontsize, maxwidth, forceText, btnAreaOfTexScale,closing);
@@ -804,7 +804,7 @@ public class ComUICtrl
 
     static public ImageButton CreateImageButton(GameObject parent, Vector3 localWorldPos, string textureName, System.Action method,
         string btnText, SpriteText.Anchor_Pos anchor = SpriteText.Anchor_Pos.Middle_Center,
-        SpriteText.Alignment_Type align = SpriteText.Alignment_Type.CenterAligned, int textMaxLength = 100, float btnAreaOfTexScale = 1)
+        SpriteText.Alignment_Type align = SpriteText.Alignment_Type.Center, int textMaxLength = 100, float btnAreaOfTexScale = 1)
     {
         GameObject child = new GameObject(textureName);
         ImageButton btn = child.AddComponent<ImageButton>();
@@ -846,7 +846,7 @@ public class ComUICtrl
         GameObject child = new GameObject(textureName);
         StateButton btn = child.AddComponent<StateButton>();
         btn.fontSize = fontsize;
-        btn.maxTextLength = maxTextWidth;
+        btn.textMaxLength = maxTextWidth;
         btn.BtnScaleX = btnScaleX;
         btn.BtnScaleY = btnScaleY;
         btn.setTexture(textureName);
@@ -918,12 +918,12 @@ public class ComUICtrl
         string Text, Vector3 scale, float DepthZ = -100, float TextPosY = -79.25f)
     {
         ImageButton bg = ComUICtrl.CreateImageButton(parent, new Vector3(0, bgPosY, DepthZ),
-            "ShouYe/shouyeBg", method, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.CenterAligned, 100, 1.0f);
+            "ShouYe/shouyeBg", method, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1.0f);
         bg.transform.localScale = new Vector3(1, bgScaleY, 1);
         // The background is fully transparent. It serves only as the tap area.
         bg.setColor((Vector4) new Color(0, 0, 0, 0));
         SpriteText text = ComUICtrl.CreatText(bg.gameObject, new Vector3(0, TextPosY, -1), "BlinkText", Text,
-            Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.CenterAligned, 100, 0);
+            Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 0);
 
         // The text's y scale is multiplied by (2 - bgScaleY), which partly cancels the parent's
         // stretch. At bgScaleY 1 the text is not scaled.
@@ -936,11 +936,11 @@ public class ComUICtrl
         string Text, float DepthZ = -100, float TextPosY = -79.25f)
     {
         ImageButton bg = ComUICtrl.CreateImageButton(parent, new Vector3(0, bgPosY, DepthZ),
-            "CommonBg/LoadingUIBG", method, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.CenterAligned, 100, 1.0f);
+            "CommonBg/LoadingUIBG", method, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1.0f);
         bg.transform.localScale = new Vector3(1, bgScaleY, 1);
         bg.setColor((Vector4) new Color(0, 0, 0, 0));
         SpriteText text = ComUICtrl.CreatText(bg.gameObject, new Vector3(0, TextPosY, -1), "BlinkText", Text,
-            Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.CenterAligned, 100, 0);
+            Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 0);
 
         text.transform.localScale = new Vector3(1, 2 - bgScaleY, 1);
         text.gameObject.AddComponent<BlinkSprite>();
@@ -1056,7 +1056,7 @@ public class ComUICtrl
                 }
             }),
             MLString.QUE_DING, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center,
-                SpriteText.Alignment_Type.CenterAligned, FontSize.None, 30, true, 1, -1.5f
+                SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1, -1.5f
         );
         }
         else
@@ -1073,7 +1073,7 @@ public class ComUICtrl
                     }
                 }),
                 txtOK, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center,
-                SpriteText.Alignment_Type.CenterAligned, FontSize.None, 30, true, 1, -1.5f
+                SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1, -1.5f
             );
 
             CreateTexButton(
@@ -1088,7 +1088,7 @@ public class ComUICtrl
                     }
                 }),
                 txtCancel, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center,
-                SpriteText.Alignment_Type.CenterAligned, FontSize.None, 30, true, 1, -1.5f
+                SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1, -1.5f
             );
         }
 
@@ -1097,7 +1097,7 @@ public class ComUICtrl
             title = MLString.Tip;
         }
         SpriteText msgTitle = CreatText(go, new Vector3(0, 31.52f, z - 3), "tipText", title, Color.white, FontSize.SML,
-            SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.CenterAligned, 99);
+            SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 99);
 		float messageY = 14.7f;
         float spacing = 1f;
         float messagelimit = 99f;
@@ -1149,7 +1149,7 @@ public class ComUICtrl
                     UnityEngine.GameObject.Destroy(go);
                 }),
                 string.Empty, SpriteText.Anchor_Pos.Middle_Center,
-                SpriteText.Alignment_Type.CenterAligned, 100, 1.5f
+                SpriteText.Alignment_Type.Center, 100, 1.5f
             );
         }
 
@@ -1191,7 +1191,7 @@ public class ComUICtrl
             }
         }),
         leftStr, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center,
-            SpriteText.Alignment_Type.CenterAligned, FontSize.None, 30, true, 1, -1.5f
+            SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1, -1.5f
     ).StableScale = stableScale;
 
         CreateTexButton(
@@ -1206,7 +1206,7 @@ public class ComUICtrl
            }
        }),
        midStr, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center,
-           SpriteText.Alignment_Type.CenterAligned, FontSize.None, 30, true, 1, -1.5f
+           SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1, -1.5f
    ).StableScale = stableScale;
 
         CreateTexButton(
@@ -1221,7 +1221,7 @@ public class ComUICtrl
         }
     }),
     rightStr, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center,
-        SpriteText.Alignment_Type.CenterAligned, FontSize.None, 30, true, 1, -1.5f
+        SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1, -1.5f
 ).StableScale = stableScale;
 
         if (string.IsNullOrEmpty(title) == true)
@@ -1229,7 +1229,7 @@ public class ComUICtrl
             title = MLString.Tip;
         }
         SpriteText msgTitle = CreatText(go, new Vector3(0, 31.7f, z - 3), "tipText", title, Color.white,
-            FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.CenterAligned, 99);
+            FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 99);
         float lineSpacingOffset = 0;
         if (GameConfig.Language == LanguageType.EN)
         {
@@ -1303,7 +1303,7 @@ public class ComUICtrl
                     }
                 }),
                 txtCancel, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center,
-                SpriteText.Alignment_Type.CenterAligned
+                SpriteText.Alignment_Type.Center
             );
         }
         return go;
@@ -1367,9 +1367,9 @@ public class ComUICtrl
         ComUICtrl.CreatBlackBg(go, new Vector3(0, 0, -400f), 20, 30, 0.5f);
         Goblin box = Goblin.CreateSimple(go.transform, new Vector3(0, 13.44534f, -450), "CommonBg/MsgBoxBg");
         CreatText(go, new Vector3(0, 45f, -460f), "title", title, Color.white, FontSize.SML,
-            SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.CenterAligned, 90);
+            SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 90);
         CreatText(go, new Vector3(0, 25.3f, -460f), "message", message, Color.white, FontSize.SML,
-            SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.CenterAligned, 90);
+            SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 90);
 
         UITextField textField = CreatUITextField(go, new Vector3(0, 12, -460f), 441, 47, gbd_CommonBg.EditBox);
         CreateTexButton(
@@ -1383,7 +1383,7 @@ public class ComUICtrl
                 actionOK(textField.Text);
             }),
             txtOK, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center,
-            SpriteText.Alignment_Type.CenterAligned
+            SpriteText.Alignment_Type.Center
         );
         CreateTexButton(
             go,
@@ -1393,7 +1393,7 @@ public class ComUICtrl
                 UnityEngine.GameObject.Destroy(go);
             }),
             MLString.GUAN_BI, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center,
-            SpriteText.Alignment_Type.CenterAligned
+            SpriteText.Alignment_Type.Center
         );
         return go;
     }
@@ -1564,7 +1564,7 @@ public class ComUICtrl
                 leftBtnFont = 24;
             }
             TexButton leftBtn = CreateTexButton(btnTitle.gameObject, new Vector3(-50.3135f, btny), leftAct, leftText
-                , "CommonBtnUI/half_button", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.CenterAligned, FontSize.None, leftBtnFont,false,1.3f);
+                , "CommonBtnUI/half_button", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, leftBtnFont,false,1.3f);
             leftBtn.Btn.texture.transform.Rotate(0f, 180f, 0f);
             if (GameConfig.Language == LanguageType.TH)
             {
@@ -1596,7 +1596,7 @@ public class ComUICtrl
         if (rightAct != null)
         {
             TexButton rightBtn = CreateTexButton(btnTitle.gameObject, new Vector3(50.3135f, btny), rightAct, rightText
-                , "CommonBtnUI/half_button", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.CenterAligned, FontSize.None, 30, false, 1.3f);
+                , "CommonBtnUI/half_button", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30, false, 1.3f);
             float pow = 1.91152f;
             if (GameConfig.Language == LanguageType.EN)
             {
@@ -2061,7 +2061,7 @@ public class ComUICtrl
         for (int i = 0; i < cardInfo.Grade; ++i)
         {
             Goblin star = Goblin.CreateSimple(head.transform, new Vector3(-15.648f + i * 4, -13.648f, -5),
-                "comm/star_Main", null, GBE_Anchor.RightDown);
+                "comm/star_Main", null, GBE_Anchor.LowerRight);
             star.transform.localScale = new Vector3(ComUICtrl.ListItemSpacing, ComUICtrl.ListItemSpacing, 1f);
         }
         OneCardInfo tempInfo = GameInfoHelp.getOneCardInfo(cardInfo);

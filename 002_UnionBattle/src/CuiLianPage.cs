@@ -106,7 +106,7 @@ public class CuiLianPage : StrengthPage
 			_mainCardBtn.spriteText.transform.localScale = new Vector3(0.85f,0.85f,1);
 		}
 		
-		_add = Goblin.CreateSimple (_mainCardBtn.transform, new Vector3 (0, 0,-5), "MainPageInfo/icon_Add", null,GBE_Anchor.CenterMiddle);
+		_add = Goblin.CreateSimple (_mainCardBtn.transform, new Vector3 (0, 0,-5), "MainPageInfo/icon_Add", null,GBE_Anchor.MiddleCenter);
 		
 		_mainCardImg = ComUICtrl.CreateAsyncTextureSprite (_mainCardBtn.gameObject, new Vector3 (0f, 0, -2f));
 

@@ -137,10 +137,10 @@ class EquipFilterAndTaxisPage : FilterAndTaxisPage<OneEquipInfo>
         switch (FilterBtns[btnIndex].getState())
         {
             case 1:
-                FilterBtns[btnIndex].SetButtonState((int)StateButton.BtnState.StateHighLight);
+                FilterBtns[btnIndex].SetButtonState((int)StateButton.BUTTON_STATE.HIGHLIGHT);
                 break;
             case 2:
-                FilterBtns[btnIndex].SetButtonState((int)StateButton.BtnState.StateUp);
+                FilterBtns[btnIndex].SetButtonState((int)StateButton.BUTTON_STATE.NORMAL);
                 break;
         }
     }
@@ -197,9 +197,9 @@ class EquipFilterAndTaxisPage : FilterAndTaxisPage<OneEquipInfo>
     {
         foreach (StateButton btnBg in TaxisBtns)
         {
-            btnBg.SetButtonState((int)StateButton.BtnState.StateUp);
+            btnBg.SetButtonState((int)StateButton.BUTTON_STATE.NORMAL);
         }
-        TaxisBtns[btnIndex].SetButtonState((int)StateButton.BtnState.StateChecked);
+        TaxisBtns[btnIndex].SetButtonState((int)StateButton.BUTTON_STATE.HIGHLIGHT);
     }
 
     protected virtual void SetBtnState()
@@ -215,7 +215,7 @@ class EquipFilterAndTaxisPage : FilterAndTaxisPage<OneEquipInfo>
     {
         for (int i = 0; i < array.Count; i++)
         {
-            if (array[i] == (int)StateButton.BtnState.StateChecked)
+            if (array[i] == (int)StateButton.BUTTON_STATE.HIGHLIGHT)
             {
                 SetTaxisBtnState(i);
                 return;

@@ -1,8 +1,5 @@
 using System;
 using UnityEngine;
-using XLua;
-using ManaFramework;
-using Enjoy;
 using LitJson;
 
 /// <summary>

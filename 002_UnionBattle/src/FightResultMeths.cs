@@ -210,7 +210,7 @@ public class FightResultMeths : PageBase
         // Replay opens a new BattlePage with the same BattleInfo, end action and source type, so
         // the fight is played again from the same data.
         TexButton ReplayBtn = ComUICtrl.CreateTexButton(gameObject, new Vector3(45.5f, 43.8f, -10), () => ((BattlePage)this.CreatePage<BattlePage>(true)).init(BattleInfo, FightingEndAction, this.FightFromType, true, true)
-            ,MLString.Battle_Again, "CommonBtnUI/ico_replay", Anchor_Pos.MiddleCenter, Alignment_Type.MiddleCenter, FontSize.SML);
+            ,MLString.Battle_Again, "CommonBtnUI/ico_replay", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.SML);
         ReplayBtn.spriteText.transform.localPosition = new Vector3(0, -8.5f);
 
         // A background hit area sits behind the replay icon and uses the same replay action, so a
@@ -292,8 +292,8 @@ public class FightResultMeths : PageBase
         Goblin.CreateSimple(Ggg.transform, new Vector3(-49, 0, -470), "Help/newPlayerGuide1", new Rect(30, 0, 235, 250));
 
         ComUICtrl.CreatText(Ggg.gameObject, new Vector3(17.8f, -5, -1), "HelpTitle",  
-           MLString.FirstFail_Content, Color.white, FontSize.SML, Anchor_Pos.MiddleCenter,
-          Alignment_Type.UpperLeft, 81);
+           MLString.FirstFail_Content, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center,
+          SpriteText.Alignment_Type.Left, 81);
     }
     void toJunshi()
     {
@@ -576,8 +576,8 @@ public class FightResultMeths : PageBase
             maxWidth = 92;
         }
 
-        SpriteText text= ComUICtrl.CreatText(_tempBG.gameObject, pos, "getV", str, Color.white, FontSize.SML, Anchor_Pos.MiddleLeft,
-            Alignment_Type.MiddleLeft, maxWidth);
+        SpriteText text= ComUICtrl.CreatText(_tempBG.gameObject, pos, "getV", str, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left,
+            SpriteText.Alignment_Type.Left, maxWidth);
 
         Goblin BgLine = Goblin.CreateSimple(_tempBG.transform, new Vector3(0, 
             text.transform.localPosition.y - (text.boundary.y * 0.6f) - 1, -5), "CommonBtnUI/BaiXian");

@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using XLua;
-using ManaFramework;
 using LitJson;
 using System.Security.Cryptography;
 

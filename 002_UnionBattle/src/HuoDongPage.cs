@@ -479,7 +479,7 @@ internal class HuoDongPage : PageBase {
         foreach (var keys in btns) {
             // Only the button whose absolute index equals cnt is shown pressed; every other button
             // on the page is reset to normal.
-            keys.Value.SetButtonState(keys.Key == cnt ? (int)StateButton.BtnStatus.Down : (int)StateButton.BtnStatus.Normal, 0);
+            keys.Value.SetButtonState(keys.Key == cnt ? (int)StateButton.BUTTON_STATE.HIGHLIGHT : (int)StateButton.BUTTON_STATE.NORMAL, 0);
         }
     }
 

@@ -85,7 +85,7 @@ public class JiFenAwardPanel : MyPanelBase
 		{
 			BossSeasionReward sectionReward = _lowerMax;
 			GameObject doneObj = ComUICtrl.CreateObj(this.gameObject, Vector3.zero, "Obj_AlreadyGet", false);
-			Goblin m_rank = Goblin.CreateSimple(doneObj.transform, new Vector3(3.5f, 1.7f, -1f), _mainPath + "libao", null, GBE_Anchor.Mid);
+			Goblin m_rank = Goblin.CreateSimple(doneObj.transform, new Vector3(3.5f, 1.7f, -1f), _mainPath + "libao", null, GBE_Anchor.MiddleCenter);
 			m_rank.SetGray();
 			ComUICtrl.CreatText(doneObj.gameObject, new Vector3(5.159809f, -0.03460548f, -2f), "AlreadyGet", MLString.YI_LING_QU, 
 					Color.white, FontSize.BIG, SpriteText.Anchor_Pos.Middle_Center, 
@@ -121,9 +121,9 @@ public class JiFenAwardPanel : MyPanelBase
 		{
 			BossSeasionReward nextSectionReward = _upperMin;
 			GameObject rootObjNotGet = ComUICtrl.CreateObj(this.gameObject, Vector3.zero, "Obj_NotGet", false);
-			Goblin m_rank = Goblin.CreateSimple(rootObjNotGet.transform, new Vector3(3.5f, 1.7f, -1f), _mainPath + "libao", null, GBE_Anchor.Mid);
+			Goblin m_rank = Goblin.CreateSimple(rootObjNotGet.transform, new Vector3(3.5f, 1.7f, -1f), _mainPath + "libao", null, GBE_Anchor.MiddleCenter);
 			m_rank.SetGray();
-			Goblin blackCover = Goblin.CreateSimple(m_rank.transform, new Vector3(3.5f, 0.6952085f, -1f), _mainPath + "lock", null, GBE_Anchor.Mid);
+			Goblin blackCover = Goblin.CreateSimple(m_rank.transform, new Vector3(3.5f, 0.6952085f, -1f), _mainPath + "lock", null, GBE_Anchor.MiddleCenter);
 			blackCover.SetGray();
 			ComUICtrl.CreatText(m_rank.gameObject, new Vector3(5.989713f, -20.01292f, -1f), "NotGet", nextSectionReward.Intergral + MLString.JI_FEN, 
 					Color.white, FontSize.BIG, SpriteText.Anchor_Pos.Upper_Center, 
@@ -131,9 +131,9 @@ public class JiFenAwardPanel : MyPanelBase
 			rootObjNotGet.SetActive(false);
 			this._objList.Add(rootObjNotGet);
 		}
-		Goblin jiantou = Goblin.CreateSimple(this.transform, new Vector3(0f, 39f, -5f), _mainPath + "jiantou_libao", null, GBE_Anchor.Mid);
+		Goblin jiantou = Goblin.CreateSimple(this.transform, new Vector3(0f, 39f, -5f), _mainPath + "jiantou_libao", null, GBE_Anchor.MiddleCenter);
 		jiantou.transform.Rotate(0f, 0f, -90f);
-		Goblin zhangonjiangli = Goblin.CreateSimple(this.transform, new Vector3(0f, 70f, -5f), _mainPath + "zi_zhangongjiangli", null, GBE_Anchor.Mid);
+		Goblin zhangonjiangli = Goblin.CreateSimple(this.transform, new Vector3(0f, 70f, -5f), _mainPath + "zi_zhangongjiangli", null, GBE_Anchor.MiddleCenter);
 		this.SetObjPosAndScale(new selfInt(0));
 	}
 	

@@ -1,11 +1,8 @@
 using System;
-using common;
 using UnityEngine;
 using System.Collections.Generic;
-using GameStruct;
 using System.Linq;
 using LitJson;
-using Node;
 
 internal class JunShiZhuYanPage : PageBase
 {

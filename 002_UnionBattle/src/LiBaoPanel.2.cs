@@ -19,8 +19,8 @@ class LiBaoPanel : MyPanelBase {
 			// still leaves an openable chest.
 			if (GoblinRes.Inst.CreateTexture(TexPath, false) != 0)
 			{
-				Goblin.CreateSimple(this.transform, new Vector3(0f, 70f, -15f), TexPath, null, GBE_Anchor.Mid);
-				Goblin jiantou = Goblin.CreateSimple(this.transform, new Vector3(0f, 39f, -15f), mainPath + "jiantou_libao", null, GBE_Anchor.Mid);
+				Goblin.CreateSimple(this.transform, new Vector3(0f, 70f, -15f), TexPath, null, GBE_Anchor.MiddleCenter);
+				Goblin jiantou = Goblin.CreateSimple(this.transform, new Vector3(0f, 39f, -15f), mainPath + "jiantou_libao", null, GBE_Anchor.MiddleCenter);
 				jiantou.transform.Rotate(0f, 0f, 270f);
 			}
 			ComUICtrl.CreateLiBao(this.gameObject, mainPath + "libao", new Vector3(0f, 0f, -10f), null);

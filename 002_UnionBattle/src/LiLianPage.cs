@@ -143,7 +143,7 @@ public class LiLianPage : PageBase
         ImageButton btn = ComUICtrl.CreateImageButton(emptyObj, new Vector3(0f, 0f, -30f), "ZhuangBei/kuang", ImageBtnCallback, MLString.Select_WuJiang,SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 36);
         btn.spriteText.transform.localPosition = new Vector3(0, -10, -1f);
         btn.spriteText.gameObject.AddComponent<BlinkSprite>();
-        Goblin.CreateSimple(btn.transform, new Vector3(0, 0, -5), "MainPageInfo/icon_Add", null, GBE_Anchor.Center);
+        Goblin.CreateSimple(btn.transform, new Vector3(0, 0, -5), "MainPageInfo/icon_Add", null, GBE_Anchor.MiddleCenter);
         // The particle effect is optional. If the resource fails to load, the empty picker still
         // works.
         GameObject ps = UnityEngine.Object.Instantiate(Resources.Load("Particles/Electricity")) as GameObject;
@@ -187,7 +187,7 @@ public class LiLianPage : PageBase
         float NameTexY = 60f;
         float BarLevelY = 49f;
         float ExpY = 38f;
-        Goblin TextInfoFrame = Goblin.CreateSimple(topObj.transform, gbd_comm.TextBackCenter, new Rect(0, 0, 440, 186), "Black", GBE_Anchor.Center);
+        Goblin TextInfoFrame = Goblin.CreateSimple(topObj.transform, gbd_comm.TextBackCenter, new Rect(0, 0, 440, 186), "Black", GBE_Anchor.MiddleCenter);
         TextInfoFrame.transform.localPosition = new Vector3(18.5f, 49.2f, 0f);
         TextInfoFrame.SetCellColor(new Color(0, 0, 0, 0.4f), 0, 0);
         TextInfoFrame.transform.localScale = new Vector3(1f, 0.84f, 1f);
@@ -201,7 +201,7 @@ public class LiLianPage : PageBase
         liLianExp = ComUICtrl.CreatText(attrTextObj, new Vector3(43f, ExpY + 0.3f, -1), "XiLianExpValue",
                                      string.Empty);
 
-        Goblin exbg = Goblin.CreateSimple(attrTextObj.transform, new Vector3(16f, ExpY, -1), "RenWu/bar_short", null, GBE_Anchor.Center);
+        Goblin exbg = Goblin.CreateSimple(attrTextObj.transform, new Vector3(16f, ExpY, -1), "RenWu/bar_short", null, GBE_Anchor.MiddleCenter);
         ImageProgressBar exp = ComUICtrl.CreatUIProgressBarBtn(exbg.gameObject, new Vector3(0, 0, -1), "RenWu/bar_blue", 0f);
         liLianExpBar = ComUICtrl.CreateComponent<ProChanged2>(topObj.transform, Vector3.zero);
         liLianExpBar.Init(exp, 0f, 0f);
@@ -216,7 +216,7 @@ public class LiLianPage : PageBase
         dogs.Add(CreateOneDog(dogsObj, new Vector3(26f, 0f, -1f), "QiangHua/dog_4", dogs.Count));
         dogs.Add(CreateOneDog(dogsObj, new Vector3(52f, 0f, -1f), "QiangHua/dog_5", dogs.Count));
 
-        selectFlag = Goblin.CreateSimple(dogsObj.transform, gbd_CommonBg.HighLightBorder, new Rect(0, 0, 118, 118), "SelectFlag", GBE_Anchor.Center);
+        selectFlag = Goblin.CreateSimple(dogsObj.transform, gbd_CommonBg.HighLightBorder, new Rect(0, 0, 118, 118), "SelectFlag", GBE_Anchor.MiddleCenter);
         selectFlag.gameObject.AddComponent<FadeInAndOut>();
 
         SetFlag();
@@ -229,11 +229,11 @@ public class LiLianPage : PageBase
 
     private Goblin CreateOneDog(GameObject parent, Vector3 pos, string texPath, int idx)
     {
-        Goblin goblin = Goblin.CreateSimple(parent.transform, pos, texPath, null, GBE_Anchor.Center);
+        Goblin goblin = Goblin.CreateSimple(parent.transform, pos, texPath, null, GBE_Anchor.MiddleCenter);
         goblin.transform.localScale = new Vector3(0.8f, 0.8f, 1f);
         //创建九宫格
         Goblin kuang = Goblin.CreateSimple(goblin.transform, gbd_CommonBg.HighLightBorder, new Rect(0, 0, 118, 118), "Frame",
-                   GBE_Anchor.Center);
+                   GBE_Anchor.MiddleCenter);
         // idx is dogs.Count before the Add, so the five frames get suffixes 0 through 4 in
         // on-screen order.
         kuang.SetCellTexture("CommonBg/lv_kuang_128_" + idx, 0, 0, 0.5f);
@@ -246,10 +246,10 @@ public class LiLianPage : PageBase
     private void ShowAttrAdded(GameObject parent)
     {
         //底板box，下方属性详细部分
-        Goblin bg = Goblin.CreateSimple(parent.transform, gbd_ZhaoMu.Kuang, new Rect(0, 0, 640, 240), "AddBg", GBE_Anchor.Center);
+        Goblin bg = Goblin.CreateSimple(parent.transform, gbd_ZhaoMu.Kuang, new Rect(0, 0, 640, 240), "AddBg", GBE_Anchor.MiddleCenter);
         bg.transform.localPosition = new Vector3(0, -12.5f, -1);
 
-        Goblin kuang_top = Goblin.CreateSimple(bg.transform, new Vector3(0, 24, -0.1f), "comm/kuang_top", null, GBE_Anchor.Center);//上方标题框
+        Goblin kuang_top = Goblin.CreateSimple(bg.transform, new Vector3(0, 24, -0.1f), "comm/kuang_top", null, GBE_Anchor.MiddleCenter);//上方标题框
         ComUICtrl.CreatText(kuang_top.gameObject, new Vector3(0f, 0.35f, -1f), "MinorTitleText", MLString.LiLian_Attribute, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center);
 
         float attr1 = -44f;

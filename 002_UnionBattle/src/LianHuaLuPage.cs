@@ -65,17 +65,17 @@ public class LianHuaLuPage : PageBase {
 
         nameText = ComUICtrl.CreatText(addButton.gameObject, new Vector3(0, -22.33075f, -10), "CardName", "", Color.white);
         ComUICtrl.CreatText(gameObject, new Vector3(0, -2.329567f, -5), "tip", MLString.LianHuaTip, Color.white);
-        TexButton lianHuaButton = ComUICtrl.CreateTexButton(gameObject, new Vector3(0, -30f, -5), lianHua, MLString.LianHua, "CommonBtnUI/button_PVP_2", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Middle, FontSize.None, 30, true, 1.0f, -1.5f);
+        TexButton lianHuaButton = ComUICtrl.CreateTexButton(gameObject, new Vector3(0, -30f, -5), lianHua, MLString.LianHua, "CommonBtnUI/button_PVP_2", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1.0f, -1.5f);
 
 
         Goblin.CreateSimple(lianHuaButton.transform, new Vector3(-17.6359f, 0.6195679f, -1f), "JiangLi/ronglian/ico_ronglian");
 
 
-        TexButton addWuJiangButton = ComUICtrl.CreateTexButton(gameObject, new Vector3(-32f, -54f, -5), addWuJiang, MLString.LianHuaWuJiang, "CommonBtnUI/button_H",SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Middle, FontSize.None, 30, true, 1.0f, -1.5f);
+        TexButton addWuJiangButton = ComUICtrl.CreateTexButton(gameObject, new Vector3(-32f, -54f, -5), addWuJiang, MLString.LianHuaWuJiang, "CommonBtnUI/button_H",SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1.0f, -1.5f);
         Goblin.CreateSimple(addWuJiangButton.transform, new Vector3(-17.6359f, 1.959534f, -1f), "JiangLi/ronglian/ico_wujiang");
 
 
-        TexButton addEquipButton = ComUICtrl.CreateTexButton(gameObject, new Vector3(32f, -54f, -5), addEquip, MLString.LianHuaZhuangBei, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Middle, FontSize.None, 30, true, 1.0f, -1.5f);
+        TexButton addEquipButton = ComUICtrl.CreateTexButton(gameObject, new Vector3(32f, -54f, -5), addEquip, MLString.LianHuaZhuangBei, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1.0f, -1.5f);
         Goblin.CreateSimple(addEquipButton.transform, new Vector3(-17.6359f, 0.4700012f, -1f), "JiangLi/ronglian/zhuangbei");
 	
 

@@ -1,4 +1,3 @@
-using EOSDK;
 using System;
 
 /// <summary>

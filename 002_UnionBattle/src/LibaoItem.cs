@@ -1,6 +1,5 @@
 using UnityEngine;
 using LitJson;
-using MyProtocol;
 
 /// <summary>
 /// Row for one gift pack. Price uses the premium currency when Price &gt; 0, otherwise the gold

@@ -337,4 +337,16 @@ public partial class MLString
     public static string SHI_FOU_FANG_QI_REN_WU { get { return edStr.Inst.GetStr("SHI_FOU_FANG_QI_REN_WU"); } }
     [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
     public static string SHI_FOU_JIN_XING_SHOU_DONG_SHUA_XIN { get { return edStr.Inst.GetStr("SHI_FOU_JIN_XING_SHOU_DONG_SHUA_XIN"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string STRANGEREVENT_HUA_1 { get { return edStr.Inst.GetStr("STRANGEREVENT_HUA_1"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string STRANGEREVENT_HUA_2 { get { return edStr.Inst.GetStr("STRANGEREVENT_HUA_2"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string STRANGEREVENT_HUA_3 { get { return edStr.Inst.GetStr("STRANGEREVENT_HUA_3"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string STRANGEREVENT_HUA_4 { get { return edStr.Inst.GetStr("STRANGEREVENT_HUA_4"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string STRANGEREVENT_HUA_5 { get { return edStr.Inst.GetStr("STRANGEREVENT_HUA_5"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string STRANGEREVENT_HUA_6 { get { return edStr.Inst.GetStr("STRANGEREVENT_HUA_6"); } }
 }

@@ -1,4 +1,3 @@
-using GameFramework;
 
 public partial class MLString
 {

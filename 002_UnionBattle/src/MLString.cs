@@ -651,6 +651,15 @@ public partial class MLString
 	}
 
 	[MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+	public static string AppNamePelleVan
+	{
+		get
+		{
+			return edStr.Inst.GetStr("AppNamePelleVan");
+		}
+	}
+
+	[MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
 	public static string AppNameQXTX
 	{
 		get

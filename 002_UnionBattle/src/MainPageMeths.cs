@@ -599,7 +599,7 @@ public class MainPageMeths : MyPanelBase
             false,
             UIScrollList.ORIENTATION.HORIZONTAL,
             3);
-        middleBtnList.snapEasing = EZAnimation.EASING_TYPE.BounceOut;
+        middleBtnList.snapEasing = EZAnimation.EASING_TYPE.BounceEaseOut;
         if (UserInfoUtils.IsNotFirstRecharged())
         {
             // The two lists are parallel. Any reordering or removal here must move the path and

@@ -72,7 +72,7 @@ class MeiRiQianDaoPanel : MyPanelBase
 	void CreateBottom(Vector3 pos)
 	{
 		_btn = ComUICtrl.CreateTexButton(this.gameObject, pos, null, MLString.QIAN_DAO, "CommonBtnUI/button_H",
-			SpriteText.Anchor_Pos.Middle,SpriteText.Alignment_Type.CenterCenter, 
+			SpriteText.Anchor_Pos.Middle_Center,SpriteText.Alignment_Type.Center, 
 			FontSize.None, 30).Btn;
 
 		// _curRewardBG must already be set by CreateRewards before this runs, because the claimed
@@ -99,8 +99,8 @@ class MeiRiQianDaoPanel : MyPanelBase
 		Goblin.CreateSimple(popRewardObj.transform, new Vector3(0f, 0f, 1f), "HuoDong/xiaofange_1"
 			, null, GBE_Anchor.MiddleCenter);
 		_btn = ComUICtrl.CreateImageButton(goblin.gameObject, new Vector3(46.5592f, 0, -5), "JiangLi/ling", null, string.Empty,
-		                                   SpriteText.Anchor_Pos.Middle,
-			SpriteText.Alignment_Type.CenterCenter, 100, 1f);
+		                                   SpriteText.Anchor_Pos.Middle_Center,
+			SpriteText.Alignment_Type.Center, 100, 1f);
 		_btn.transform.localScale = new Vector3(0.6829591f, 0.6829591f, 1);
 
 		// The button can only be pressed while LoginAward is No. The rotating halo below is added
@@ -111,7 +111,7 @@ class MeiRiQianDaoPanel : MyPanelBase
 			, null, GBE_Anchor.MiddleCenter);
 		_rewardContent = ComUICtrl.CreateTextDJ(goblin.gameObject, new Vector3(-31.24784f, 0.8445435f, -1), "RewardContent",
 		                                        MLString.JinRi_DengLu_JiangLi + "\n" + bagRewardExt.GetStr(_curRewardBag),
-			Color.white, FontSize.SML, SpriteText.Anchor_Pos.UpperLeft,
+			Color.white, FontSize.SML, SpriteText.Anchor_Pos.Upper_Left,
 			SpriteText.Alignment_Type.Left, 100, 0);
 
 		if (_btn.controlIsEnabled)
@@ -205,7 +205,7 @@ class MeiRiQianDaoPanel : MyPanelBase
             }
 
 			ComUICtrl.CreatText(rewardsObj, new Vector3(13.0871f, 64.8543f, -1), "tip", MLString.COMMON_YELLOW + MLString.JiangLi_QianDao_Tip_7,
-			                    Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle,
+			                    Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center,
 				SpriteText.Alignment_Type.Left,100);
 
             
@@ -236,7 +236,7 @@ class MeiRiQianDaoPanel : MyPanelBase
 
                 ComUICtrl.CreatText(goblinbg.gameObject, Vector3.back, "day",
 					                string.Format(MLString.DI_JI_TIAN,kv.Value.Day), Color.white,
-                    FontSize.None, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left);
+                    FontSize.None, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left);
 
                 // Days up to config.Day are stamped as received. isReward is not reset per entry,
                 // so each later entry keeps whatever value the previous entries left.
@@ -374,7 +374,7 @@ class MeiRiQianDaoPanel : MyPanelBase
         if (needText)
         {
             ComUICtrl.CreatText(yinLiangObj, textPos, "Gold", MLString.PHOTO_REWARD_GOLD, Color.white
-                , FontSize.None, SpriteText.Anchor_Pos.Middle
+                , FontSize.None, SpriteText.Anchor_Pos.Middle_Center
                 , SpriteText.Alignment_Type.Left);
         }
         return yinLiangObj;
@@ -393,7 +393,7 @@ class MeiRiQianDaoPanel : MyPanelBase
         if (needText)
         {
             ComUICtrl.CreatText(yuanBaoObj, textPos, "YuanBao", MLString.PHOTO_REWARD_YUANBAO, Color.white
-                , FontSize.None, SpriteText.Anchor_Pos.Middle
+                , FontSize.None, SpriteText.Anchor_Pos.Middle_Center
                 , SpriteText.Alignment_Type.Left);
         }
         return yuanBaoObj;
@@ -419,7 +419,7 @@ class MeiRiQianDaoPanel : MyPanelBase
             if (needText)
             {
                 ComUICtrl.CreatText(daoJuObj, textPos, "Item", itemInfo.Name, Color.white
-                    , FontSize.None, SpriteText.Anchor_Pos.Middle
+                    , FontSize.None, SpriteText.Anchor_Pos.Middle_Center
                     , SpriteText.Alignment_Type.Left);
             }
                 
@@ -450,7 +450,7 @@ class MeiRiQianDaoPanel : MyPanelBase
 			if (needText)
 			{
 				ComUICtrl.CreatText(kaPaiObj, textPos, "KaPai", _cardInfo.Name, Color.white
-				                    , FontSize.None, SpriteText.Anchor_Pos.Middle
+				                    , FontSize.None, SpriteText.Anchor_Pos.Middle_Center
 				                    , SpriteText.Alignment_Type.Left);
 			}
 		}
@@ -479,7 +479,7 @@ class MeiRiQianDaoPanel : MyPanelBase
 			if (needText)
 			{
 				ComUICtrl.CreatText(huFuObj, textPos, "WuJiang", info.Name + " " + MLString.HU_FU, Color.white
-				                    , FontSize.None, SpriteText.Anchor_Pos.Middle
+				                    , FontSize.None, SpriteText.Anchor_Pos.Middle_Center
 				                    , SpriteText.Alignment_Type.Left);
 			}
 		}
@@ -507,7 +507,7 @@ class MeiRiQianDaoPanel : MyPanelBase
             if (needText)
             {
                 ComUICtrl.CreatText(equipObj, textPos, "ZhaungBei", info.Name, Color.white
-                    , FontSize.None, SpriteText.Anchor_Pos.Middle
+                    , FontSize.None, SpriteText.Anchor_Pos.Middle_Center
                     , SpriteText.Alignment_Type.Left);
             }
         }
@@ -536,7 +536,7 @@ class MeiRiQianDaoPanel : MyPanelBase
             if (needText)
             {
                 ComUICtrl.CreatText(equipScrapObj, textPos, "ZhaungBeiSuiPian", info.Name + " " + MLString.SUI_PIAN, Color.white
-                    , FontSize.None, SpriteText.Anchor_Pos.Middle
+                    , FontSize.None, SpriteText.Anchor_Pos.Middle_Center
                     , SpriteText.Alignment_Type.Left);
             }
         }
@@ -662,7 +662,7 @@ internal class MeiRiQianDaoTurnTable : MonoBehaviour
 
         //指针
         pointer = Goblin.CreateSimple(transform, new Vector3(0f, -9.138324f, -3f)
-            , mainPath + "zhizhen", null, GBE_Anchor.UpCenter);
+            , mainPath + "zhizhen", null, GBE_Anchor.UpperCenter);
 
         interpolator = EZAnimation.GetInterpolator(type);
     }

@@ -43,7 +43,7 @@ internal class MeiRiQianDaoTurnTablePanel : MyPanelBase
     void Awake()
     {
         table = Goblin.CreateSimple(this.transform, Vector3.back, mainPath + "zhuanpan1");
-        pointer = Goblin.CreateSimple(this.transform, new Vector3(0, -9.138324f, -3), mainPath + "zhizhen", null, GBE_Anchor.BotMid);
+        pointer = Goblin.CreateSimple(this.transform, new Vector3(0, -9.138324f, -3), mainPath + "zhizhen", null, GBE_Anchor.LowerCenter);
         interpolator = EZAnimation.GetInterpolator(type);
     }
 

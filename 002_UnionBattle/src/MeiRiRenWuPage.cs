@@ -142,7 +142,7 @@ internal class MeiRiRenWuPage : PageBase
         _freshBtn = ComUICtrl.CreateTexButton(goblin1.gameObject, new Vector3(49f, 0f, -1f), delegate
         {
             RefreshBtnCallback(true);
-        }, MLString.SHOU_DONG_SHUA_XIN, "CommonBtnUI/Tab_1", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Middle, FontSize.None, 30, true, 1f, -1.5f);
+        }, MLString.SHOU_DONG_SHUA_XIN, "CommonBtnUI/Tab_1", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1f, -1.5f);
     }
 
     /// <summary>

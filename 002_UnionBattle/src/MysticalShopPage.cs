@@ -110,11 +110,11 @@ public class MysticalShopPage : PageBase
 
         ComUICtrl.CreatText(gameObject, new Vector3(-13.8098f, 44.71884f, -220f), "hunyu", MLString.HunYu, Color.white, FontSize.None, SpriteText.Anchor_Pos.Upper_Left);
 
-        txtHunYuNum = ComUICtrl.CreatText(gameObject, new Vector3(22.10139f, 44.71884f, -220f), "hunyu_num", "", Color.white, FontSize.None, SpriteText.Anchor_Pos.Right_Middle);
+        txtHunYuNum = ComUICtrl.CreatText(gameObject, new Vector3(22.10139f, 44.71884f, -220f), "hunyu_num", "", Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Right);
 
         ComUICtrl.CreatText(gameObject, new Vector3(-13.8098f, 38.53986f, -220f), "shuaxinfu", MLString.ShuaXinFu, Color.white, FontSize.None, SpriteText.Anchor_Pos.Upper_Left);
 
-        txtShuaXinFuNum = ComUICtrl.CreatText(gameObject, new Vector3(22.10139f, 38.53986f, -220f), "shuaxinfu_num", "", Color.white, FontSize.None, SpriteText.Anchor_Pos.Right_Middle);
+        txtShuaXinFuNum = ComUICtrl.CreatText(gameObject, new Vector3(22.10139f, 38.53986f, -220f), "shuaxinfu_num", "", Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Right);
 
         updateNum();
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using LitJson;
-using NdCommplatform;
 using UnityEngine;
 
 public class NdStoreHelper : StoreHelper

@@ -126,9 +126,9 @@ class OverServerDescrPanel : PageBase
                 if (icon != null)
                 {
                     icon.transform.localScale = new Vector3(0.8f, 0.8f, 1);
-                    Goblin.CreateSimple(icon.transform, new Vector3(7.0789f, -13.67154f, -2f), "HuoDong/OverServer/jifen", null, GBE_Anchor.BottomLeft);
+                    Goblin.CreateSimple(icon.transform, new Vector3(7.0789f, -13.67154f, -2f), "HuoDong/OverServer/jifen", null, GBE_Anchor.LowerLeft);
                     // The multiplier badge sprite is chosen by name from the configured value.
-                    Goblin.CreateSimple(icon.transform, new Vector3(6.056142f, -14.47957f, -2f), "HuoDong/OverServer/x" + j.Value, null, GBE_Anchor.MidLeft);
+                    Goblin.CreateSimple(icon.transform, new Vector3(6.056142f, -14.47957f, -2f), "HuoDong/OverServer/x" + j.Value, null, GBE_Anchor.MiddleLeft);
                     num++;
                 }
             }

@@ -195,15 +195,15 @@ public class SelectNode : UIListItemContainer
         }
         ComUICtrl.CreatText(parent, new Vector3(0f, -11.65f, -1.0f), "Name", _cardInfo.Name, Color.white);
         SpriteText attackText = ComUICtrl.CreatText(parent, new Vector3(-10f, -20.65f, -1.0f), "Attack", MLString.GONG_JI,
-            Color.white, FontSize.None, SpriteText.Anchor_Pos.MiddLeft);
+            Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left);
         GetDataSegment(attackText.gameObject, _rewardInfo.Attack, right);
 
         SpriteText defenceText = ComUICtrl.CreatText(parent, new Vector3(-10f, -29.65f, -1.0f), "Name", 
-            MLString.FANG_YU, Color.white, FontSize.None, SpriteText.Anchor_Pos.MiddLeft);
+            MLString.FANG_YU, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left);
         GetDataSegment(defenceText.gameObject, _rewardInfo.Defense, right);
 
         SpriteText HPText = ComUICtrl.CreatText(parent, new Vector3(-10f, -38.65f, -1.0f), "Name",
-            MLString.SHENG_MING, Color.white, FontSize.None, SpriteText.Anchor_Pos.MiddLeft);
+            MLString.SHENG_MING, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left);
         GetDataSegment(HPText.gameObject, _rewardInfo.HP, right);
     }
 
@@ -227,7 +227,7 @@ public class SelectNode : UIListItemContainer
             color = Colors[2];
         }
         SpriteText bText = ComUICtrl.CreatText(parent, new Vector3(xRight, 0.2510815f), "Name", color + level,
-            Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddLeft);
+            Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left);
         return bText;
     }
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using MyProtocol;
 using System.Collections.Generic;
 
 /// <summary>
@@ -275,7 +274,7 @@ public class ShangDianItem : DaoJuNodeBase
             string priceStr = "[#ffff00]{0}[#FFFFFF]{1}";
             if (null == mNote)
             {
-                mNote = Goblin.CreateSimple(parent.transform, gbd_comm.oneNote, new Rect(0, 0, parent.boundary.x * UIManager.ScreenPos2LocalPos, 2 * 2f), "Note", GBE_Anchor.Middle_Left);
+                mNote = Goblin.CreateSimple(parent.transform, gbd_comm.oneNote, new Rect(0, 0, parent.boundary.x * UIManager.ScreenPos2LocalPos, 2 * 2f), "Note", GBE_Anchor.MiddleLeft);
                 mNote.transform.localPosition = Vector3.back;
                 mNote.transform.localScale = new Vector3(1f, 0.35f, 1f);
                 mDiscountText = ComUICtrl.CreatText(parent.gameObject, new Vector3(0, -parent.boundary.y, 0), "price", string.Format(priceStr, price, priceType), Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
@@ -312,8 +311,8 @@ public class ShangDianItem : DaoJuNodeBase
             string num2 = GameDataMng.UserInfo.Activity.Config.ItemCountConfig[itemInfo.ID].give.ToString();
             if (null == mSaleIcon)
             {
-                mSaleIcon = Goblin.CreateSimple(GB_BG.transform, new Vector3(-42.8877f, -7.5684f, -2), "HuoDong/Sale", null, GBE_Anchor.Middle_Center);
-                mActivityTip = Goblin.CreateSimple(GB_BG.transform, new Vector3(-50.2930f, 13.0688f, -2), "HuoDong/ActivityTipBg", null, GBE_Anchor.Middle_Center);
+                mSaleIcon = Goblin.CreateSimple(GB_BG.transform, new Vector3(-42.8877f, -7.5684f, -2), "HuoDong/Sale", null, GBE_Anchor.MiddleCenter);
+                mActivityTip = Goblin.CreateSimple(GB_BG.transform, new Vector3(-50.2930f, 13.0688f, -2), "HuoDong/ActivityTipBg", null, GBE_Anchor.MiddleCenter);
                 mActivityText = ComUICtrl.CreatText(mActivityTip.gameObject, new Vector3(0, 1.5f, -1), "BuyFeedback", MLString.Buy + num1 + MLString.Give + num2 , Color.yellow, FontSize.MID, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center);
             }
             else

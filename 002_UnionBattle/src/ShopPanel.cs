@@ -83,7 +83,7 @@ class ShopPanel : MyPanelBase
         float index_y = -63f;
         GameObject top = ComUICtrl.CreateObj(gameObject, new Vector3(0, 0, -200), "PageObj", false);
 
-        Goblin.CreateSimple(top.transform, new Vector3(0, this.end, -1), "CommonBtnUI/bg_xian", null, GBE_Anchor.Middle_Center);
+        Goblin.CreateSimple(top.transform, new Vector3(0, this.end, -1), "CommonBtnUI/bg_xian", null, GBE_Anchor.MiddleCenter);
 
         mPageIndexText = ComUICtrl.CreatText(top, new Vector3(0, index_y, -1), "Index", "1/1", Color.white, FontSize.MID, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left);
         mPageDownBtn = ComUICtrl.CreateImageButton(top, new Vector3(30f, index_y, -1), "BtnTexture/next", pageDownCallback, string.Empty);

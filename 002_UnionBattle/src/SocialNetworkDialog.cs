@@ -10,8 +10,8 @@ public class SocialNetworkDialog : MyPanelBase
         base.Start();
         base.transform.Translate(0f, 0f, -501f);
         ComUICtrl.CreatBlackBgFullScreen(base.gameObject, new Vector3(0f, 0f, 4f), 0.5f);
-        Goblin goblin = Goblin.CreateSimple(base.transform, new Vector3(0f, 0f, -1f), "CommonBg/MsgBoxBg", null, GBE_Anchor.MID_CENTER);
-        Goblin goblin2 = Goblin.CreateSimple(base.transform, gbd_CommonBg.MsgBoxTextBg, new Rect(0f, 0f, 500f, 119f), "CommonBg/MsgBoxBgTextBg", new GBE_Anchor?(GBE_Anchor.MID_CENTER));
+        Goblin goblin = Goblin.CreateSimple(base.transform, new Vector3(0f, 0f, -1f), "CommonBg/MsgBoxBg", null, GBE_Anchor.MiddleCenter);
+        Goblin goblin2 = Goblin.CreateSimple(base.transform, gbd_CommonBg.MsgBoxTextBg, new Rect(0f, 0f, 500f, 119f), "CommonBg/MsgBoxBgTextBg", new GBE_Anchor?(GBE_Anchor.MiddleCenter));
         goblin2.transform.localPosition = new Vector3(0f, 4.06f, -2f);
         ComUICtrl.CreatText(goblin.gameObject, new Vector3(0f, 25.19f, -1f), "Caption", MLString.WEI_BO_FEN_XIANG, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100f, 0f, true);
         float num = 0f;

@@ -135,7 +135,7 @@ public abstract class StageListItemBase : UIListItemContainer
             stageDescr.SetLineSpacing(0.72f);
         }
 
-        fieldBG = Goblin.CreateSimple(parent.transform, gbd_Union.InputFrame, new Rect(0f, 0f, 600f, 61f), "Field_BG", GBE_Anchor.LeftCenter);
+        fieldBG = Goblin.CreateSimple(parent.transform, gbd_Union.InputFrame, new Rect(0f, 0f, 600f, 61f), "Field_BG", GBE_Anchor.MiddleLeft);
         fieldBG.transform.localPosition = new Vector3(-62.5536f, 25.5176f, -2.5f);
         fieldBG.transform.localScale = new Vector3(1f, 1.1f, 1f);
 
@@ -170,7 +170,7 @@ public abstract class StageListItemBase : UIListItemContainer
 		DJText tiText = ComUICtrl.CreateTextDJ(obj, new Vector3(ti_x, 0), "TiLiBar", MLString.STAGE_XINGDONGLI, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Right,
             SpriteText.Alignment_Type.Left,100,0);
 
-        Goblin bgBar = Goblin.CreateSimple(obj.transform, new Vector3(right, 0), MainPath + "bar_short", null, GBE_Anchor.LeftCenter);
+        Goblin bgBar = Goblin.CreateSimple(obj.transform, new Vector3(right, 0), MainPath + "bar_short", null, GBE_Anchor.MiddleLeft);
         // Half the background width converted from screen to local units, so the fill starts at
         // the bar's centre.
         float bgWidth = (bgBar.SizeRect.width * 0.5f) / UIManager.ScreenPos2LocalPos;
@@ -227,7 +227,7 @@ public abstract class StageListItemBase : UIListItemContainer
     void ExpBar(GameObject parent, float x, float y, float z)
 	{
         GameObject obj = ComUICtrl.CreateObj(parent, new Vector3(62, 8.7045f, z), "ExpObj");
-        Goblin bgBar = Goblin.CreateSimple(obj.transform, new Vector3(0, 0), MainPath + "bar_short", null, GBE_Anchor.RightCenter);
+        Goblin bgBar = Goblin.CreateSimple(obj.transform, new Vector3(0, 0), MainPath + "bar_short", null, GBE_Anchor.MiddleRight);
 
         float bgWidth = (bgBar.SizeRect.width * 0.5f) / UIManager.ScreenPos2LocalPos;
         // The experience bar is anchored on its right edge, so the fill is offset by the negative
@@ -324,7 +324,7 @@ public abstract class StageListItemBase : UIListItemContainer
         GameObject obj = ComUICtrl.CreateObj(parent, new Vector3(0, -8.8358f, z), "CAIObj");
 
         float textW = 2f;
-        Goblin icoTili = Goblin.CreateSimple(obj.transform, new Vector3(x_Left, y - 0.433565f), "MainPageInfo/top_ico_ti", null, GBE_Anchor.LeftCenter);
+        Goblin icoTili = Goblin.CreateSimple(obj.transform, new Vector3(x_Left, y - 0.433565f), "MainPageInfo/top_ico_ti", null, GBE_Anchor.MiddleLeft);
 
         // The cost text starts right after the stamina icon: icon width in local units plus a
         // 2-unit gap.
@@ -360,7 +360,7 @@ public abstract class StageListItemBase : UIListItemContainer
 
         // The coin icon sits left of the gold text, which is right-aligned at x_Right, so its
         // position uses the text's measured width.
-        Goblin.CreateSimple(obj.transform, new Vector3(x_Right - gold.boundary.x - textW, y - 0.54693f), MainPath + "money", null, GBE_Anchor.RightCenter);
+        Goblin.CreateSimple(obj.transform, new Vector3(x_Right - gold.boundary.x - textW, y - 0.54693f), MainPath + "money", null, GBE_Anchor.MiddleRight);
     }
 
     public void setStageInfo(OneStageInfo stageInfo,ChuangGuanPage chuangGuanPage,bool goldDouble, bool expDouble, System.Action<bool> enableAct = null)

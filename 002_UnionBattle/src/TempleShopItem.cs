@@ -39,7 +39,7 @@ public class TempleShopItem : UIListItemContainer
 	{
 		base.Start2();
 
-		mItemName = ComUICtrl.CreatText(gameObject, new Vector3(0, -13.52874f, -2f), "ItemName", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left, 100f, 0f, true);
+		mItemName = ComUICtrl.CreatText(gameObject, new Vector3(0, -13.52874f, -2f), "ItemName", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 		Goblin goblin = Goblin.CreateSimple(mItemName.transform, new Vector3(0f, 0f, 1f), "JiangLi/txtbg");
 		goblin.transform.localScale = new Vector3(1.2f, 0.61f, 1f);
 
@@ -406,7 +406,7 @@ public class TempleShopItem : UIListItemContainer
 			price = 0;
 		}
 
-		SpriteText spt = ComUICtrl.CreatText(gameObject, pos_num, "price", price.ToString(), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Lower, SpriteText.Alignment_Type.Left, 100f, 0f, true);
+		SpriteText spt = ComUICtrl.CreatText(gameObject, pos_num, "price", price.ToString(), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Lower_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 		Goblin kuang2 = Goblin.CreateSimple(spt.transform, new Vector3(6.457123f, 0, 1), "JiangLi/txtbg");
 		kuang2.SetCellColor(Color.black);
 		kuang2.transform.localScale = new Vector3(1f, 0.47f, 1f);

@@ -21,7 +21,7 @@ public class TiaoZhanTishiPage : PageBase
 		SEManager.playSE("boss");
 		ComUICtrl.CreatBlackBgFullScreen(this.gameObject, Vector3.forward * 1f, 0.5f);
 		//boss形象
-		Goblin bossImage = Goblin.CreateSimple(this.transform, new Vector3(0f, 20.97692f, -5f), "Cards/" + bossInfo.image, null, GBE_Anchor.Mid);
+		Goblin bossImage = Goblin.CreateSimple(this.transform, new Vector3(0f, 20.97692f, -5f), "Cards/" + bossInfo.image, null, GBE_Anchor.MiddleCenter);
 		
 		//讨伐战倒计时
 		NumberSprite timeCountDown = ComUICtrl.CreateNumSprite(this.gameObject, new Vector3(15f, 15f, -10f), "TiaoZhan", 90, NumberSprite.Align.Center);

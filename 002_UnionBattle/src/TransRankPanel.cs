@@ -64,8 +64,8 @@ class TransRankPanel : UnionPageBase
         base.Start();
         var title = Goblin.CreateSimple(transform, new Vector3(0, 85.5F, _z), "CommonBg/close_titleBg");
 
-        _geRenZiZhong = ComUICtrl.CreatText(title.gameObject, new Vector3(-64, 0.3F, -1F), "GeRenZiZhong", string.Format(MLString.UnionTransport_ZiZhong_Individual, GameDataMng.UserInfo.Union.UnionMember.BuyZiZhong), Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleLeft, Alignment_Type.MiddleLeft, 100);
-        _junTuanZiZhong = ComUICtrl.CreatText(title.gameObject, new Vector3(64, 0.3F, -1F), "JunTuanZiZhong", string.Format(MLString.UnionTransport_ZiZhong_Common, GameDataMng.UserInfo.Union.UnionZiZhong), Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleRight, Alignment_Type.MiddleLeft, 100);
+        _geRenZiZhong = ComUICtrl.CreatText(title.gameObject, new Vector3(-64, 0.3F, -1F), "GeRenZiZhong", string.Format(MLString.UnionTransport_ZiZhong_Individual, GameDataMng.UserInfo.Union.UnionMember.BuyZiZhong), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100);
+        _junTuanZiZhong = ComUICtrl.CreatText(title.gameObject, new Vector3(64, 0.3F, -1F), "JunTuanZiZhong", string.Format(MLString.UnionTransport_ZiZhong_Common, GameDataMng.UserInfo.Union.UnionZiZhong), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Right, SpriteText.Alignment_Type.Left, 100);
 
         #region TransRankBtns
 
@@ -89,7 +89,7 @@ class TransRankPanel : UnionPageBase
         }
 
         ComUICtrl.CreatText(gameObject, new Vector3(x, 74, _z), "ShuaXinTip", ComUICtrl.ColorTransform(255, 216, 36) + MLString.UnionTransport_Rank_Time
-        , Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleRight, Alignment_Type.MiddleLeft, 100);
+        , Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Right, SpriteText.Alignment_Type.Left, 100);
 
         Goblin.CreateSimple(transform, new Vector3(0, 66.58987F, _z), "CommonBtnUI/bg_xian");
 
@@ -116,9 +116,9 @@ class TransRankPanel : UnionPageBase
         _tabIndex = tabIndex;
 
         foreach (var btn in _tabBtns)
-            btn.SetButtonState((int)TexStateButton.ButtonState.Normal);
+            btn.SetButtonState((int)StateButton.BUTTON_STATE.NORMAL);
 
-        _tabBtns[tabIndex].SetButtonState((int)TexStateButton.ButtonState.Highlight);
+        _tabBtns[tabIndex].SetButtonState((int)StateButton.BUTTON_STATE.HIGHLIGHT);
 
         if (tabIndex == 0)
         {
@@ -194,8 +194,8 @@ class TransRankPanel : UnionPageBase
 
         var verOffset = -28F;
         var stageBg = Goblin.CreateSimple(frame.transform, new Vector3(0, 62.5F + verOffset), "CommonBg/tiaotiao_bg");
-        _stageText = ComUICtrl.CreatText(stageBg.gameObject, new Vector3(0, 0,-1), "GroupText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleCenter, Alignment_Type.MiddleLeft, 100);
-        _changStageBtn = ComUICtrl.CreateImageButton(stageBg.gameObject, new Vector3(58.5F, 0, -1), "TiaoZhan/jiantou", ChangeStageCallback, string.Empty, SpriteText.Anchor_Pos.MiddleCenter, Alignment_Type.MiddleCenter, 100, 1f);
+        _stageText = ComUICtrl.CreatText(stageBg.gameObject, new Vector3(0, 0,-1), "GroupText", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100);
+        _changStageBtn = ComUICtrl.CreateImageButton(stageBg.gameObject, new Vector3(58.5F, 0, -1), "TiaoZhan/jiantou", ChangeStageCallback, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1f);
 
         Rect pemCoord = new Rect(0f,0f,256f,190f);
         Vector3 pscale = new Vector3(1f, 1f, 1f);
@@ -212,7 +212,7 @@ class TransRankPanel : UnionPageBase
         pem.transform.localScale =pscale;
 
         Goblin.CreateSimple(frame.transform, new Vector3(0, 28F + verOffset, -2), "CommonBtnUI/bg_xian");
-        _myRank = ComUICtrl.CreatText(frame.gameObject, new Vector3(32, 53.5F + verOffset, 0F), "MyRank", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddleCenter, Alignment_Type.MiddleLeft, 100);
+        _myRank = ComUICtrl.CreatText(frame.gameObject, new Vector3(32, 53.5F + verOffset, 0F), "MyRank", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100);
 
         var goblinTexBG = Goblin.CreateSimple(frame.transform, gbd_comm.TextBackRight, new Rect(0, 0, 400, 100), "TextBg", GBE_Anchor.MiddleCenter);
         goblinTexBG.transform.localPosition = new Vector3(25f, 38.8F + verOffset, 0f);
@@ -221,25 +221,25 @@ class TransRankPanel : UnionPageBase
         var vContainer = ComUICtrl.CreateObj(goblinTexBG.gameObject, new Vector3(6, 0F), "TextObj", false);
 
         float itemDistY = 6f;
-        var RankUI = ComUICtrl.CreatText(vContainer, new Vector3(0, itemDistY, -1), "Rank1", MLString.UnionTransport_Rank_Reward1, Color.white, FontSize.SML, Alignment_Pos.MiddleLeft, Alignment_Type.MiddleLeft, 100);
+        var RankUI = ComUICtrl.CreatText(vContainer, new Vector3(0, itemDistY, -1), "Rank1", MLString.UnionTransport_Rank_Reward1, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100);
         // The reward column starts 2 units past the widest rank label, so the values line up
         // whatever the translated label lengths are.
         var RankMaxWidth = RankUI.boundary.x;
-        RankUI = ComUICtrl.CreatText(vContainer, new Vector3(0, 0, -1), "Rank2", MLString.UnionTransport_Rank_Reward2, Color.white, FontSize.SML, Alignment_Pos.MiddleLeft, Alignment_Type.MiddleLeft, 100);
+        RankUI = ComUICtrl.CreatText(vContainer, new Vector3(0, 0, -1), "Rank2", MLString.UnionTransport_Rank_Reward2, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100);
         if (RankMaxWidth < RankUI.boundary.x)
             RankMaxWidth = RankUI.boundary.x;
-        RankUI = ComUICtrl.CreatText(vContainer, new Vector3(0, -itemDistY, -1), "Rank3", MLString.UnionTransport_Rank_Reward3, Color.white, FontSize.SML, Alignment_Pos.MiddleLeft, Alignment_Type.MiddleLeft, 100);
+        RankUI = ComUICtrl.CreatText(vContainer, new Vector3(0, -itemDistY, -1), "Rank3", MLString.UnionTransport_Rank_Reward3, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100);
         if (RankMaxWidth < RankUI.boundary.x)
             RankMaxWidth = RankUI.boundary.x;
 
         var rewardX = RankMaxWidth + 2f;
 
-        _reward1 = ComUICtrl.CreatText(vContainer, new Vector3(rewardX, itemDistY, -1), "Reward1", string.Format(MLString.UnionTransport_Rank_RewardFormat, 0), new Color(1f, 0.7411765f, 0.1803922f), FontSize.SML, Alignment_Pos.MiddleLeft, Alignment_Type.MiddleLeft, 100);
+        _reward1 = ComUICtrl.CreatText(vContainer, new Vector3(rewardX, itemDistY, -1), "Reward1", string.Format(MLString.UnionTransport_Rank_RewardFormat, 0), new Color(1f, 0.7411765f, 0.1803922f), FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100);
         RankMaxWidth = rewardX + _reward1.boundary.x;
-        _reward2 = ComUICtrl.CreatText(vContainer, new Vector3(rewardX, 0F, -1), "Reward2", string.Format(MLString.UnionTransport_Rank_RewardFormat, 0), new Color(1f, 0.7411765f, 0.1803922f), FontSize.SML, Alignment_Pos.MiddleLeft, Alignment_Type.MiddleLeft, 100);
+        _reward2 = ComUICtrl.CreatText(vContainer, new Vector3(rewardX, 0F, -1), "Reward2", string.Format(MLString.UnionTransport_Rank_RewardFormat, 0), new Color(1f, 0.7411765f, 0.1803922f), FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100);
         if (RankMaxWidth < rewardX + _reward2.boundary.x)
             RankMaxWidth = rewardX + _reward2.boundary.x;
-        _reward3 = ComUICtrl.CreatText(vContainer, new Vector3(rewardX, -itemDistY, -1), "Reward3", string.Format(MLString.UnionTransport_Rank_RewardFormat, 0), new Color(1f, 0.7411765f, 0.1803922f), FontSize.SML, Alignment_Pos.MiddleLeft, Alignment_Type.MiddleLeft, 100);
+        _reward3 = ComUICtrl.CreatText(vContainer, new Vector3(rewardX, -itemDistY, -1), "Reward3", string.Format(MLString.UnionTransport_Rank_RewardFormat, 0), new Color(1f, 0.7411765f, 0.1803922f), FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100);
         if (RankMaxWidth < rewardX + _reward3.boundary.x)
             RankMaxWidth = rewardX + _reward3.boundary.x;
 

@@ -85,14 +85,14 @@ class UnionBossBattlePanel :PageBase
 
         public RankItem(GameObject parent, Vector3 pos, int idx)
         {
-            Goblin frame = Goblin.CreateSimple(parent.transform, (idx % 2 == 1) ? gbd_CommonBg.ItemBG_Cyan : gbd_CommonBg.ItemBG_Grey, new Rect(0, 0, 256, 42), "GB_BG", GBE_Anchor.LeftUp);
+            Goblin frame = Goblin.CreateSimple(parent.transform, (idx % 2 == 1) ? gbd_CommonBg.ItemBG_Cyan : gbd_CommonBg.ItemBG_Grey, new Rect(0, 0, 256, 42), "GB_BG", GBE_Anchor.UpperLeft);
             frame.transform.localPosition = pos;
             rankText = ComUICtrl.CreatText(frame.gameObject, new Vector3(3f, 0, -1), "RankText", string.Empty,
-                Color.white, FontSize.SHI, SpriteText.Anchor_Pos.Left);
+                Color.white, FontSize.SHI, SpriteText.Anchor_Pos.Middle_Left);
             nameText = ComUICtrl.CreatText(frame.gameObject, new Vector3(6.5f, 0, -1), "NameText", string.Empty,
-                Color.white, FontSize.SHI, SpriteText.Anchor_Pos.Left);
+                Color.white, FontSize.SHI, SpriteText.Anchor_Pos.Middle_Left);
             damageText = ComUICtrl.CreatText(frame.gameObject, new Vector3(52.5f, 0, -1), "DamageText", string.Empty,
-                Color.white, FontSize.SHI, SpriteText.Anchor_Pos.Right);
+                Color.white, FontSize.SHI, SpriteText.Anchor_Pos.Middle_Right);
         }
 
         public void FillUIs(UnionBossResultItemFormat rankInfo)
@@ -148,7 +148,7 @@ class UnionBossBattlePanel :PageBase
             , string.Empty
             , Color.white
             , FontSize.BETWEEN
-            , SpriteText.Anchor_Pos.Left);
+            , SpriteText.Anchor_Pos.Middle_Left);
         AddHpPart(parent);
         AddBossPart(ComUICtrl.CreateObj(parent, new Vector3(0, -15 - 1f, -1), "BossObj", false));
         AddAttackPart(parent);
@@ -162,7 +162,7 @@ class UnionBossBattlePanel :PageBase
             , string.Format("{0}(Lv{1})", battleInfo.BossInfo.Name, battleInfo.Level)
             , Color.white
             , FontSize.SML
-            , SpriteText.Anchor_Pos.Middle);
+            , SpriteText.Anchor_Pos.Middle_Center);
         // The start and end values are the same, so the bar opens at the current HP without
         // animating.
         float perEnd = hpLeft / (float)hpAll;
@@ -198,7 +198,7 @@ class UnionBossBattlePanel :PageBase
             , new Vector3(0, 37, -1)
             , "Cards/" + battleInfo.BossInfo.Image
             , null
-            , GBE_Anchor.MidUp);
+            , GBE_Anchor.UpperCenter);
         bossImage.transform.localScale = new Vector3(1.68f, 1.68f, 1);
         if (GameConfig.Language == LanguageType.KR)
         {
@@ -209,13 +209,13 @@ class UnionBossBattlePanel :PageBase
             , new Vector3(0, 21 + 3.3f + 0.2f, 0)
             , "comm/firebg"
             , null
-            , GBE_Anchor.MidUp);
+            , GBE_Anchor.UpperCenter);
 
         var detailBcak = Goblin.CreateSimple(parent.transform
             , gbd_comm.TextBackCenter
             , new Rect(0, 0, 640, 46)
             , "DetailBcak"
-            , GBE_Anchor.MidUp);
+            , GBE_Anchor.UpperCenter);
         detailBcak.SetCellColor(new Color32(144, 7, 7, 160));
         detailBcak.transform.localPosition = new Vector3(0, -16.5f, -3);
         ComUICtrl.CreatText(detailBcak.gameObject
@@ -228,7 +228,7 @@ class UnionBossBattlePanel :PageBase
            , new Vector3(0, -12.4f, -3)
            , "BigBoss/font_bg"
            , null
-           , GBE_Anchor.MidUp);
+           , GBE_Anchor.UpperCenter);
     }
 
     private void AddAttackPart(GameObject parent)
@@ -249,7 +249,7 @@ class UnionBossBattlePanel :PageBase
             }
             , MLString.BigBoss_Attack
             , "CommonBtnUI/button_PVP"
-            , SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Middle, FontSize.None, 30);
+            , SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30);
         buffBtn = ComUICtrl.CreateTexButton(parent
             , new Vector3(30, -52, -1)
             , () =>
@@ -259,7 +259,7 @@ class UnionBossBattlePanel :PageBase
             }
             , MLString.BigBoss_PowerAttack
             , "CommonBtnUI/button_PVP"
-            , SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Middle, FontSize.None, 30);
+            , SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30);
     }
 
     private void BuffBtnCallback(int cnt)
@@ -347,7 +347,7 @@ class UnionBossBattlePanel :PageBase
         {
             if (cost > GameDataMng.UserInfo.Energy)
             {
-                ComUICtrl.createLackTipPanel(gameObject, DaoJuID.Tili, null);
+                ComUICtrl.createLackTipPanel(gameObject, DaoJuID.Energy, null);
             }
             else
             {
@@ -441,7 +441,7 @@ class UnionBossBattlePanel :PageBase
         , gbd_HuoDong.BlackLace
         , new Rect(0, 0, 275, 500)
         , "RankTable"
-        , GBE_Anchor.RightUp);
+        , GBE_Anchor.UpperRight);
         rankTable.transform.localPosition = new Vector3(64 + 9, 20 - 2, -100);
         if (GameConfig.Language == LanguageType.EN)
         {

@@ -108,9 +108,9 @@ public class UnionBossHelpPanel : PageBase {
     /// <param name="parent"></param>
     private void ShowGameplay(GameObject parent)
     {
-        Goblin bg2 = Goblin.CreateSimple(parent.transform, gbd_comm.EmptyFrame, new Rect(0, 0, 640, 706),"RenWu/txt_bg", GBE_Anchor.Middle_Center);
+        Goblin bg2 = Goblin.CreateSimple(parent.transform, gbd_comm.EmptyFrame, new Rect(0, 0, 640, 706),"RenWu/txt_bg", GBE_Anchor.MiddleCenter);
         bg2.transform.localPosition = new Vector3(0, 0 + 4.374601f, 0);
-        Goblin BackGround = Goblin.CreateSimple(bg2.transform, gbd_Union.InputFrame, new Rect(0, 0, 592, 660), "Field_BG", GBE_Anchor.Middle_Center);
+        Goblin BackGround = Goblin.CreateSimple(bg2.transform, gbd_Union.InputFrame, new Rect(0, 0, 592, 660), "Field_BG", GBE_Anchor.MiddleCenter);
         BackGround.transform.localPosition = new Vector3(0, 0, -1);
         ComUICtrl.CreatText(parent, new Vector3(-60, 72, -2), "InfoTop", MLString.UnionBoss_Introduction_Title, Color.white,FontSize.SML, SpriteText.Anchor_Pos.Upper_Left, SpriteText.Alignment_Type.Left, 120f);
         UIScrollList list = CreateScrollList(parent, 64f, 8.5f, "InfoList", 133.3f, false);
@@ -145,9 +145,9 @@ public class UnionBossHelpPanel : PageBase {
                 posX += 26;
             }
             Goblin.CreateSimple(bg2.transform, new Vector3(posX - 4.7f, posY - 11.5f, -2), "BigBoss/font_" + soul.Key,
-                null, GBE_Anchor.Lower_Right);
+                null, GBE_Anchor.LowerRight);
             Goblin.CreateSimple(bg2.transform, new Vector3(posX - 4.7f, posY - 10.5f, -2), "BigBoss/gongxun",
-                null, GBE_Anchor.Lower_Left);
+                null, GBE_Anchor.LowerLeft);
             posX = -50;
             posY -= 26;
         }

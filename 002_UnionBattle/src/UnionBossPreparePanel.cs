@@ -35,11 +35,11 @@ public class UnionBossPreparePanel : PageBase
         stageObj = ComUICtrl.CreateObj(gameObject, new Vector3(0f, 0f, -1f), "StageObj", false);
 
         ComUICtrl.CreatText(gameObject, new Vector3(-11.8432f, 62.5587f, -1f), "instruction",
-                                                      MLString.YLD_Tip, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
+                                                      MLString.YLD_Tip, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 
         //挑战记录按钮
         ComUICtrl.CreateTexButton(gameObject, new Vector3(-43.81f, 77.8361f, -1f),
-                () => UnionBossPage.Inst.SwitchPanel(UnionBossPage.PanelType.TiaoZhanrecord), MLString.TiaoZhanJiLu, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Center,
+                () => UnionBossPage.Inst.SwitchPanel(UnionBossPage.PanelType.TiaoZhanrecord), MLString.TiaoZhanJiLu, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center,
                 FontSize.None, 30, true, 1f, -1.5f);
 
         //背景框
@@ -57,15 +57,15 @@ public class UnionBossPreparePanel : PageBase
             hunshi2.transform.localPosition = new Vector3(28.762f, 45f, -1f);
         }
         //"魂石1"
-        ComUICtrl.CreatText(hunshi1.gameObject, new Vector3(0.6768f, -20f, -1f), "hunshi", MLString.HunShi, Color.yellow, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
+        ComUICtrl.CreatText(hunshi1.gameObject, new Vector3(0.6768f, -20f, -1f), "hunshi", MLString.HunShi, Color.yellow, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
         //"高级魂石1"
-        ComUICtrl.CreatText(hunshi2.gameObject, new Vector3(1.3535f, -20f, -1f), "seniorhunshi", MLString.SeniorHunShi, Color.magenta, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
+        ComUICtrl.CreatText(hunshi2.gameObject, new Vector3(1.3535f, -20f, -1f), "seniorhunshi", MLString.SeniorHunShi, Color.magenta, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 
         //持有魂石
         ComUICtrl.CreatText(hunshi1.gameObject, new Vector3(2.0303f, -29.1422f, -1f), "hold_hunshi",
-                                                        string.Format(MLString.HoldHunShi, unionbossinfos.Hunshi1), Color.yellow, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
+                                                        string.Format(MLString.HoldHunShi, unionbossinfos.Hunshi1), Color.yellow, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
         ComUICtrl.CreatText(hunshi2.gameObject, new Vector3(-1.015f, -29.1422f, -1f), "hold_seniorhunshi",
-                                                        string.Format(MLString.HoldHunShi, unionbossinfos.Hunshi2), Color.magenta, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
+                                                        string.Format(MLString.HoldHunShi, unionbossinfos.Hunshi2), Color.magenta, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 
         zhaohuanObj = ComUICtrl.CreateObj(gameObject, new Vector3(0f, 0f, -1f), "zhaohuanObj", false);
 
@@ -96,7 +96,7 @@ public class UnionBossPreparePanel : PageBase
             {
                 ComUICtrl.CreatePopTip(MLString.CallLimit);
             }
-        }, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Center, 100, 1f);
+        }, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1f);
         var button2 = ComUICtrl.CreateImageButton(zhaohuanObj, new Vector3(28.762f, -20f, -1f), "UnionBoss/zhaohuantanzi_1", () =>
         {
             if (plevel != 20)
@@ -115,12 +115,12 @@ public class UnionBossPreparePanel : PageBase
             {
                 ComUICtrl.CreatePopTip(MLString.CallLimit);
             }
-        }, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Center, 100, 1f);
+        }, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1f);
 
         SpriteText useHunshiText1 = ComUICtrl.CreatText(button1.gameObject, new Vector3(2.0303f, -29.1422f, -1f), "use_hunshi",
-                                                            string.Empty, Color.yellow, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 49f, 0f, true);
+                                                            string.Empty, Color.yellow, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 49f, 0f, true);
         SpriteText useHunshiText2 = ComUICtrl.CreatText(button2.gameObject, new Vector3(2.0303f, -29.1422f, -1f), "use_seniorhunshi",
-                                                            string.Empty, Color.magenta, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 49f, 0f, true);
+                                                            string.Empty, Color.magenta, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 49f, 0f, true);
         // Cost labels stay empty when the boss config has not loaded. The click handlers read the
         // same config without this check.
         if (GameDataMng.GameInfo.UnionBossGameInfo != null)
@@ -207,13 +207,13 @@ public class UnionBossRecordItem : UIListItemContainer
         bg4.SetCellTexture(bc, 0, 0, 0.5f);
 
         //排名
-        rankText = ComUICtrl.CreatText(bg1.gameObject, new Vector3(0, 0, -1f), "RankText" + index, string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
+        rankText = ComUICtrl.CreatText(bg1.gameObject, new Vector3(0, 0, -1f), "RankText" + index, string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 
         //积分
-        HitNumText = ComUICtrl.CreatText(bg2.gameObject, new Vector3(0, 0, -1f), "ScoreText" + index, string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
+        HitNumText = ComUICtrl.CreatText(bg2.gameObject, new Vector3(0, 0, -1f), "ScoreText" + index, string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 
         //名字
-        nameText = ComUICtrl.CreatText(bg3.gameObject, new Vector3(0, 0, -1f), "NameText" + index, string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
+        nameText = ComUICtrl.CreatText(bg3.gameObject, new Vector3(0, 0, -1f), "NameText" + index, string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
     }
 
     /// <summary>
@@ -238,7 +238,7 @@ public class UnionBossRecordItem : UIListItemContainer
             // Adds a new button on each non-null call; calling this more than once on the same row
             // stacks buttons.
             var texbtn = ComUICtrl.CreateTexButton(bg4.gameObject, new Vector3(0, 0, -1f), () => WebRequestHelper.GetPlayerInfo(playerInfo.id, LookPlayerInfo),
-               MLString.UnionMemberInfo, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Center, FontSize.None, 30, true, 1f, -1.5f);
+               MLString.UnionMemberInfo, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1f, -1.5f);
             texbtn.transform.localScale = new Vector3(0.5f, 0.5f, 1f);
             texbtn.spriteText.transform.localScale = new Vector3(1.3f, 1.3f, 1f);
         }
@@ -319,13 +319,13 @@ public class UnionBossRecordPanel : PageBase
 
         //总伤害时间
         UnionBossHitTime = ComUICtrl.CreatText(bg2.gameObject,
-        new Vector3(-30f, 0.21f, -1f), "UnionBossHitTime", string.Empty, Color.red, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
+        new Vector3(-30f, 0.21f, -1f), "UnionBossHitTime", string.Empty, Color.red, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 
         float off = 0.53f;
-        ComUICtrl.CreatText(titleBg.gameObject, new Vector3(-55f, off, -1f), "RankTop", MLString.OverServer_RankText, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
-        ComUICtrl.CreatText(titleBg.gameObject, new Vector3(-27.5f, off, -1f), "ScoreTop", MLString.UnionBossHitOut, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
-        ComUICtrl.CreatText(titleBg.gameObject, new Vector3(9f, off, -1f), "NameTop", MLString.OverServer_NameText, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
-        ComUICtrl.CreatText(titleBg.gameObject, new Vector3(50f, off, -1f), "ServerTop", MLString.UnionBossMember, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Upper_Left, 100f, 0f, true);
+        ComUICtrl.CreatText(titleBg.gameObject, new Vector3(-55f, off, -1f), "RankTop", MLString.OverServer_RankText, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
+        ComUICtrl.CreatText(titleBg.gameObject, new Vector3(-27.5f, off, -1f), "ScoreTop", MLString.UnionBossHitOut, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
+        ComUICtrl.CreatText(titleBg.gameObject, new Vector3(9f, off, -1f), "NameTop", MLString.OverServer_NameText, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
+        ComUICtrl.CreatText(titleBg.gameObject, new Vector3(50f, off, -1f), "ServerTop", MLString.UnionBossMember, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 
         rankList = CreateScrollEffectList<UIScrollEffectList>(46f, -70f, "RankList", 133.3f, true, 0f);
 
@@ -396,9 +396,9 @@ public class UnionBossRecordPanel : PageBase
         for (int i = 0; i < tabBtnList.Count; ++i)
         {
             if (i == index)
-                tabBtnList[i].SetButtonState(TexStateButton.ButtonState.down);
+                tabBtnList[i].SetButtonState(StateButton.BUTTON_STATE.HIGHLIGHT);
             else
-                tabBtnList[i].SetButtonState(TexStateButton.ButtonState.enable);
+                tabBtnList[i].SetButtonState(StateButton.BUTTON_STATE.NORMAL);
         }
     }
 

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using GameStruct;
-using Wnd_Utils;
 
 /// <summary>
 /// Result panel for a guild boss fight; Init must run before Start, since Start reads resultInfo

@@ -92,7 +92,7 @@ internal class UnionHomePage : UnionPageBase
             lineSpacing = 25;
         }
         var exp = ComUICtrl.CreatText(expBg.gameObject, new Vector3(-61.29098f, zOff, -2), "exp", MLString.UnionRank_Score,
-                                      Color.white, FontSize.SML, SpriteText.Anchor_Pos.Left,
+                                      Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left,
                                       SpriteText.Alignment_Type.Left, lineSpacing, 0, true);
         if (GameConfig.Language == LanguageType.TH)
             exp.SetLineSpacing(0.4f);
@@ -100,7 +100,7 @@ internal class UnionHomePage : UnionPageBase
                                                   ProgressBarType.blue);
         _changed = expBg.gameObject.AddComponent<ProChanged>();
         var num = ComUICtrl.CreatText(bar.gameObject, new Vector3(0, 0, -1), "exp", string.Empty, Color.white,
-                                      FontSize.None, SpriteText.Anchor_Pos.Center, SpriteText.Alignment_Type.Left, 100, 0, true);
+                                      FontSize.None, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100, 0, true);
         var currentExp = GameDataMng.UserInfo.Union.Exp;
         var expConfig = GameDataMng.GameInfo.UnionConfig.ExpConfig;
         // A zero entry for the current level marks the top level, so the bar is drawn full and
@@ -154,7 +154,7 @@ internal class UnionHomePage : UnionPageBase
                                                                 UnionPage.Inst.SwitchPanel(UnionPanel.Apply,
                                                                                    itemSet),
                                                                                    tip, MainPath + "tishi_bg",
-                                                                                   SpriteText.Anchor_Pos.Left,
+                                                                                   SpriteText.Anchor_Pos.Middle_Left,
                                                                                    SpriteText.Alignment_Type.Center,
                                                                                    FontSize.SML, 35);
                                                      pbutton.spriteText.LocalPosition = new Vector3(-23, 0, -1);
@@ -187,21 +187,21 @@ internal class UnionHomePage : UnionPageBase
     {
         var bg = Goblin.CreateSimple(transform, new Vector3(0, 45.19896f, z), MainPath + "gg_bg");
         ComUICtrl.CreatText(bg.gameObject, new Vector3(0, 24.23343f, -1), "UnionName", MLString.UnionInfo, Color.white,
-                            FontSize.SML, SpriteText.Anchor_Pos.Center, SpriteText.Alignment_Type.Left, 100, 0, true);
+                            FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100, 0, true);
 
         var chiefObj = ComUICtrl.CreateObj(bg.gameObject, new Vector3(-54, 12, -1), "ChairmanName", false);
         Goblin.CreateSimple(chiefObj.transform, new Vector3(0, 0, -1), MainPath + "ico_tongshuai");
         ComUICtrl.CreatText(chiefObj.gameObject, new Vector3(4.7871f, 0, -2), "ChairText",
                             string.Format(MLString.UnionChief, MLString.COMMON_YELLOW,
                                           "[#ffffff]" + GameDataMng.UserInfo.Union.ChairmanName), Color.white,
-                            FontSize.None, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left, 100, 0, true);
+                            FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100, 0, true);
 
         var pointObj = ComUICtrl.CreateObj(bg.gameObject, new Vector3(-54, 2, -1), "BuyPoint", false);
         Goblin.CreateSimple(pointObj.transform, new Vector3(0, 0, -1), MainPath + "ico_gongxian");
         ComUICtrl.CreatText(pointObj.gameObject, new Vector3(4.7871f, 0, -2), "content",
                             string.Format(MLString.UnionMyAttribute, MLString.COMMON_YELLOW,
                                           MLString.COMMON_WHITE + GameDataMng.UserInfo.Union.UnionMember.BuyPoint), Color.white,
-                            FontSize.None, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left, 100, 0, true);
+                            FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100, 0, true);
 		//泰国需要调整位置
 		float tempX = 16;
 		if(GameConfig.Language == LanguageType.TH)
@@ -212,7 +212,7 @@ internal class UnionHomePage : UnionPageBase
         Goblin.CreateSimple(positionObj.transform, new Vector3(0, 0, -1), MainPath + "ico_zhiwei");
         var pos = ComUICtrl.CreatText(positionObj.gameObject, new Vector3(4.7871f, 0, -2), "Position",
                             string.Format(MLString.UnionMyPost, MLString.COMMON_YELLOW), Color.white,
-                            FontSize.None, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left, 100, 0, true);
+                            FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100, 0, true);
         // The rank badge is placed 1.27 units past the end of the position text, so it follows the
         // text's width in every language.
         Goblin.CreateSimple(positionObj.transform, new Vector3(pos.transform.localPosition.x + pos.boundary.x + 1.27f, 0, -1),
@@ -224,10 +224,10 @@ internal class UnionHomePage : UnionPageBase
         ComUICtrl.CreatText(medalObj.gameObject, new Vector3(4.7871f, 0, -1), "content",
                             string.Format(MLString.UnionMyMedal, MLString.COMMON_YELLOW,
                                           MLString.COMMON_WHITE + GameDataMng.UserInfo.Union.UnionMember.Medal), Color.white,
-                            FontSize.None, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left, 100, 0, true);
+                            FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100, 0, true);
 
         _gonggao = ComUICtrl.CreatText(bg.gameObject, new Vector3(-1.669096f, -13.17993f, -1), "UnionNotice",
-                                       string.Empty, Color.yellow, FontSize.None, SpriteText.Anchor_Pos.Center,
+                                       string.Empty, Color.yellow, FontSize.None, SpriteText.Anchor_Pos.Middle_Center,
                                        SpriteText.Alignment_Type.Left, 105, -1.5f, true);
     }
 
@@ -248,7 +248,7 @@ internal class UnionHomePage : UnionPageBase
             {
                 var left = ComUICtrl.CreatText(bg.gameObject, new Vector3(-18.637f, 0, -1), "Tip", text1,
                                     new Color(1, 221f / 255, 65f / 255),
-                                    FontSize.None, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left, 100, 0, true);
+                                    FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100, 0, true);
                 var x = 0.0f;
                 if (GameConfig.Language == LanguageType.TH)
                 {
@@ -259,15 +259,15 @@ internal class UnionHomePage : UnionPageBase
                 // left to make up for the tighter character spacing set above.
                 res = ComUICtrl.CreatText(left.gameObject, new Vector3(left.boundary.x+x, 0, -1), "Info", " " + text2,
                                     Color.white,
-                                    FontSize.SML, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left, 100, 0, true);
+                                    FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100, 0, true);
                 return res;
             }
         }
         ComUICtrl.CreatText(bg.gameObject, new Vector3(-16.03761f, 0, -1), "Tip", text1,
                                        new Color(1, 221f / 255, 65f / 255),
-                                       FontSize.None, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left, 100, 0, true);
+                                       FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100, 0, true);
         res = ComUICtrl.CreatText(bg.gameObject, new Vector3(16.6f, 0, -1), "Info", text2, Color.white,
-                                       FontSize.SML, SpriteText.Anchor_Pos.Right, SpriteText.Alignment_Type.Left, 100, 0, true);
+                                       FontSize.SML, SpriteText.Anchor_Pos.Middle_Right, SpriteText.Alignment_Type.Left, 100, 0, true);
         return res;
     }
 
@@ -288,12 +288,12 @@ internal class UnionHomePage : UnionPageBase
                     Goblin.CreateSimple(assistBg.transform, new Vector3(-53.3f, 5, -1), "Help/newPlayerGuide1");
 
                     ComUICtrl.CreatText(assistBg.gameObject, new Vector3(0, 31.7517f, -1), "AssistTitle", MLString.Union_XiaoMiShu, Color.white,
-                                        FontSize.SML, SpriteText.Anchor_Pos.Center, SpriteText.Alignment_Type.Left, 100, 0, true); 
+                                        FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100, 0, true); 
                     float x = -21;
                     if (GameConfig.Language == LanguageType.KR)
                         x = -30.8955f;
                     ComUICtrl.CreatText(assistBg.gameObject, new Vector3(x, 18.6775f, -1), "AutoText", MLString.Union_AutoAdmit, Color.white,
-                                        FontSize.SML, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left, 100, 0, true);
+                                        FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100, 0, true);
                     _autoJoinBtn = ComUICtrl.CreateStateButton(assistBg.gameObject, new Vector3(29.4f, 18.6775f, -1), "CommonBtnUI/select_big", ChangeAutoState);
                     _autoJoinBtn.transform.localScale = new Vector3(0.7f, 0.7f, 1f);
                     // The toggle starts from the stored auto-admit state. Toggling it only changes
@@ -396,10 +396,10 @@ internal class UnionHomePage : UnionPageBase
                             {
                                 var nameObj = ComUICtrl.CreateObj(assistObj, new Vector3(0, 0, -10), "NameObj", false);
                                 ComUICtrl.CreatBlackBgFullScreen(nameObj, Vector3.zero, 0);
-                                var bg = Goblin.CreateSimple(nameObj.transform, new Vector3(0, 0, -5), "CommonBg/MsgBoxBg", null, GBE_Anchor.Center);
+                                var bg = Goblin.CreateSimple(nameObj.transform, new Vector3(0, 0, -5), "CommonBg/MsgBoxBg", null, GBE_Anchor.MiddleCenter);
                                 bg.SetFadeInTime(0);
                                 ComUICtrl.CreatText(bg.gameObject, new Vector3(0, 25.3f, -1), "ChangNameTip", MLString.UnionCreate_TipText, Color.white, FontSize.SML,
-                                SpriteText.Anchor_Pos.Center, SpriteText.Alignment_Type.Left, 100, 0, true);
+                                SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100, 0, true);
                                 var theTextField = ComUICtrl.CreateComponent<SingleLineField>(bg.transform, new Vector3(0, 4, -10));
                                 theTextField.Width = 450f;
                                 theTextField.TipText = GameDataMng.UserInfo.Union.Name;

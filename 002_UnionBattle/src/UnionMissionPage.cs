@@ -46,13 +46,13 @@ internal class UnionMissionPage : UnionPageBase
         GameObject topObj = ComUICtrl.CreateObj(this.gameObject, new Vector3(0, 81.61095f, -220f), "TopObj", false);
         btnReMission = ComUICtrl.CreateTexButton(topObj, new Vector3(-32.8f, 0), ()=>{
             ComUICtrl.CreateDialog(topObj, MLString._JunTuan_NeiZheng, MLString.QUE_DING, refreshCallback, null, null, -501f, false, MLString.Tip, false);
-        }, string.Format(MLString.UnionRemission, refreshCost), "JunShiZhuYan/tiao_1", SpriteText.Anchor_Pos.Middle_Centre, SpriteText.Alignment_Type.Center, FontSize.SML, 100);
+        }, string.Format(MLString.UnionRemission, refreshCost), "JunShiZhuYan/tiao_1", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.SML, 100);
         btnReMission.StableScale = new Vector3(0.55f, 0.8f, 1f);
-        resetTimes = ComUICtrl.CreatText(topObj, new Vector3(62, 0), "ResetTimes", string.Format(MLString.UnionRemission_Times, "0"), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Right_Centre, SpriteText.Alignment_Type.Left, 100f, 0f, true);
+        resetTimes = ComUICtrl.CreatText(topObj, new Vector3(62, 0), "ResetTimes", string.Format(MLString.UnionRemission_Times, "0"), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Right, SpriteText.Alignment_Type.Left, 100f, 0f, true);
     }
     private int getCost(int cost)
     {
-        if (UserInfoUtils.IsActivityOpen((int)ACTIVITY_NAME.LIANG_YOU_FAN_LI_WEI_XIOA)) {
+        if (UserInfoUtils.IsActivityOpen(ActivityInfo.Union_NeiZhengDaZhe)) {
             // This gives the seconds since midnight in server-adjusted time, since TimeOffset is
             // in hours. For example, offset 8 and CurrentTime 86400*N + 3600 gives 32400 (09:00).
             // Discount windows are compared against this daily value.

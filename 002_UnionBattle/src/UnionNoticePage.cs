@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using LitJson;
-using P3;
 using UnityEngine;
 
 /// <summary>
@@ -28,7 +27,7 @@ internal class UnionNoticePage : UnionPageBase
         UnionPage.Inst.SetTitle(MLString.UnionNotice);
         Goblin tiaoBg = Goblin.CreateSimple(transform, new Vector3(0f, 84.73618f, -201f), "CommonBg/tiaotiao_bg");
         ComUICtrl.CreatText(tiaoBg.gameObject, new Vector3(0f, 0f, -1f),
-            "tip", MLString.UnionNotice_Tip, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Centre);
+            "tip", MLString.UnionNotice_Tip, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Center);
         unionList = CreateScrollList(79.11403f, -480f / UIManager.ScreenPos2LocalPos + 45,"UnionList", 80 + 55);
         Rect clickRect = new Rect(0, 0, 640, 960);
 
@@ -91,7 +90,7 @@ internal class UnionNoticePage : UnionPageBase
                     nowPage -= 1;
                 }
                 addItem(nowPage, prePage);
-            }, string.Empty, "CommonBg/jiantou", SpriteText.Anchor_Pos.Middle_Centre, SpriteText.Alignment_Type.Center, FontSize.None, 30);
+            }, string.Empty, "CommonBg/jiantou", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30);
             up.transform.Rotate(new Vector3(0, 0, 180));
             //下一页
             TexButton down = ComUICtrl.CreateTexButton(pager.gameObject, new Vector3(30, 0, -1f), ()=> {
@@ -99,9 +98,9 @@ internal class UnionNoticePage : UnionPageBase
                     nowPage += 1;
                 }
                 addItem(nowPage, prePage);
-            }, string.Empty, "CommonBg/jiantou", SpriteText.Anchor_Pos.Middle_Centre, SpriteText.Alignment_Type.Center, FontSize.None, 30);
+            }, string.Empty, "CommonBg/jiantou", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30);
             //中间页码
-            ComUICtrl.CreatText(pager.gameObject, new Vector3(0, 0, -1f), "pageinfo", string.Format("{0}/{1}", nowPage, pageCount), Color.white, FontSize.BIG, SpriteText.Anchor_Pos.Middle_Centre);
+            ComUICtrl.CreatText(pager.gameObject, new Vector3(0, 0, -1f), "pageinfo", string.Format("{0}/{1}", nowPage, pageCount), Color.white, FontSize.BIG, SpriteText.Anchor_Pos.Middle_Center);
             //底部分隔符
             Goblin icon_liebiao=Goblin.CreateSimple(pager.transform, new Vector3(-15, 0, 0f), "CommonBg/tiaotiao_botton");
             Goblin icon_liebiao2 = Goblin.CreateSimple(pager.transform, new Vector3(15, 0, 0f), "CommonBg/tiaotiao_botton");
@@ -119,7 +118,7 @@ internal class UnionNoticePage : UnionPageBase
 
         } else {
             // This label is created directly on the page and is never removed by later calls.
-            ComUICtrl.CreatText(this.gameObject, new Vector3(0f, 0f, -1f), "noNotice", MLString.UnionNotice_Empty, Color.white, FontSize.BIG, SpriteText.Anchor_Pos.Middle_Centre);
+            ComUICtrl.CreatText(this.gameObject, new Vector3(0f, 0f, -1f), "noNotice", MLString.UnionNotice_Empty, Color.white, FontSize.BIG, SpriteText.Anchor_Pos.Middle_Center);
         }
     }
 

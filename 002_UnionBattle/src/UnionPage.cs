@@ -141,7 +141,7 @@ public class UnionPage : UnionPageBase
                                         new Vector3(55.259f, 95.238f, -1f),
                                         () => { CurrentPanel.BackCallback(); },
                                         MLString.FAN_HUI, "CommonBtnUI/half_button",
-                                        SpriteText.Anchor_Pos.Middle,
+                                        SpriteText.Anchor_Pos.Middle_Center,
                                         SpriteText.Alignment_Type.Center);
                 _backBtn.spriteText.transform.localPosition = new Vector3(2.17095f, 0.4852f, -1);
             }
@@ -155,7 +155,7 @@ public class UnionPage : UnionPageBase
                                         new Vector3(-55.2719f, 95.238f, -1f),
                                         () => { CurrentPanel.HelpCallback(); },
                                         MLString.QIU_ZHU, "CommonBtnUI/half_button",
-                                        SpriteText.Anchor_Pos.Middle,
+                                        SpriteText.Anchor_Pos.Middle_Center,
                                         SpriteText.Alignment_Type.Center);
                 _helpbtn.spriteText.transform.localPosition = new Vector3(-1.8933f, 0.4852f, -1);
                 // Flipping the texture 180 degrees on Y mirrors the shared half-button art so it
@@ -450,7 +450,7 @@ public class UnionPage : UnionPageBase
                                         new Vector3(55.259f, 95.238f, -1f),
                                         () => { CurrentPanel.BackCallback(); },
                                         MLString.FAN_HUI, "CommonBtnUI/half_button",
-                                        SpriteText.Anchor_Pos.Middle,
+                                        SpriteText.Anchor_Pos.Middle_Center,
                                         SpriteText.Alignment_Type.Center);
         _backBtn.spriteText.transform.localPosition = new Vector3(2.17095f, 0.4852f, -1);
 
@@ -458,7 +458,7 @@ public class UnionPage : UnionPageBase
                                         new Vector3(-55.2719f, 95.238f, -1f),
                                         () => { CurrentPanel.HelpCallback(); },
                                         "帮助", "CommonBtnUI/half_button",
-                                        SpriteText.Anchor_Pos.Middle,
+                                        SpriteText.Anchor_Pos.Middle_Center,
                                         SpriteText.Alignment_Type.Center);
         _helpbtn.spriteText.transform.localPosition = new Vector3(-1.8933f, 0.4852f, -1);
         if (GameConfig.Language == LanguageType.EN)

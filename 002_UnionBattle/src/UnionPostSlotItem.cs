@@ -56,7 +56,7 @@ internal class UnionPostSlotItem : IUIListEffectItem
                 Start();
                 // The lock icon is added on each locked assignment and never removed, so set this
                 // once per item.
-                Goblin.CreateSimple(card.transform, new Vector3(0, 0, -1), "CommonBtnUI/lock_icon", null, GBE_Anchor.MIDDLE_CENTER);
+                Goblin.CreateSimple(card.transform, new Vector3(0, 0, -1), "CommonBtnUI/lock_icon", null, GBE_Anchor.MiddleCenter);
                 unLockLevel.Text = string.Format(MLString.UnionPost_LockedLevel, value);
             }
         }
@@ -98,7 +98,7 @@ internal class UnionPostSlotItem : IUIListEffectItem
     {
         base.Start2();
 
-        GB_Bg = Goblin.CreateSimple(this.transform, new Vector3(RightRange, 0f), "ListSource/liebiao_small", null, GBE_Anchor.MIDDLE_CENTER);
+        GB_Bg = Goblin.CreateSimple(this.transform, new Vector3(RightRange, 0f), "ListSource/liebiao_small", null, GBE_Anchor.MiddleCenter);
 
         CreateUIs(GB_Bg.gameObject);
     }
@@ -123,7 +123,7 @@ internal class UnionPostSlotItem : IUIListEffectItem
         float depth = -1f;
 
         // One step closer in depth than the texts so the post icon draws above them.
-        position = Goblin.CreateSimple(parent.transform, new Vector3(-46.2299f, 11.72076f, depth - 1f), "Union/Home/junxian_20", null, GBE_Anchor.MIDDLE_CENTER);
+        position = Goblin.CreateSimple(parent.transform, new Vector3(-46.2299f, 11.72076f, depth - 1f), "Union/Home/junxian_20", null, GBE_Anchor.MiddleCenter);
         effect1 = ComUICtrl.CreatText(parent, new Vector3(effectX, effect1Y, depth), "Effect1", string.Empty, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 96f, 0f, true);
         effect2 = ComUICtrl.CreatText(parent, new Vector3(effectX, effect2Y, depth), "Effect2", string.Empty, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 

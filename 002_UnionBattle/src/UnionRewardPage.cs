@@ -34,10 +34,10 @@ internal class UnionRewardPage : PageBase
 		base.Start();
 		
 		ComUICtrl.CreatText(gameObject, new Vector3(-61.5f, 31f, -1f), "Descr", MLString.UnionDailyReward_Tip, 
-		                    Color.white, FontSize.SML, SpriteText.Anchor_Pos.Lower, SpriteText.Alignment_Type.Left, 100f, 0f, true);
+		                    Color.white, FontSize.SML, SpriteText.Anchor_Pos.Lower_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 		
 		_getBtn = ComUICtrl.CreateTexButton(gameObject, new Vector3(-30.5f, 13.5f, -1f), GetBtnCallback,
-		                                    MLString.LING_QU, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Center,  
+		                                    MLString.LING_QU, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center,  
 		                                    FontSize.None, 30, true, 1f, -1.5f);
 		
 		Goblin man = Goblin.CreateSimple(transform, new Vector3(34f,37f,-1f),"Cards/newzhangfei");
@@ -92,7 +92,7 @@ internal class UnionRewardPage : PageBase
 			cur.SetCellColor(new Color(0.5882353f,0.03137255f,0.03137255f));
 			cur.transform.localPosition = new Vector3(0,-4.3f,-1f);
 			ComUICtrl.CreatText(cur.gameObject, new Vector3(0,0,-1f), "LevelTip", String.Format(MLString.UnionDailyReward_CurLevel, GameDataMng.UserInfo.Union.Level), 
-				             Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left, 100f, 0f, true);
+				             Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 			
 			var img = brd.GetFullImg(_root, new Vector3 (-40f,-18.7f,-1f), 40f, 2);
 
@@ -111,7 +111,7 @@ internal class UnionRewardPage : PageBase
 				Goblin.CreateSimple(next.transform, new Vector3(-len, -0.4556313f, -1f), "JiangLi/jiantou");
 				Goblin.CreateSimple(next.transform, new Vector3(len, -0.4556313f, -1f), "JiangLi/jiantou");
 				ComUICtrl.CreatText(next.gameObject, new Vector3(0,0,-1f), "IntoTip", MLString.UnionDailyReward_NextReward, 
-				                    Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left, 100f, 0f, true);
+				                    Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 				
 				brd.GetFullImg(_root, new Vector3 (-40f,-50.5f,-1f), 40f, 2);
 			}
@@ -124,7 +124,7 @@ internal class UnionRewardPage : PageBase
 		{
 			brd.GetFullImg(_root, new Vector3 (-40f,-23f,-1f), 40f, 2);
 			ComUICtrl.CreateTexButton(_root, new Vector3(0f, -55f, -1f), MainMenuMeths.Inst.gotoUnion,
-			                          MLString.UnionDailyReward_Apply, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Center,  
+			                          MLString.UnionDailyReward_Apply, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center,  
 			                          FontSize.None, 30, true, 1f, -1.5f);
 		}
 	}

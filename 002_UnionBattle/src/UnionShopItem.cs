@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using P3Net;
-using UMessage;
 using UnityEngine;
 
 /// <summary>
@@ -39,13 +37,13 @@ class UnionShopItem : UIListItemContainer
             daoJuNameX = -40.05620f;
         }
         SpriteText daojuNameLabel = ComUICtrl.CreatText(daoJuPart.gameObject, new Vector3(daoJuNameX, y1, -1f), "daoJuName", string.Empty,
-            Color.white, FontSize.SML, SpriteText.Anchor_Pos.Left_Centre);
+            Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left);
         float lineGapY = 8.492676f;
         if (GameConfig.Language == LanguageType.EN) {
             lineGapY = 9.210490f;
         } 
         SpriteText daojuInfoLabel = ComUICtrl.CreatText(daoJuPart.gameObject, new Vector3(x1, lineGapY, -1f), "daoJuInfo", data.Descrip, Color.white, 
-            FontSize.None, SpriteText.Anchor_Pos.Over_Left, SpriteText.Alignment_Type.Left, 90, lineGap, true);
+            FontSize.None, SpriteText.Anchor_Pos.Upper_Left, SpriteText.Alignment_Type.Left, 90, lineGap, true);
         if (GameConfig.Language == LanguageType.TH) {
             daojuInfoLabel.SetLineSpacing(0.72f);
         }
@@ -59,7 +57,7 @@ class UnionShopItem : UIListItemContainer
             DateTime endTime = MyTime.ConvertUnixTimeToDataTime(data.EndTime);
             ComUICtrl.CreatText(daoJuPart.gameObject, new Vector3(-63.02777f, -13.82062f, -1f), "EndTime", 
                 string.Format(MLString.UnionShop_ItemOff, endTime.Year + MLString.TIME_YEAR + endTime.Month + MLString.TIME_MONTH + endTime.Day + MLString.TIME_DAY), 
-                Color.red, FontSize.SHI, SpriteText.Anchor_Pos.Left_Centre);
+                Color.red, FontSize.SHI, SpriteText.Anchor_Pos.Middle_Left);
         } else if (data.Category == (int)UnionShopPage.ShopCategory.Medal) {
             mPriceType = UnionShopPage.ShopCategory.Medal;
         } else if (data.Category == (int)UnionShopPage.ShopCategory.Score) {
@@ -68,7 +66,7 @@ class UnionShopItem : UIListItemContainer
             if (data.PersonalMedal > 0) {
                 mPriceType = UnionShopPage.ShopCategory.Medal;
             }
-            mLeftCountText = ComUICtrl.CreatText(this.gameObject, new Vector3(-50.29294f, -13.82062f, -1f), "LeftCount", string.Empty, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Centre);
+            mLeftCountText = ComUICtrl.CreatText(this.gameObject, new Vector3(-50.29294f, -13.82062f, -1f), "LeftCount", string.Empty, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Center);
             updateItemLeftCount();
         }
         string priceType = string.Empty;
@@ -78,7 +76,7 @@ class UnionShopItem : UIListItemContainer
             priceType = string.Format(MLString.UnionPrice_JinPai, "[#ffff00]" + data.PersonalMedal + "[#ffffff]");
         }
         ComUICtrl.CreatText(daoJuPart.gameObject, new Vector3(x1, -10.75173f, -1f), "Price", priceType, Color.white, FontSize.None, 
-            SpriteText.Anchor_Pos.Left_Centre);
+            SpriteText.Anchor_Pos.Middle_Left);
 
         UnionShopPage.ShopType type = (UnionShopPage.ShopType)data.Type;
         Vector3 daojuImgPos = new Vector3(-50.29294f, 0, -1f);
@@ -131,7 +129,7 @@ class UnionShopItem : UIListItemContainer
                 equipObjN.transform.localScale = daojuImgSize;
                 break;
         }
-        TexButton buyBtn = ComUICtrl.CreateTexButton(this.gameObject, btnPos, buy, MLString.QING_XUAN_ZE_GOU_MAI, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Centre, SpriteText.Alignment_Type.Center, FontSize.None, 30);
+        TexButton buyBtn = ComUICtrl.CreateTexButton(this.gameObject, btnPos, buy, MLString.QING_XUAN_ZE_GOU_MAI, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30);
         // Buttons for locked entries are disabled, and a red level requirement and a lock icon are
         // shown.
         buyBtn.controlIsEnabled = GameDataMng.UserInfo.Union.Level >= data.NeedUnionLevel;
@@ -141,7 +139,7 @@ class UnionShopItem : UIListItemContainer
                 needX = 63.74277f;
             }
             ComUICtrl.CreatText(daoJuPart.gameObject, new Vector3(needX, 15.5f, -1f), "Need",
-                string.Format(MLString.UnionShop_LevelLimit, data.NeedUnionLevel), Color.red, FontSize.BETWEEN, SpriteText.Anchor_Pos.Right_Centre);
+                string.Format(MLString.UnionShop_LevelLimit, data.NeedUnionLevel), Color.red, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Right);
             Goblin.CreateSimple(buyBtn.transform, new Vector3(0, 0, -10f), "MainPageInfo/icon_Lock");
         }
     }

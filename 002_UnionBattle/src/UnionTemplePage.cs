@@ -114,12 +114,12 @@ class UnionTemplePage: UnionPageBase
 
         Goblin.CreateSimple(bottomBtnContainer.transform, gbd_comm.TextBackLeft, new Rect(0, 0, 330, 126), "LeftBg",GBE_Anchor.MiddleRight).transform.localPosition = new Vector3(0, 8, 0);
 
-        ComUICtrl.CreatText(info, new Vector3(-37, y1, z - 1f), "Need", MLString.UnionTemple_Need, Color.white, FontSize.SML, Alignment_Pos.MiddleCenter, Alignment_Type.MiddleCenter, 48, -1);
+        ComUICtrl.CreatText(info, new Vector3(-37, y1, z - 1f), "Need", MLString.UnionTemple_Need, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 48, -1);
 
         needImg = Goblin.CreateSimple(info.transform, new Vector3(-45, y2, z - 1f), "DaoJu/YuanBao");
         needImg.transform.localScale = new Vector3(0.3682961f, 0.3682961f, 1f);
 
-        yuanbaoNeed = ComUICtrl.CreatText(info.gameObject, new Vector3(-34.5f, y2, z - 1f), "YuanBaoNeed", "", Color.white, FontSize.TITLE, Alignment_Pos.MiddleCenter, Alignment_Type.MiddleCenter , 90);
+        yuanbaoNeed = ComUICtrl.CreatText(info.gameObject, new Vector3(-34.5f, y2, z - 1f), "YuanBaoNeed", "", Color.white, FontSize.TITLE, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center , 90);
 
         Goblin.CreateSimple(bottomBtnContainer.transform, gbd_comm.TextBackRight, new Rect(0, 0, 330, 126), "LeftBg", GBE_Anchor.MiddleLeft).transform.localPosition = new Vector3(0, 8, 0);
 
@@ -130,9 +130,9 @@ class UnionTemplePage: UnionPageBase
             sizex = 51f;
         }
 
-        qiuqianTip = ComUICtrl.CreatText(bottomBtnContainer.gameObject, new Vector3(39.94389F, 9.284237F, z), "ChouqianTip", "", Color.white, FontSize.PETTY, Alignment_Pos.MiddleCenter, Alignment_Type.MiddleLeft, sizex);
+        qiuqianTip = ComUICtrl.CreatText(bottomBtnContainer.gameObject, new Vector3(39.94389F, 9.284237F, z), "ChouqianTip", "", Color.white, FontSize.PETTY, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, sizex);
 
-        leftTimes = ComUICtrl.CreatText(bottomBtnContainer.gameObject, new Vector3(0, -9.723423F, z), "LeftTimes", "", Color.white, FontSize.SML, Alignment_Pos.MiddleCenter, Alignment_Type.MiddleLeft, 100);
+        leftTimes = ComUICtrl.CreatText(bottomBtnContainer.gameObject, new Vector3(0, -9.723423F, z), "LeftTimes", "", Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100);
         leftTimes.SetColor(Color.yellow);
         // Level 1 maps to index 0; the clamp keeps a level of 0 or one past the last item inside
         // the list, which must hold at least one item.

@@ -73,18 +73,18 @@ internal class VisualBossBattlePanel : PageBase
 
     private void AddBossPart(GameObject parent)
     {
-        this.bossImage = Goblin.CreateSimple(parent.transform, new Vector3(0f, 37f, -1f), "Cards/" + this.battleInfo.BossInfo.Image, null, GBE_Anchor.Middle_Center);
+        this.bossImage = Goblin.CreateSimple(parent.transform, new Vector3(0f, 37f, -1f), "Cards/" + this.battleInfo.BossInfo.Image, null, GBE_Anchor.MiddleCenter);
         this.bossImage.transform.localScale = new Vector3(1.68f, 1.68f, 1f);
         if (GameConfig.Language == LanguageType.KR)
         {
             this.bossImage.transform.localScale = this.bossImage.transform.localScale / 2f;
         }
-        Goblin.CreateSimple(parent.transform, new Vector3(0f, 24.5f, 0f), "comm/firebg", null, GBE_Anchor.Middle_Center);
-        Goblin goblin = Goblin.CreateSimple(parent.transform, gbd_comm.TextBackCenter, new Rect(0f, 0f, 640f, 46f), "DetailBcak", new GBE_Anchor?(GBE_Anchor.Middle_Center));
+        Goblin.CreateSimple(parent.transform, new Vector3(0f, 24.5f, 0f), "comm/firebg", null, GBE_Anchor.MiddleCenter);
+        Goblin goblin = Goblin.CreateSimple(parent.transform, gbd_comm.TextBackCenter, new Rect(0f, 0f, 640f, 46f), "DetailBcak", new GBE_Anchor?(GBE_Anchor.MiddleCenter));
         goblin.SetCellColor(new Color(0.5647059f, 0.02745098f, 0.02745098f, 0.627451f), 0, 0);
         goblin.transform.localPosition = new Vector3(0f, -16.5f, -3f);
         ComUICtrl.CreatText(goblin.gameObject, new Vector3(0f, 0f, -1f), "DetailText", string.Format(MLString.BigBoss_Battle_Mine, this.battleInfo.AttackNum, this.battleInfo.AttackAll), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
-        Goblin.CreateSimple(parent.transform, new Vector3(0f, -12.4f, -3f), "BigBoss/font_bg", null, GBE_Anchor.Middle_Center);
+        Goblin.CreateSimple(parent.transform, new Vector3(0f, -12.4f, -3f), "BigBoss/font_bg", null, GBE_Anchor.MiddleCenter);
     }
 
     private void AddHpPart(GameObject parent)
@@ -107,7 +107,7 @@ internal class VisualBossBattlePanel : PageBase
     private void AddRankPart(GameObject parent)
     {
         this.openRankBtn = ComUICtrl.CreateImageButton(parent, new Vector3(62f, 18f, -99f), "Union/Transport/jiantou_1", new Action(this.OpenRankCallback), string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1f);
-        this.rankTable = Goblin.CreateSimple(parent.transform, gbd_HuoDong.BlackLace, new Rect(0f, 0f, 275f, 500f), "RankTable", new GBE_Anchor?(GBE_Anchor.Upper_Center));
+        this.rankTable = Goblin.CreateSimple(parent.transform, gbd_HuoDong.BlackLace, new Rect(0f, 0f, 275f, 500f), "RankTable", new GBE_Anchor?(GBE_Anchor.UpperCenter));
         this.rankTable.transform.localPosition = new Vector3(73f, 18f, -100f);
         if (GameConfig.Language == LanguageType.EN)
         {
@@ -145,7 +145,7 @@ internal class VisualBossBattlePanel : PageBase
         }
         else if (cost > GameDataMng.UserInfo.Energy)
         {
-            ComUICtrl.createLackTipPanel(base.gameObject, DaoJuID.ENERGY, null);
+            ComUICtrl.createLackTipPanel(base.gameObject, DaoJuID.Energy, null);
         }
         else
         {
@@ -468,7 +468,7 @@ internal class VisualBossBattlePanel : PageBase
         public RankItem(GameObject parent, Vector3 pos, int idx)
         {
             // Odd rows cyan and even rows grey give the list alternating stripes.
-            Goblin goblin = Goblin.CreateSimple(parent.transform, idx % 2 == 1 ? gbd_CommonBg.ItemBG_Cyan : gbd_CommonBg.ItemBG_Grey, new Rect(0f, 0f, 256f, 42f), "GB_BG", new GBE_Anchor?(GBE_Anchor.Upper_Center));
+            Goblin goblin = Goblin.CreateSimple(parent.transform, idx % 2 == 1 ? gbd_CommonBg.ItemBG_Cyan : gbd_CommonBg.ItemBG_Grey, new Rect(0f, 0f, 256f, 42f), "GB_BG", new GBE_Anchor?(GBE_Anchor.UpperCenter));
             goblin.transform.localPosition = pos;
             this.rankText = ComUICtrl.CreatText(goblin.gameObject, new Vector3(3f, 0f, -1f), "RankText", string.Empty, Color.white, FontSize.SHI, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100f, 0f, true);
             this.nameText = ComUICtrl.CreatText(goblin.gameObject, new Vector3(6.5f, 0f, -1f), "NameText", string.Empty, Color.white, FontSize.SHI, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100f, 0f, true);

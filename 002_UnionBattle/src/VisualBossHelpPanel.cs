@@ -107,10 +107,10 @@ public class VisualBossHelpPanel : PageBase
     }
     void ShowGameplay(GameObject parent)
     {
-        Goblin bgFrame = Goblin.CreateSimple(parent.transform, gbd_comm.EmptyFrame, new Rect(0f, 0f, 640f, 706f), "RenWu/txt_bg", GBE_Anchor.MIDDLE_CENTER);
+        Goblin bgFrame = Goblin.CreateSimple(parent.transform, gbd_comm.EmptyFrame, new Rect(0f, 0f, 640f, 706f), "RenWu/txt_bg", GBE_Anchor.MiddleCenter);
         bgFrame.transform.localPosition = new Vector3(0, 4.374601f); ;
 
-        Goblin bgContentFrame = Goblin.CreateSimple(bgFrame.transform, gbd_Union.InputFrame, new Rect(0f, 0f, 592f, 660f), "Field_BG", GBE_Anchor.MIDDLE_CENTER);
+        Goblin bgContentFrame = Goblin.CreateSimple(bgFrame.transform, gbd_Union.InputFrame, new Rect(0f, 0f, 592f, 660f), "Field_BG", GBE_Anchor.MiddleCenter);
         bgContentFrame.transform.localPosition = new Vector3(0, 0, -1);
 
         ComUICtrl.CreatText(parent, new Vector3(-60f, 72f, -2f), "InfoTop", MLString.VisualBoss_Introduction_Title, Color.white, FontSize.SML,
@@ -143,9 +143,9 @@ public class VisualBossHelpPanel : PageBase
                     globalX += 26;
                 }
                 Goblin.CreateSimple(bgFrame.transform, new Vector3(
-                    globalX - 4.7f, globalY - 11.5f, -2), "BigBoss/font_" + cardIds.Key, anchor: GBE_Anchor.LOW_LEFT);
+                    globalX - 4.7f, globalY - 11.5f, -2), "BigBoss/font_" + cardIds.Key, anchor: GBE_Anchor.LowerLeft);
                 Goblin.CreateSimple(bgFrame.transform, new Vector3(
-                    globalX - 4.7f, globalY - 10.5f, -2), "BigBoss/gongxun", anchor: GBE_Anchor.LOW_RIGHT);
+                    globalX - 4.7f, globalY - 10.5f, -2), "BigBoss/gongxun", anchor: GBE_Anchor.LowerRight);
                 globalX = -50;
                 globalY -= 26;
             }

@@ -40,9 +40,9 @@ public class VisualBossLabelPanel : PageBase
 
     private void CreateUIs(GameObject parent)
     {
-        Goblin bg = Goblin.CreateSimple(base.transform, new Vector3(0f, -52f, 1f), "Union/Battle/result_bg3", new Rect(0, 0, 642, 160), GBE_Anchor.MIDDLE_CENTER);
+        Goblin bg = Goblin.CreateSimple(base.transform, new Vector3(0f, -52f, 1f), "Union/Battle/result_bg3", new Rect(0, 0, 642, 160), GBE_Anchor.MiddleCenter);
         Vector3 pos = new Vector3(0f, -28f, 0f);
-        Goblin BlueBox = Goblin.CreateSimple(base.transform, gbd_CommonBg.BlueBox, new Rect(0, 0, 642, 70), "CtrlBg", GBE_Anchor.MIDDLE_CENTER);
+        Goblin BlueBox = Goblin.CreateSimple(base.transform, gbd_CommonBg.BlueBox, new Rect(0, 0, 642, 70), "CtrlBg", GBE_Anchor.MiddleCenter);
         BlueBox.transform.localPosition = pos;
         Vector3 pos1 = pos;
         VisualBossBeHit = ComUICtrl.CreatText(base.gameObject, new Vector3(0, -28.2f, -1),

@@ -8,6 +8,12 @@ public class WebRequest : WebRequestBase
 	public WebRequest(string optionName, string methodName, Action<JsonData> requestCallback, params string[] paramArr) : base("index.php", optionName, methodName, requestCallback, paramArr)
 	{
 	}
+
+	// The key/value pairs of a request, in order: key, value, key, value...
+	public static string[] BuildParam(params string[] paramArr)
+	{
+		return paramArr;
+	}
 	
     /// <summary>
     /// Joins the elements with commas and no brackets: {1,2,3} gives "1,2,3"; an empty array gives

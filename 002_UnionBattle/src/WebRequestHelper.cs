@@ -412,7 +412,7 @@ public class WebRequestHelper
     public static void AddBuff(BuffType buff, System.Action<JsonData> callback, int enemyId)
     {
         new WebRequest("UnionWar", "AddBuff", msg => UnionManager(msg, callback)
-                        , WebRequest.BuildParam("buff", buff == BuffType.TongQian ? "1" : "2"
+                        , WebRequest.BuildParam("buff", buff == BuffType.Single ? "1" : "2"
                                                   , "EnenyID", enemyId.ToString()));
     }
 

@@ -26,7 +26,7 @@ class WordsSetActivity : PageBase
     {
         _rewardObj = ComUICtrl.CreateObj(parent, new Vector3(133.7847f, 0f), "RewardObj", false);
         //提示信息
-        Goblin tipBgGob = Goblin.CreateSimple(_rewardObj.transform, gbd_ZhuangBei.bg_Node, new Rect(-320, -96, 640, 100), "TipBg", GBE_Anchor.MIDDLE_CENTER);
+        Goblin tipBgGob = Goblin.CreateSimple(_rewardObj.transform, gbd_ZhuangBei.bg_Node, new Rect(-320, -96, 640, 100), "TipBg", GBE_Anchor.MiddleCenter);
         tipBgGob.transform.localPosition = new Vector3(0, 55.2133f, -200);
         ComUICtrl.CreatText(tipBgGob.gameObject, Vector3.zero, "Tips", MLString.JiangLi_WZSJ_Tip, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100.0f, 0.0f, true);
 
@@ -87,7 +87,7 @@ class WordsSetActivity : PageBase
         {
             return -1;
         }
-        if (!UserInfoUtils.IsActivityOpen(Activity.TodayType.Activity_WordsMatch))
+        if (!UserInfoUtils.IsActivityOpen(ActivityInfo.WordsSet))
         {
             return -1;
         }
@@ -100,11 +100,11 @@ class WordsSetActivity : PageBase
         CreateSetUIs(_root.gameObject);
         CreateRewardUI(_root.gameObject);
 
-        _noticeInfo = UserInfoUtils.GetNoticeInfo(Activity.TodayType.Activity_WordsMatch);
+        _noticeInfo = UserInfoUtils.GetNoticeInfo(ActivityInfo.WordsSet);
         float _depth = -201f;
 
         //玉
-        Goblin.CreateSimple(transform, new Vector3(-53.56156f, 72.07791f, _depth), "DaoJu/YuanBao", null, GBE_Anchor.MIDDLE_RIGHT).transform.localScale = new Vector3(0.3789063f, 0.3789063f, 1);
+        Goblin.CreateSimple(transform, new Vector3(-53.56156f, 72.07791f, _depth), "DaoJu/YuanBao", null, GBE_Anchor.MiddleRight).transform.localScale = new Vector3(0.3789063f, 0.3789063f, 1);
         //玉数量
         _curYuanBao = ComUICtrl.CreatText(gameObject, new Vector3(-52.92849f, 71.47375f, _depth), "CurYuanBao", GameDataMng.UserInfo.YuanBao.ToString(), Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100.0f, 0.0f, true);
         //兑换按钮
@@ -151,7 +151,7 @@ class WordsSetActivity : PageBase
         // non-zero.
         if (GameDataMng.UserInfo.WordsNum != 0 && !_exit)
         {
-            guang = Goblin.CreateSimple(_duiHuanBtn.transform, new Vector3(0, 0, 0), "GainCardInfo/guang", null, GBE_Anchor.MIDDLE_CENTER);
+            guang = Goblin.CreateSimple(_duiHuanBtn.transform, new Vector3(0, 0, 0), "GainCardInfo/guang", null, GBE_Anchor.MiddleCenter);
             guang.transform.localScale = new Vector3(0.5f, 0.5f, 1f);
             _exit = true;
         }
@@ -191,7 +191,7 @@ class WordsSetActivity : PageBase
             var cardObj = ComUICtrl.CreateObj(cardPartObj, new Vector3(_firstCardX + (item1.Key) % 4 * _cardDistanceX, _firstCardY - (item1.Key) / 4 * _cardDistanceY), "Card", false); //卡牌根节点
             var wordSetCard = item1.Value;
             //创建卡牌正面
-            Goblin.CreateSimple(cardObj.transform, new Vector3(0f, 0f, 0f), "JiangLi/jizihuodong/frame_face", null, GBE_Anchor.MIDDLE_CENTER);
+            Goblin.CreateSimple(cardObj.transform, new Vector3(0f, 0f, 0f), "JiangLi/jizihuodong/frame_face", null, GBE_Anchor.MiddleCenter);
             // Copy of the card key that the click lambda sends to the server as "Position".
             int temp = item1.Key;
             // Builds the revealed face of a card and sets FanPai_GenXin. A word tile gets a glow
@@ -202,7 +202,7 @@ class WordsSetActivity : PageBase
                 if (card.Word != null && card.Word.ID > 0)
                 {
                     //创建卡牌字结果
-                    Goblin gob = Goblin.CreateSimple(cardObj.transform, new Vector3(0, 0, 0.1f), "JiangLi/jizihuodong/front_" + card.Word.ID, null, GBE_Anchor.MIDDLE_CENTER);
+                    Goblin gob = Goblin.CreateSimple(cardObj.transform, new Vector3(0, 0, 0.1f), "JiangLi/jizihuodong/front_" + card.Word.ID, null, GBE_Anchor.MiddleCenter);
                     // The face is created pre-rotated by 180 degrees on y. When the card root is
                     // flipped 180 degrees, the face then reads correctly and the back faces away.
                     gob.transform.Rotate(0, 180, 0);

@@ -75,7 +75,7 @@ class WuJiangChooseNode : WuJiangNodeBase
                 GB_Bg.gameObject,
                 new Vector3(x, y, -6f),
                 "juexing",
-                string.Empty, Color.green, FontSize.SML, SpriteText.Anchor_Pos.Middle,
+                string.Empty, Color.green, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center,
                 SpriteText.Alignment_Type.Left, fontsize);
         // English overrides the position computed above, but keeps the font size chosen in the
         // non-Thai branch.

@@ -66,7 +66,7 @@ class WuJiangFilterAndTaxisPage : FilterAndTaxisPage<OneCardInfo>
                 array[i],
                 Color.white,
                 FontSize.None,
-                SpriteText.Anchor_Pos.Right,
+                SpriteText.Anchor_Pos.Middle_Right,
                 SpriteText.Alignment_Type.Left,
                 24);
 
@@ -118,7 +118,7 @@ class WuJiangFilterAndTaxisPage : FilterAndTaxisPage<OneCardInfo>
         _gbBg = Goblin.CreateSimple(transform, new Vector3(0, 11, 1), "CommonBg/MsgBoxBg_Big");
         ComUICtrl.CreatText(_gbBg.gameObject, new Vector3(0f, 60.85f, -1),
             "titleText", MLString.PAI_LIE_SHUN_XU, Color.white, FontSize.SML,
-            SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left);
+            SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left);
         Goblin.CreateSimple(_gbBg.transform, new Vector3(0, 10.5f, -1), "CommonBg/Separator");
     }
 
@@ -178,7 +178,7 @@ class WuJiangFilterAndTaxisPage : FilterAndTaxisPage<OneCardInfo>
         float pos_offex = -50f;
         if (GameConfig.Language == LanguageType.EN) { pos_offex = -55.46542f; }
         ComUICtrl.CreatText(parent.gameObject, new Vector3(pos_offex, 0, 0),
-            "Type", type, Color.white, FontSize.None, SpriteText.Anchor_Pos.Left,
+            "Type", type, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left,
             SpriteText.Alignment_Type.Center, 40);
         CreateTaxisBtn(parent, btnIndex, new Vector3(4.9691f, 0), MLString.CONG_GAO_DAO_DI);
         CreateTaxisBtn(parent, btnIndex + 1, new Vector3(46.9691f, 0), MLString.CONG_DI_DAO_GAO);
@@ -190,7 +190,7 @@ class WuJiangFilterAndTaxisPage : FilterAndTaxisPage<OneCardInfo>
             "CommonBtnUI/choose", () => SetTaxisBtnState(btnIndex), string.Empty,
             FontSize.None, 100);
         ComUICtrl.CreatText(btn.gameObject, new Vector3(-6.073499f, 0.368103f, 0f),
-            "ShengJiang", upOrDown, Color.white, FontSize.None, SpriteText.Anchor_Pos.Right,
+            "ShengJiang", upOrDown, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Right,
             SpriteText.Alignment_Type.Left, 40);
         TaxisBtns.Add(btn);
     }

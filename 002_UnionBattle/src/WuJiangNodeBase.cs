@@ -85,19 +85,19 @@ public class WuJiangNodeBase : UIEffectListItem
 
         zhenYing = Goblin.CreateSimple(GB_Bg.transform, new Vector3(x_1 - 1.42433f, y_1, z), "ListSource/shu");
         name = ComUICtrl.CreatText(zhenYing.gameObject, new Vector3(9.258141f, 0, 0),
-            "Name", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Left,
+            "Name", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left,
             SpriteText.Alignment_Type.Left);
         level = ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(x_2 + 13.49875f, y_1, z),
-            "DengJi", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle,
+            "DengJi", string.Empty, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center,
             SpriteText.Alignment_Type.Left);
         gong = ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(x_1, y_2, z),
-            "GongJi", string.Empty, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Left,
+            "GongJi", string.Empty, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left,
             SpriteText.Alignment_Type.Left);
         fang = ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(x_2, y_2, z),
-            "FangYu", string.Empty, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle,
+            "FangYu", string.Empty, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Center,
             SpriteText.Alignment_Type.Left);
         xue = ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(x_3, y_2, z),
-            "ShengMing", string.Empty, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Left,
+            "ShengMing", string.Empty, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left,
             SpriteText.Alignment_Type.Left);
         FontSize fontItem = FontSize.BETWEEN;
         if (GameConfig.Language == LanguageType.EN)
@@ -107,10 +107,10 @@ public class WuJiangNodeBase : UIEffectListItem
             fontItem = FontSize.PETTY;
         }
         ji = ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(x_1, y_3, z),
-            "JiNeng", string.Empty, Color.white, fontItem, SpriteText.Anchor_Pos.Left,
+            "JiNeng", string.Empty, Color.white, fontItem, SpriteText.Anchor_Pos.Middle_Left,
             SpriteText.Alignment_Type.Left);
         repeatnum = ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(x_1 - 27, y_3 - 20, z),
-            "number", string.Empty, Color.white, fontItem, SpriteText.Anchor_Pos.Left,
+            "number", string.Empty, Color.white, fontItem, SpriteText.Anchor_Pos.Middle_Left,
             SpriteText.Alignment_Type.Left);
     }
 

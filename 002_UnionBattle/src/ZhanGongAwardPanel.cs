@@ -30,7 +30,7 @@ class ZhanGongAwardPanel : PageBase
 		// Converts the background's bottom edge into local units so the list fills the space from
 		// the title down to it; the centre is the midpoint and the height is the span.
 		float bottom = BG_Botton_Y / UIManager.ScreenPos2LocalPos;
-		scrollList = CreateScrollList(this.gameObject, new Vector3(0f, (titleTop + bottom)/2), "list", new Vector2(135, (titleTop - bottom)), true, UIScrollList.ORIENTATION.DOWN, 2f);
+		scrollList = CreateScrollList(this.gameObject, new Vector3(0f, (titleTop + bottom)/2), "list", new Vector2(135, (titleTop - bottom)), true, UIScrollList.ORIENTATION.VERTICAL, 2f);
 		this.CreateRewardList();
 	}
 	

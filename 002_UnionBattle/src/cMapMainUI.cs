@@ -57,17 +57,17 @@ public class cMapMainUI : PageBase
 	public override void Start()
 	{
 		base.Start();
-		this.bg = Goblin.CreateSimple(base.transform, new UnityEngine.Vector3(0f, -2.5547f, 4f), "RenWu/map", default(UnityEngine.Rect?), GBE_Anchor.Center);
+		this.bg = Goblin.CreateSimple(base.transform, new UnityEngine.Vector3(0f, -2.5547f, 4f), "RenWu/map", default(UnityEngine.Rect?), GBE_Anchor.MiddleCenter);
 		this.bg.transform.localScale = new UnityEngine.Vector3(1f, 1.025f, 1f);
-		Goblin.CreateSimple(this.bg.transform, new UnityEngine.Vector3(0f, 69.8405f, -5f), "CommonBg/close_titleBg", default(UnityEngine.Rect?), GBE_Anchor.Center);
+		Goblin.CreateSimple(this.bg.transform, new UnityEngine.Vector3(0f, 69.8405f, -5f), "CommonBg/close_titleBg", default(UnityEngine.Rect?), GBE_Anchor.MiddleCenter);
 		this.CreateTask();
 		this.CreateSelected();
 		UnityEngine.GameObject gameObject = ComUICtrl.CreateObj(this.bg.gameObject, new UnityEngine.Vector3(0f, -52.24773f, -1f), "BottomObj", false);
 		this.BtnGo = ComUICtrl.CreateTexButton(gameObject, new UnityEngine.Vector3(41f, 0f, -1f), delegate()
 		{
 			this.DoEnterBtn(MainMenuMeths.curBigMapID);
-		}, MLString.JIN_RU, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Middle, FontSize.None, 30, true, 1f, -1.5f);
-		(Goblin.CreateSimple(gameObject.transform, new UnityEngine.Vector3(0f, 0f, 0f), "RenWu/mapwhite", default(UnityEngine.Rect?), GBE_Anchor.Center) as NormalGoblin).transform.localScale = new UnityEngine.Vector3(128f, 1f, 1f);
+		}, MLString.JIN_RU, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1f, -1.5f);
+		(Goblin.CreateSimple(gameObject.transform, new UnityEngine.Vector3(0f, 0f, 0f), "RenWu/mapwhite", default(UnityEngine.Rect?), GBE_Anchor.MiddleCenter) as NormalGoblin).transform.localScale = new UnityEngine.Vector3(128f, 1f, 1f);
 		int pastStageID = cMapMainUI.getPastStageID(false);
 		int bigMapIDFromStage = GameInfoHelp.GetBigMapIDFromStage(pastStageID);
 		OneStageInfo firstStage = UserInfoUtils.getFirstStage(bigMapIDFromStage);
@@ -82,7 +82,7 @@ public class cMapMainUI : PageBase
 		{
 			PagesRoot.CreatePage<BossChallengePage>(false);
 		}, false);
-		Goblin goblin = Goblin.CreateSimple(textureAnimation.transform, new UnityEngine.Vector3(-0.861f, 0f, 0f), "RenWu/red_bg", default(UnityEngine.Rect?), GBE_Anchor.Center);
+		Goblin goblin = Goblin.CreateSimple(textureAnimation.transform, new UnityEngine.Vector3(-0.861f, 0f, 0f), "RenWu/red_bg", default(UnityEngine.Rect?), GBE_Anchor.MiddleCenter);
 		iTween.RotateAdd(goblin.gameObject, iTween.Hash(new object[]
 		{
 			"z",
@@ -94,7 +94,7 @@ public class cMapMainUI : PageBase
 			"loopType",
 			iTween.LoopType.loop
 		}));
-		SpriteText spriteText = ComUICtrl.CreatText(textureAnimation.gameObject, new UnityEngine.Vector3(-1.91f, -7f, 0f), "BossText", MLString.Boss, UnityEngine.Color.yellow, FontSize.SHI, SpriteText.Anchor_Pos.Top, SpriteText.Alignment_Type.Middle, 18f, 0f, true);
+		SpriteText spriteText = ComUICtrl.CreatText(textureAnimation.gameObject, new UnityEngine.Vector3(-1.91f, -7f, 0f), "BossText", MLString.Boss, UnityEngine.Color.yellow, FontSize.SHI, SpriteText.Anchor_Pos.Upper_Center, SpriteText.Alignment_Type.Center, 18f, 0f, true);
 		spriteText.SetLineSpacing((GameConfig.Language == LanguageType.TH) ? 0.7f : 1f);
 		spriteText.SetOutline(new UnityEngine.Color(1f, 0f, 0f));
 		// The big boss button and its effect exist only when BigBossFlag is 0. bigBossEffect stays
@@ -116,8 +116,8 @@ public class cMapMainUI : PageBase
 				{
 					this.BigBossBtnCallback();
 				}
-			}, string.Empty, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Middle, 100, 1f);
-			SpriteText spriteText2 = ComUICtrl.CreatText(imageButton.gameObject, new UnityEngine.Vector3(-0.7f, -6.6f, 0f), "BossText", MLString.BigBoss_Title, UnityEngine.Color.yellow, FontSize.SHI, SpriteText.Anchor_Pos.Top, SpriteText.Alignment_Type.Middle, 18f, 0f, true);
+			}, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1f);
+			SpriteText spriteText2 = ComUICtrl.CreatText(imageButton.gameObject, new UnityEngine.Vector3(-0.7f, -6.6f, 0f), "BossText", MLString.BigBoss_Title, UnityEngine.Color.yellow, FontSize.SHI, SpriteText.Anchor_Pos.Upper_Center, SpriteText.Alignment_Type.Center, 18f, 0f, true);
 			spriteText2.SetOutline(new UnityEngine.Color(1f, 0f, 0f));
 			spriteText2.SetLineSpacing(1f);
 			this.bigBossEffect = (UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Particles/fx_chuan_round1")) as UnityEngine.GameObject);
@@ -150,8 +150,8 @@ public class cMapMainUI : PageBase
 			{
 				VisualBossPage.Inst.SwitchPanel(VisualBossPage.PanelType.Prepare, new object[0]);
 			}
-		}, string.Empty, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Middle, 100, 1f);
-		this.VisualBossIconTip = ComUICtrl.CreatText(this.VisualBossBtn.gameObject, new UnityEngine.Vector3(-0.7f, -6.6f, 0f), "VisualBoss", MLString.VisualBossText, UnityEngine.Color.yellow, FontSize.SHI, SpriteText.Anchor_Pos.Top, SpriteText.Alignment_Type.Middle, 18f, 0f, true);
+		}, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1f);
+		this.VisualBossIconTip = ComUICtrl.CreatText(this.VisualBossBtn.gameObject, new UnityEngine.Vector3(-0.7f, -6.6f, 0f), "VisualBoss", MLString.VisualBossText, UnityEngine.Color.yellow, FontSize.SHI, SpriteText.Anchor_Pos.Upper_Center, SpriteText.Alignment_Type.Center, 18f, 0f, true);
 		this.VisualBossIconTip.SetOutline(new UnityEngine.Color(1f, 0f, 0f));
 		this.VisualBossIconTip.SetLineSpacing(1f);
 		this.VisualBossEffect = (UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("Particles/fx_chuan_round1")) as UnityEngine.GameObject);
@@ -280,7 +280,7 @@ public class cMapMainUI : PageBase
 				{
 					UnityEngine.Object.Destroy(this.Selectkuang.gameObject);
 				}
-			}, string.Empty, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Middle, 100, 1f);
+			}, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1f);
 			this.rightBtn.transform.localScale = new UnityEngine.Vector3(-1f, 1f, 1f);
 			MoveUpDown moveUpDown = this.rightBtn.gameObject.AddComponent<MoveUpDown>();
 			moveUpDown.orientation = MoveUpDown.ORIENTATION.HORIZONTAL;
@@ -301,7 +301,7 @@ public class cMapMainUI : PageBase
 				{
 					UnityEngine.Object.Destroy(this.Selectkuang.gameObject);
 				}
-			}, string.Empty, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Middle, 100, 1f);
+			}, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1f);
 			// Only one arrow bobs. When both exist, Update mirrors the left arrow's x from the
 			// moving right one so the two move together.
 			if (!hasRightBtn)
@@ -433,7 +433,7 @@ public class cMapMainUI : PageBase
 		if (this.TaskInfoObj == null)
 		{
 			this.TaskInfoObj = ComUICtrl.CreateObj(base.gameObject, new UnityEngine.Vector3(0f, 69.27f, 0f), "TaskInfoObj", false);
-			this.reWuName = ComUICtrl.CreatText(this.TaskInfoObj, new UnityEngine.Vector3(0f, 0.1071472f, -2f), "renwuName", string.Empty, UnityEngine.Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left, 100f, 0f, true);
+			this.reWuName = ComUICtrl.CreatText(this.TaskInfoObj, new UnityEngine.Vector3(0f, 0.1071472f, -2f), "renwuName", string.Empty, UnityEngine.Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 		}
 		string text = string.Empty;
 		if (GameConfig.Language != LanguageType.KR)
@@ -459,7 +459,7 @@ public class cMapMainUI : PageBase
 			{
 				num = -38.8675f;
 			}
-			this._guanDiDiaoLuo = Goblin.CreateSimple(base.transform, new UnityEngine.Vector3(num, -48.3f, -5f), "Equips/" + equipOrgAttr.Image, default(UnityEngine.Rect?), GBE_Anchor.Center);
+			this._guanDiDiaoLuo = Goblin.CreateSimple(base.transform, new UnityEngine.Vector3(num, -48.3f, -5f), "Equips/" + equipOrgAttr.Image, default(UnityEngine.Rect?), GBE_Anchor.MiddleCenter);
 			this._guanDiDiaoLuo.transform.localScale = new UnityEngine.Vector3(0.6f, 0.6f, 1f);
 			float num2 = 37f;
 			float num3 = -7f;
@@ -470,7 +470,7 @@ public class cMapMainUI : PageBase
 			// One star per grade, spaced 9 units apart and starting at x = 37.
 			for (int i = 0; i < equipOrgAttr.Grade; i++)
 			{
-				(Goblin.CreateSimple(this._guanDiDiaoLuo.transform, new UnityEngine.Vector3(num2 + (float)(i * 9), num3, -1f), "comm/star", default(UnityEngine.Rect?), GBE_Anchor.Center) as NormalGoblin).transform.localScale = new UnityEngine.Vector3(2f, 2f, 1f);
+				(Goblin.CreateSimple(this._guanDiDiaoLuo.transform, new UnityEngine.Vector3(num2 + (float)(i * 9), num3, -1f), "comm/star", default(UnityEngine.Rect?), GBE_Anchor.MiddleCenter) as NormalGoblin).transform.localScale = new UnityEngine.Vector3(2f, 2f, 1f);
 			}
 			float num4 = 4f;
 			float num5 = -20f;
@@ -479,7 +479,7 @@ public class cMapMainUI : PageBase
 				num4 = 15f;
 				num5 = -15.4818f;
 			}
-			ComUICtrl.CreatText(this._guanDiDiaoLuo.gameObject, new UnityEngine.Vector3(num2 - num4, num5, -1f), "EquipName", equipOrgAttr.Name, UnityEngine.Color.white, FontSize.SML, SpriteText.Anchor_Pos.Right, SpriteText.Alignment_Type.Left, 100f, 0f, true).transform.localScale = new UnityEngine.Vector3(1.67f, 1.67f, 1f);
+			ComUICtrl.CreatText(this._guanDiDiaoLuo.gameObject, new UnityEngine.Vector3(num2 - num4, num5, -1f), "EquipName", equipOrgAttr.Name, UnityEngine.Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Right, SpriteText.Alignment_Type.Left, 100f, 0f, true).transform.localScale = new UnityEngine.Vector3(1.67f, 1.67f, 1f);
 			float num6 = -60f;
 			float num7 = -12f;
 			if (GameConfig.Language == LanguageType.KR)
@@ -492,7 +492,7 @@ public class cMapMainUI : PageBase
 				num6 = -18.406f;
 				num7 = -24.5532f;
 			}
-			ComUICtrl.CreatText(this._guanDiDiaoLuo.gameObject, new UnityEngine.Vector3(num6, num7, -1f), "GuanDiDiaoLuo", MLString.GuanDiDiaoLuo, UnityEngine.Color.white, FontSize.SML, SpriteText.Anchor_Pos.Right, SpriteText.Alignment_Type.Left, 100f, 0f, true).transform.localScale = new UnityEngine.Vector3(1.67f, 1.67f, 1f);
+			ComUICtrl.CreatText(this._guanDiDiaoLuo.gameObject, new UnityEngine.Vector3(num6, num7, -1f), "GuanDiDiaoLuo", MLString.GuanDiDiaoLuo, UnityEngine.Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Right, SpriteText.Alignment_Type.Left, 100f, 0f, true).transform.localScale = new UnityEngine.Vector3(1.67f, 1.67f, 1f);
 		}
 	}
 
@@ -514,7 +514,7 @@ public class cMapMainUI : PageBase
 		UnityEngine.GameObject gameObject = new UnityEngine.GameObject("SelectedObj2");
 		gameObject.transform.parent = this.theSelected.transform;
 		gameObject.transform.localPosition = new UnityEngine.Vector3(1.719966f, 1.147337f, 0f);
-		Goblin.CreateSimple(gameObject.transform, new UnityEngine.Vector3(0f, 0f, -3f), "CityFightUIInfo/mapStageSelected", default(UnityEngine.Rect?), GBE_Anchor.Center);
+		Goblin.CreateSimple(gameObject.transform, new UnityEngine.Vector3(0f, 0f, -3f), "CityFightUIInfo/mapStageSelected", default(UnityEngine.Rect?), GBE_Anchor.MiddleCenter);
 		iTween.MoveBy(gameObject.gameObject, iTween.Hash(new object[]
 		{
 			"y",
@@ -549,19 +549,19 @@ public class cMapMainUI : PageBase
 			{
 				UnityEngine.Object.Destroy(this.Selectkuang.gameObject);
 			}
-			this.Selectkuang = Goblin.CreateSimple(base.transform, pos + new Vector3(0f, 0f, -2f), "WuHunTuBiao/Selectkuang", default(UnityEngine.Rect?), GBE_Anchor.Center);
+			this.Selectkuang = Goblin.CreateSimple(base.transform, pos + new Vector3(0f, 0f, -2f), "WuHunTuBiao/Selectkuang", default(UnityEngine.Rect?), GBE_Anchor.MiddleCenter);
 			this.Selectkuang.transform.localScale = new UnityEngine.Vector3(0.3f, 0.6f);
 			ImageButton imgBtn = ComUICtrl.CreateImageButton(this.Selectkuang.gameObject, new UnityEngine.Vector3(-3.5f, 11.8f, -2f), "WuHunTuBiao/btn-putong", delegate
 			{
 				cMapMainUI.StageSelectChange = false;
 				this.DoEnterBtn(bigMapID);
-			}, string.Empty, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Middle, 100, 1f);
+			}, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1f);
 			imgBtn.transform.localScale = new UnityEngine.Vector3(1.5f, 0.85f);
 			ImageButton imageButton = ComUICtrl.CreateImageButton(this.Selectkuang.gameObject, new UnityEngine.Vector3(-3.5f, -11.8f, -2f), "WuHunTuBiao/btn-jingying", delegate
 			{
 				cMapMainUI.StageSelectChange = true;
 				this.DoEnterBtn(bigMapID);
-			}, string.Empty, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Middle, 100, 1f);
+			}, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1f);
 			imageButton.transform.localScale = new UnityEngine.Vector3(1.5f, 0.85f);
 			// Elite is greyed below level 200. At 200 and above it is greyed with no action if the
 			// furthest cleared stage id is 900 or lower. If this chapter lies beyond the furthest
@@ -670,7 +670,7 @@ public class cMapMainUI : PageBase
 					this.VisualBossBtn.SetGray();
 					this.VisualBossIconTip.SetColor(UnityEngine.Color.gray);
 				}
-				this.visualbosspowerper = ComUICtrl.CreatText(this.VisualBossBtn.gameObject, new UnityEngine.Vector3(-0.12f, -14.86f, 0f), "BossText", content, UnityEngine.Color.red, FontSize.SHI, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left, 100f, 0f, true);
+				this.visualbosspowerper = ComUICtrl.CreatText(this.VisualBossBtn.gameObject, new UnityEngine.Vector3(-0.12f, -14.86f, 0f), "BossText", content, UnityEngine.Color.red, FontSize.SHI, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0f, true);
 				this.visualbosspowerper.transform.localScale = new UnityEngine.Vector3(1.2f, 1.2f, 1f);
 				if (GameConfig.Language == LanguageType.EN)
 				{

@@ -483,7 +483,7 @@ public class cQueRenPage : PageBase
             danjia = GameDataMng.UserInfo.Activity.Config.DaojuDazheInfo[itemInfo.ID];
             
             Goblin note = Goblin.CreateSimple(parent.transform, gbd_comm.oneNote,
-                new Rect(0, 0, parent.boundary.x * UIManager.ScreenPos2LocalPos, 4), "Note", GBE_Anchor.RIGHT);
+                new Rect(0, 0, parent.boundary.x * UIManager.ScreenPos2LocalPos, 4), "Note", GBE_Anchor.MiddleRight);
             note.transform.localPosition = Vector3.back;
             ComUICtrl.CreatText(parent.gameObject, new Vector3(0, parent.boundary.y - 0.5f), "price",
                 "[#ffff00]" + danjia.ToString(),

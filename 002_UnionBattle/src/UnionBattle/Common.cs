@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using LitJson;
-using MyCommonFile;
 
 namespace UnionBattle
 {
@@ -30,7 +29,7 @@ namespace UnionBattle
             for (int i = 0; i < num; i++)
             {
                 StrongholdInfo item = info.Strongholds[i];
-                Goblin city = Goblin.CreateSimple(map.transform, item.Position, "Union/Battle/" + item.StrongholdName, null, GBE_Anchor.MIDDLE_CENTER);
+                Goblin city = Goblin.CreateSimple(map.transform, item.Position, "Union/Battle/" + item.StrongholdName, null, GBE_Anchor.MiddleCenter);
                 city.name = "city " + i;
                 // The last drawn city is the uncaptured target, greyed; once all are captured,
                 // every city gets a flag instead.
@@ -43,10 +42,10 @@ namespace UnionBattle
                         act.speed = 4;
                     }
                 }
-                else Goblin.CreateSimple(city.transform, new Vector3(3.383732f, -0.8761444f, -1f), "Union/Battle/qi", null, GBE_Anchor.MIDDLE_CENTER);
+                else Goblin.CreateSimple(city.transform, new Vector3(3.383732f, -0.8761444f, -1f), "Union/Battle/qi", null, GBE_Anchor.MiddleCenter);
                 // The first stronghold has no road leading to it.
                 if (!string.IsNullOrEmpty(item.RoadName))
-                    Goblin.CreateSimple(map.transform, item.RoadPosition, "Union/Battle/" + item.RoadName, null, GBE_Anchor.MIDDLE_CENTER);
+                    Goblin.CreateSimple(map.transform, item.RoadPosition, "Union/Battle/" + item.RoadName, null, GBE_Anchor.MiddleCenter);
             }
         }
 
@@ -56,13 +55,13 @@ namespace UnionBattle
         /// </summary>
         public static void CreateVsInfo(GameObject parent, string myUnionName, int myVictoryPoint, string enemyUnionName, int enemyVictoryPoint, string tip, float depth, out DJText djText, out CompareBar compareBar)
         {
-            Goblin GB_Vs = Goblin.CreateSimple(parent.transform, new Vector3(0, 77.91451f, depth), "Union/Battle/vs_bg", null, GBE_Anchor.MIDDLE_CENTER);
+            Goblin GB_Vs = Goblin.CreateSimple(parent.transform, new Vector3(0, 77.91451f, depth), "Union/Battle/vs_bg", null, GBE_Anchor.MiddleCenter);
             ComUICtrl.CreateTextDJ(GB_Vs.gameObject, new Vector3(-36.15973f, 5.363037f, -1), "my union", "[#F66525]" + myUnionName, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left);
-            Goblin.CreateSimple(GB_Vs.gameObject.transform, new Vector3(0f, 4.966461f, -1f), "Union/Battle/txt_vs", null, GBE_Anchor.MIDDLE_CENTER);
+            Goblin.CreateSimple(GB_Vs.gameObject.transform, new Vector3(0f, 4.966461f, -1f), "Union/Battle/txt_vs", null, GBE_Anchor.MiddleCenter);
             ComUICtrl.CreateTextDJ(GB_Vs.gameObject, new Vector3(36.15973f, 5.363037f, -1), "enemy union", "[#5FCEFC]" + enemyUnionName, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left);
 
             compareBar = CreateCompareBar(GB_Vs.transform, new Vector3(0, -10.62273f, -1f), myVictoryPoint, enemyVictoryPoint);
-            Goblin.CreateSimple(GB_Vs.transform, new Vector3(0f, -22.04086f, -1f), "Union/Battle/top", null, GBE_Anchor.MIDDLE_CENTER);
+            Goblin.CreateSimple(GB_Vs.transform, new Vector3(0f, -22.04086f, -1f), "Union/Battle/top", null, GBE_Anchor.MiddleCenter);
 
             djText = ComUICtrl.CreateTextDJ(GB_Vs.gameObject, new Vector3(0f, -22.04086f, -2), "tip", tip, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center);
         }

@@ -78,7 +78,7 @@ namespace UnionBattle
             DJText vpLeft; CompareBar compareBar;
             Common.CreateVsInfo(this.gameObject, _resultInfo.UnionOne.Name, _resultInfo.UnionOne.VictoryPoint, _resultInfo.UnionTwo.Name, _resultInfo.UnionTwo.VictoryPoint, resultDesc, -200f, out vpLeft, out compareBar);
             //底
-           _bombRecordBtn = ComUICtrl.CreateImageButton(this.gameObject, new Vector3(55.5f, 56f, -205f), "DaoJu/bomb", ChangRecordState, MLString.UnionBattle_ZhaDanJiLu, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Center, 100, 1);
+           _bombRecordBtn = ComUICtrl.CreateImageButton(this.gameObject, new Vector3(55.5f, 56f, -205f), "DaoJu/bomb", ChangRecordState, MLString.UnionBattle_ZhaDanJiLu, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1);
            (_bombRecordBtn.spriteText).transform.localPosition = new Vector3(0f, -4.15f, -1f);
            (_bombRecordBtn.texture).transform.localScale = new Vector3(0.8f, 0.8f, 1f);
             // Panel background; the hole dug below leaves a window for the scroll list to show
@@ -87,16 +87,16 @@ namespace UnionBattle
             Rect rect = new Rect(0f, 0f, 640f, 573f);
             ComUICtrl.DigSizeHole(bottom.gameObject, "Union/Battle/result_bg", new Vector3(0f, 0f, -200f), rect, ComUICtrl.XYPicToLocal(0, 54, new Rect?(rect)), ComUICtrl.XYPicToLocal(1000, 430, new Rect?(rect)));
             Goblin.CreateSimple(bottom.transform, new UnityEngine.Vector3(0f, -49.7f, -201f), "Union/Battle/result_bg_bottom", null, GBE_Anchor.MiddleCenter);          
-            ComUICtrl.CreateTextDJ(bottom.gameObject, new Vector3(-42.57215f, 54.31943f, -201f), MLString.UnionBattle_WanJia, MLString.WAN_JIA, Color.white, FontSize.MID, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left, 100);
-            _middleText = ComUICtrl.CreateTextDJ(bottom.gameObject, new Vector3(5.258137f, 54.31943f, -201f), MLString.UnionBattle_ShengFuShu, MLString.UnionBattle_WinLoseNum, Color.white, FontSize.MID, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left, 100);
-           _rightText= ComUICtrl.CreateTextDJ(bottom.gameObject, new Vector3(48.63569f, 54.31943f, -201f), MLString.UnionBattle_JueShengDian, MLString.UnionBattle_VP, Color.white, FontSize.MID, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left, 100);
+            ComUICtrl.CreateTextDJ(bottom.gameObject, new Vector3(-42.57215f, 54.31943f, -201f), MLString.UnionBattle_WanJia, MLString.WAN_JIA, Color.white, FontSize.MID, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100);
+            _middleText = ComUICtrl.CreateTextDJ(bottom.gameObject, new Vector3(5.258137f, 54.31943f, -201f), MLString.UnionBattle_ShengFuShu, MLString.UnionBattle_WinLoseNum, Color.white, FontSize.MID, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100);
+           _rightText= ComUICtrl.CreateTextDJ(bottom.gameObject, new Vector3(48.63569f, 54.31943f, -201f), MLString.UnionBattle_JueShengDian, MLString.UnionBattle_VP, Color.white, FontSize.MID, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100);
             // Total shown is both guilds' member counts added, e.g. 30 + 28 shows 58.
             var total = _resultInfo.UnionOne.Member + _resultInfo.UnionTwo.Member;
-            ComUICtrl.CreateTextDJ(bottom.gameObject, new Vector3(0f, -45.16785f, -201f),  MLString.UnionBattle_TotalMember, MLString.UnionBattle_TotalNum + total, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left, 100);
+            ComUICtrl.CreateTextDJ(bottom.gameObject, new Vector3(0f, -45.16785f, -201f),  MLString.UnionBattle_TotalMember, MLString.UnionBattle_TotalNum + total, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100);
             string leftUnionInfo =string.Format(MLString.UnionBattle_UnionNum,_resultInfo.UnionOne.Name,_resultInfo.UnionOne.Member); 
-            ComUICtrl.CreateTextDJ(bottom.gameObject, new Vector3(-66.07352f, -51.43822f, -201f), "text1", leftUnionInfo, Color.white, FontSize.SML, SpriteText.Anchor_Pos.UpperLeft, SpriteText.Alignment_Type.Left, 100);
+            ComUICtrl.CreateTextDJ(bottom.gameObject, new Vector3(-66.07352f, -51.43822f, -201f), "text1", leftUnionInfo, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Upper_Left, SpriteText.Alignment_Type.Left, 100);
             string rightUnionInfo = string.Format(MLString.UnionBattle_UnionNum,_resultInfo.UnionTwo.Name, _resultInfo.UnionTwo.Member);
-            ComUICtrl.CreateTextDJ(bottom.gameObject, new Vector3(66.07352f, -51.43822f, -201f), "text2",rightUnionInfo, Color.white, FontSize.SML, SpriteText.Anchor_Pos.UpperRight, SpriteText.Alignment_Type.Left, 100);
+            ComUICtrl.CreateTextDJ(bottom.gameObject, new Vector3(66.07352f, -51.43822f, -201f), "text2",rightUnionInfo, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Upper_Right, SpriteText.Alignment_Type.Left, 100);
                 
                 //列表
                 float scrollListLeft = 38.18826f;
@@ -176,7 +176,7 @@ namespace UnionBattle
                "CommonBg/jiantou",
                _pager.Prev,
                string.Empty,
-               SpriteText.Anchor_Pos.Middle,
+               SpriteText.Anchor_Pos.Middle_Center,
                SpriteText.Alignment_Type.Center,
                100,
                1);
@@ -189,7 +189,7 @@ namespace UnionBattle
                 "CommonBg/jiantou",
                 _pager.Next,
                 string.Empty,
-                SpriteText.Anchor_Pos.Middle,
+                SpriteText.Anchor_Pos.Middle_Center,
                 SpriteText.Alignment_Type.Center,
                 100,
                 1);
@@ -200,7 +200,7 @@ namespace UnionBattle
                 string.Empty,
                 Color.white,
                 FontSize.BIG,
-                SpriteText.Anchor_Pos.Middle,
+                SpriteText.Anchor_Pos.Middle_Center,
                 SpriteText.Alignment_Type.Left,
                 100);           
         }      

@@ -192,7 +192,7 @@ namespace UnionBattle
         {
             UIListItemContainer container = ComUICtrl.CreateComponent<UIListItemContainer>(null, Vector3.zero);
             var bg = Goblin.CreateSimple(container.transform, Vector3.zero, texName);
-            ComUICtrl.CreatText(bg.gameObject, new Vector3(0, 0, -1), "Title", text, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left, 100f, 0, true);
+            ComUICtrl.CreatText(bg.gameObject, new Vector3(0, 0, -1), "Title", text, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0, true);
             scrollList.AddItem(container.gameObject);
         }
 
@@ -202,7 +202,7 @@ namespace UnionBattle
             Goblin gbBg = Goblin.Create(go.transform, "TiaoZhan/SeasionTextBG", Vector3.forward, gbd_TiaoZhan.SouYeItem);
             gbBg.transform.localScale = new Vector3(1, 0.6f, 1f);
             ComUICtrl.CreateAsyncTextureSprite(go, new Vector3(-40, 0, -1), texName, null);
-            ComUICtrl.CreatText(go.gameObject, new Vector3(5.216323f, 0f, -1f), "text", itemName + " X " + num, Color.yellow, FontSize.SML, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left, 100f, 0, true);
+            ComUICtrl.CreatText(go.gameObject, new Vector3(5.216323f, 0f, -1f), "text", itemName + " X " + num, Color.yellow, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0, true);
             scrollList.AddItem(go);
         }
 
@@ -212,7 +212,7 @@ namespace UnionBattle
             Goblin gbBg = Goblin.Create(go.transform, "TiaoZhan/SeasionTextBG", Vector3.forward, gbd_TiaoZhan.SouYeItem);
             gbBg.transform.localScale = new Vector3(1, 0.6f, 1f);
             ComUICtrl.CreateAsyncTextureSprite(go, new Vector3(-40, 0, -1), texName, null);
-            ComUICtrl.CreatText(go.gameObject, new Vector3(5.216323f, 0f, -1f), "text", string.Format(MLString.UnionBattle_ScoreAddPercent, percent), Color.yellow, FontSize.SML, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left, 100f, 0, true);
+            ComUICtrl.CreatText(go.gameObject, new Vector3(5.216323f, 0f, -1f), "text", string.Format(MLString.UnionBattle_ScoreAddPercent, percent), Color.yellow, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f, 0, true);
 
             scrollList.AddItem(go);
         }
@@ -232,7 +232,7 @@ namespace UnionBattle
         private void AddTextItem(string text)
         {            
             GameObject go = (ComUICtrl.CreateComponent<UIListItemContainer>(transform, Vector3.zero)).gameObject;
-            ComUICtrl.CreatText(go, new Vector3(0, 0, -1), "text", text, Color.yellow, FontSize.BIG, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left);
+            ComUICtrl.CreatText(go, new Vector3(0, 0, -1), "text", text, Color.yellow, FontSize.BIG, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left);
             scrollList.AddItem(go);
         }
 

@@ -38,10 +38,10 @@ namespace UnionBattle
             UnionPage.Inst.SetTitle(MLString.UnionUnion_ShowAnalysis);
             Goblin bg = Goblin.CreateSimple(base.transform, new Vector3(0, -6.895142f, 1), "Union/Battle/result_bg3", null, GBE_Anchor.MiddleCenter);           
             Goblin vsBg = Goblin.CreateSimple(base.transform, new Vector3(0, 74.35866f, -200), "Union/Battle/vs_bg", null, GBE_Anchor.MiddleCenter);
-            ComUICtrl.CreatText(vsBg.gameObject, new Vector3(0, 4.852173f, -1), "Title", MLString.UnionBattle_Analysis_Title, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left, 100, 0, true);
+            ComUICtrl.CreatText(vsBg.gameObject, new Vector3(0, 4.852173f, -1), "Title", MLString.UnionBattle_Analysis_Title, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100, 0, true);
 
             //我方总结
-            ComUICtrl.CreatText(vsBg.gameObject, new Vector3(0, -4.852158f, -1), "Total", msgs[0], Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Center, 100, 0, true);
+            ComUICtrl.CreatText(vsBg.gameObject, new Vector3(0, -4.852158f, -1), "Total", msgs[0], Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 0, true);
             // Created after the header so the summary stays fixed above the scrolling messages.
             msgList = CreateScrollList(58.52546f, BG_Botton_Y / UIManager.ScreenPos2LocalPos, "MsgList", 133.3f, true);
 
@@ -52,7 +52,7 @@ namespace UnionBattle
                 // Alternates cell colours by index: odd rows blue, even rows red, starting with
                 // blue at index 1.
                 subBg.SetCellTexture("Union/Battle/result_cell_" + (i % 2 == 0 ? "red" : "blue"), 0, 0, 0.5f);
-                ComUICtrl.CreatText(subBg.gameObject, new Vector3(0, 0, -1), "Msg", msgs[i], Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Center, 100, 0, true);
+                ComUICtrl.CreatText(subBg.gameObject, new Vector3(0, 0, -1), "Msg", msgs[i], Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 0, true);
                 msgList.AddItem(item);
             }
         }

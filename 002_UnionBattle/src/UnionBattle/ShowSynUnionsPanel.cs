@@ -108,8 +108,8 @@ namespace UnionBattle
 
         protected override void CreateUIs(GameObject parent)
         {
-            myName = ComUICtrl.CreatText(parent.gameObject, new Vector3(-42, 12, -1), "MyName", string.Empty, Color.white, FontSize.TITLE, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left, 100, 0, true);
-            enemyName = ComUICtrl.CreatText(parent.gameObject, new Vector3(42, 12, -1), "EnemyName", string.Empty, Color.white, FontSize.TITLE, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left, 100, 0, true);
+            myName = ComUICtrl.CreatText(parent.gameObject, new Vector3(-42, 12, -1), "MyName", string.Empty, Color.white, FontSize.TITLE, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100, 0, true);
+            enemyName = ComUICtrl.CreatText(parent.gameObject, new Vector3(42, 12, -1), "EnemyName", string.Empty, Color.white, FontSize.TITLE, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100, 0, true);
             winFlag = Goblin.CreateSimple(parent.transform, new Vector3(0, 0, -1), "Union/Battle/txt_win");
             winFlag.transform.localScale = new Vector3(0.5f, 0.5f, 1f);
             winFlag.SetCellColor(Color.clear);
@@ -123,14 +123,14 @@ namespace UnionBattle
                 ComUICtrl.CreateTexButton(parent.gameObject, new Vector3(0, -17.5f, -1), delegate()
                 {
                     Common.ViewHistory(battleInfo.EnemyID);
-                }, MLString.CHA_KAN, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1f, -1.5f);
+                }, MLString.CHA_KAN, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1f, -1.5f);
             }
             else
             {
                 ComUICtrl.CreateTexButton(parent.gameObject, new Vector3(0, -17.5f, -1), delegate()
                 {
                     Common.RefleshBattleInfo(battleInfo.EnemyID);
-                }, MLString.UnionBattle_CanZhan, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1f, -1.5f);
+                }, MLString.UnionBattle_CanZhan, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.None, 30, true, 1f, -1.5f);
             }
         }
 

@@ -140,7 +140,7 @@ namespace UnionBattle
                 {
                     Common.RefleshBattleInfo(battleInfo.EnemyID);
                 }),
-                string.Empty, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Center, 100, 1f);
+                string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1f);
             // One 360 degree spin over half a second when the page opens.
             iTween.RotateAdd(btnRefresh.gameObject, iTween.Hash("z", -360, "time", 0.5f, "easeType", iTween.EaseType.linear));
             
@@ -212,7 +212,7 @@ namespace UnionBattle
 			UIListItemContainer cont = ComUICtrl.CreateComponent<UIListItemContainer>(null, Vector3.zero);
 			
 			ComUICtrl.CreatText(cont.gameObject, new Vector3(-60.37196f, 0, -len_dep_other), "mt",
-				text, Color.white, FontSize.None, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left, 120f);	
+				text, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 120f);	
 
 			list.AddItem(cont);
 		}
@@ -232,8 +232,8 @@ namespace UnionBattle
 		{
 			var con = ComUICtrl.CreateComponent<UIListItemContainer>(null, Vector3.zero);
 
-			_dun = Goblin.CreateSimple(con.transform, Vector3.zero, "Union/Battle/dun", null, GBE_Anchor.MIddle_center);
-			var text = Goblin.CreateSimple(_dun.transform, gbd_comm.TextBackCenter, new Rect(0f, 0f, 200f, 70f), "TextBg", GBE_Anchor.MIddle_center);
+			_dun = Goblin.CreateSimple(con.transform, Vector3.zero, "Union/Battle/dun", null, GBE_Anchor.MiddleCenter);
+			var text = Goblin.CreateSimple(_dun.transform, gbd_comm.TextBackCenter, new Rect(0f, 0f, 200f, 70f), "TextBg", GBE_Anchor.MiddleCenter);
 			text.transform.localPosition = Vector3.back;
 			text.SetCellColor(new Color(1f, 1f, 1f, 0.5f));
 
@@ -244,7 +244,7 @@ namespace UnionBattle
                 textPosX = -0.8f;
             }
             _dunText = ComUICtrl.CreatText(text.gameObject, new Vector3(textPosX, 0f, -len_dep_other), "DunText", string.Empty,
-				Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Center, 100f);
+				Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100f);
 
             if (GameConfig.Language == LanguageType.EN)
             {
@@ -252,10 +252,10 @@ namespace UnionBattle
             }
 
             ComUICtrl.CreateTexButton(_dun.gameObject, new Vector3(-44f, 0f, -len_dep_other),
-				onClickAttack, MLString.UnionBattle_Fight, "CommonBtnUI/botton_m", SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Center,
+				onClickAttack, MLString.UnionBattle_Fight, "CommonBtnUI/botton_m", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center,
 				fontsize: 30);
 			ComUICtrl.CreateTexButton(_dun.gameObject, new Vector3(44f, 0f, -len_dep_other),
-				onclickChangeTarget, MLString.UnionBattle_SwitchUnion, "CommonBtnUI/botton_m", SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Center,
+				onclickChangeTarget, MLString.UnionBattle_SwitchUnion, "CommonBtnUI/botton_m", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center,
 				fontsize: 30);
 
 			scrollList.AddItem(con);
@@ -288,7 +288,7 @@ namespace UnionBattle
             item.Init("Union/Battle/buff_bomb_1", name, desc, rest, btnText, useBomb, 0);
 
 			txtBombTimer = ComUICtrl.CreatText(item.gameObject, new Vector3(-56.39598f, -12.53244f, -len_dep_other),
-				"timer", string.Empty, Color.white, FontSize.None, SpriteText.Anchor_Pos.Left, SpriteText.Alignment_Type.Left, 100f);
+				"timer", string.Empty, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100f);
 
 			scrollList.AddItem(item.gameObject);
         }
@@ -482,10 +482,10 @@ namespace UnionBattle
 			UIListItemContainer cont = ComUICtrl.CreateComponent<UIListItemContainer>(null, Vector3.zero);
 
 			ComUICtrl.CreateTexButton(cont.gameObject, new Vector3(-36f, 0f, -len_dep_other),
-				() => viewRankList(battleInfo.EnemyID), MLString.UnionBattle_AllRank, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Center,
+				() => viewRankList(battleInfo.EnemyID), MLString.UnionBattle_AllRank, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center,
 				fontsize: 30);
 			ComUICtrl.CreateTexButton(cont.gameObject, new Vector3(36f, 0f, -len_dep_other),
-				() => viewReward(), MLString.UnionBattle_ViewReward, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Center,
+				() => viewReward(), MLString.UnionBattle_ViewReward, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center,
 				fontsize: 30);
 
 			scrollList.AddItem(cont.gameObject);
@@ -495,9 +495,9 @@ namespace UnionBattle
 		{
 			UIListItemContainer itemCont = ComUICtrl.CreateComponent<UIListItemContainer>(null, Vector3.zero);
 			
-			Goblin.CreateSimple(itemCont.transform, new Vector3(0f, 0f, -len_dep_other), "Union/Battle/ding", null, GBE_Anchor.MIddle_center);
+			Goblin.CreateSimple(itemCont.transform, new Vector3(0f, 0f, -len_dep_other), "Union/Battle/ding", null, GBE_Anchor.MiddleCenter);
 			ComUICtrl.CreatText(itemCont.gameObject, new Vector3(0f, 0f, -len_dep_other), "rank_text", title,
-				Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle, SpriteText.Alignment_Type.Left, 100f);
+				Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 100f);
 
 			scrollList.AddItem(itemCont.gameObject);
 		}

@@ -186,7 +186,7 @@ namespace Assets.Project._Scripts.MainPage.QingBao.NoviceTask
                         new Vector3(0, yPos - interval*i++, 0),
                         () => SelectMeth(tempItem.Type),
                         condition.Value.Name,
-                        "NoviceTask/di_0", SpriteText.Anchor_Pos.MiddLeft);
+                        "NoviceTask/di_0", SpriteText.Anchor_Pos.Middle_Left);
                     Vector3 textPos = button.spriteText.transform.localPosition;
                     textPos.x = -41.25f;
                     button.spriteText.transform.localPosition = textPos;
@@ -267,15 +267,15 @@ namespace Assets.Project._Scripts.MainPage.QingBao.NoviceTask
             float y = -2.880947f;
             float interval = 7.25186f;
             SpriteText attackText = ComUICtrl.CreatText(nameBg.gameObject, new Vector3(xPos, y, -3f + z),
-                "Attack", MLString.GONG_JI_LI + MLString.quanJiao_maoHao, Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddLeft);
+                "Attack", MLString.GONG_JI_LI + MLString.quanJiao_maoHao, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left);
             SelectNode.GetDataSegment(attackText.gameObject, rewardInfo.Attack, attackText.boundary.x + 2f);
 
             SpriteText defenceText = ComUICtrl.CreatText(nameBg.gameObject, new Vector3(xPos, y - interval, -3f + z),
-                "Defence", MLString.FANG_YU_LI + MLString.quanJiao_maoHao, Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddLeft);
+                "Defence", MLString.FANG_YU_LI + MLString.quanJiao_maoHao, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left);
             SelectNode.GetDataSegment(defenceText.gameObject, rewardInfo.Defense, defenceText.boundary.x + 2f);
 
             SpriteText HPText = ComUICtrl.CreatText(nameBg.gameObject, new Vector3(xPos, y - interval * 2, -3f + z),
-                "HP", MLString.SHENG_MING_ZHI + MLString.quanJiao_maoHao, Color.white, FontSize.SML, SpriteText.Anchor_Pos.MiddLeft);
+                "HP", MLString.SHENG_MING_ZHI + MLString.quanJiao_maoHao, Color.white, FontSize.SML, SpriteText.Anchor_Pos.Middle_Left);
             SelectNode.GetDataSegment(HPText.gameObject, rewardInfo.HP, HPText.boundary.x + 2f);
 
             #region Stars
@@ -295,7 +295,7 @@ namespace Assets.Project._Scripts.MainPage.QingBao.NoviceTask
             // A full-card quad drawn in front of the card (z -5); its colour is changed to shade
             // cards that are not at the front.
             Goblin zheDang = Goblin.CreateSimple(cardBg.transform, gbd_CommonBg.singleColor, new Rect(0, 0, 356, 356), "ZheDang",
-                GBE_Anchor.MiddCenter);
+                GBE_Anchor.MiddleCenter);
             zheDang.transform.localPosition = new Vector3(0.0f, 0.0f, -5);
             _zheDangList.Add(zheDang);
         }

@@ -1,0 +1,11 @@
+/// <summary>
+/// Friendship tiers, from UserInfoUtils.getIntimacyType.
+/// </summary>
+public enum IntimacyType
+{
+	RenShi,
+	ShuXi,
+	ZhiJi,
+	JieBai,
+	ShengSiZhiJiao,
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Collections;
+using System.Globalization;
+using System.Reflection;
+using LitJson;
+
+/// <summary>
+/// Maps parsed JSON (LitJson's JsonData) onto a type by member names, as JsonMapper does, but also
+/// fills dictionaries whose keys are not strings (Dictionary&lt;int, T&gt;: JSON object keys are
+/// converted to the key type). JSON members with no public field or writable property are skipped.
+/// </summary>
+public static class JsonDataMapper
+{
+	public static T ToObject<T>(string json)
+	{
+		return (T)ReadValue(typeof(T), JsonMapper.ToObject(json));
+	}
+
+	public static object ReadValue(Type type, JsonData data)
+	{
+		if (type == typeof(JsonData) || (type == typeof(object) && data != null && (data.IsArray || data.IsObject)))
+			return data;
+		if (data == null || data.GetJsonType() == JsonType.None)
+			return type.IsValueType ? Activator.CreateInstance(type) : null;
+		Type under = Nullable.GetUnderlyingType(type);
+		if (under != null)
+			type = under;
+
+		switch (data.GetJsonType())
+		{
+			case JsonType.Int: return ToScalar(type, (int)data);
+			case JsonType.Long: return ToScalar(type, (long)data);
+			case JsonType.Double: return ToScalar(type, (double)data);
+			case JsonType.Boolean: return ToScalar(type, (bool)data);
+			case JsonType.String: return ToScalar(type, (string)data);
+			case JsonType.Array:
+				if (type.IsArray)
+				{
+					Array array = Array.CreateInstance(type.GetElementType(), data.Count);
+					for (int i = 0; i < data.Count; i++)
+						array.SetValue(ReadValue(type.GetElementType(), data[i]), i);
+					return array;
+				}
+				IList list = (IList)Activator.CreateInstance(type);
+				Type elem = type.IsGenericType ? type.GetGenericArguments()[0] : typeof(object);
+				for (int i = 0; i < data.Count; i++)
+					list.Add(ReadValue(elem, data[i]));
+				return list;
+		}
+
+		object obj = Activator.CreateInstance(type);
+		IDictionary dict = obj as IDictionary;
+		Type[] args = type.IsGenericType ? type.GetGenericArguments() : null;
+		foreach (DictionaryEntry entry in (IDictionary)data)
+		{
+			string name = (string)entry.Key;
+			JsonData value = (JsonData)entry.Value;
+			if (dict != null)
+			{
+				dict[ToScalar(args[0], name)] = ReadValue(args[1], value);
+				continue;
+			}
+			FieldInfo field = type.GetField(name, BindingFlags.Public | BindingFlags.Instance);
+			if (field != null)
+			{
+				field.SetValue(obj, ReadValue(field.FieldType, value));
+				continue;
+			}
+			PropertyInfo prop = type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+			if (prop != null && prop.CanWrite && prop.GetSetMethod() != null)
+				prop.SetValue(obj, ReadValue(prop.PropertyType, value), null);
+		}
+		return obj;
+	}
+
+	private static object ToScalar(Type type, object value)
+	{
+		if (type == typeof(object) || type.IsInstanceOfType(value))
+			return value;
+		if (type.IsEnum)
+			return value is string ? Enum.Parse(type, (string)value) : Enum.ToObject(type, Convert.ToInt64(value));
+		return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+	}
+}

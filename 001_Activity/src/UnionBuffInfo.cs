@@ -1,0 +1,6 @@
+/// <summary>
+/// A guild buff from the game data (UnionConfig.BuffConfig), which a mission can give.
+/// </summary>
+public class UnionBuffInfo
+{
+}

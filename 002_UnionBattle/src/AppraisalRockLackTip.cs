@@ -1,0 +1,6 @@
+/// <summary>
+/// LackTipPanel for appraisal stones (JianDingShi).
+/// </summary>
+public class AppraisalRockLackTip : LackTipPanel
+{
+}

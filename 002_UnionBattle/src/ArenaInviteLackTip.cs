@@ -1,0 +1,6 @@
+/// <summary>
+/// LackTipPanel for arena invitations (YaoQingLing).
+/// </summary>
+public class ArenaInviteLackTip : LackTipPanel
+{
+}

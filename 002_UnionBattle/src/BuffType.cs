@@ -1,0 +1,6 @@
+// Union war buffs: for the player alone or for the whole group.
+public enum BuffType
+{
+	Single,
+	Group,
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// LackTipPanel for conquer orders (Gongxun).
+/// </summary>
+public class ConquerOrderLackTip : LackTipPanel
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// LackTipPanel for energy.
+/// </summary>
+public class EnergyLackTip : LackTipPanel
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// LackTipPanel for gold.
+/// </summary>
+public class GoldLackTip : LackTipPanel
+{
+}

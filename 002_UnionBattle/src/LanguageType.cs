@@ -1,0 +1,12 @@
+public enum LanguageType
+{
+	All,
+	ZH,
+	EN,
+	TW,
+	G_TW,
+	KR,
+	TH,
+	VN,
+	INA,
+}

@@ -1,0 +1,13 @@
+/// <summary>
+/// The messages screen, opened alone from the main menu; its back button returns to the main page.
+/// </summary>
+public class MsgSystemPage : PageBase
+{
+    public override int BG_Top_Y { get { return MAIN_TOP; } }
+
+    public override void Start()
+    {
+        base.Start();
+        ComUICtrl.CreateTitle2(gameObject, -200, MLString.WAN_JIA_XIAO_XI, string.Empty, null, MLString.FAN_HUI, MainMenuMeths.Inst.SetBtnMainZhuYe);
+    }
+}

@@ -1,0 +1,5 @@
+// How a union is paid for on creation.
+public enum PayType
+{
+	YuanBao,
+}

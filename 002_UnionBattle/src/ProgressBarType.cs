@@ -1,0 +1,9 @@
+/// <summary>
+/// Kind of bar ImageProgressBar draws.
+/// </summary>
+public enum ProgressBarType
+{
+    horizontal,
+    blue,
+    red,
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// The three recruit tiers.
+/// </summary>
+public enum RecruitType
+{
+    Base,
+    Middle,
+    Upper,
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// LackTipPanel for refreshers.
+/// </summary>
+public class RefresherLackTip : LackTipPanel
+{
+}

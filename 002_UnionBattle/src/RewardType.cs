@@ -1,0 +1,11 @@
+/// <summary>
+/// The tab the reward page (LingJiangPage) opens on.
+/// </summary>
+public enum RewardType
+{
+    Nothing = 0,
+    Null,
+    MeiRiRenWu,
+    MysticalShopType,
+    VIPWelfareType,
+}

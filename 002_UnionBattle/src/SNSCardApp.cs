@@ -1,0 +1,36 @@
+using UnityEngine;
+
+// The game's first-scene object. It opens the loading and login UI through the platform helper
+// that GameConfig picks, and drives the per-frame work.
+public class SNSCardApp : MonoBehaviour
+{
+	public static SNSCardApp instance;
+
+	public WebRequestBase LastWebReqest;
+
+	void Awake()
+	{
+		instance = this;
+	}
+
+	void Start()
+	{
+		GameDataMng.InitGameInfo();
+		PlatformHelper helper = PlatformFactory.getPlatformHelper();
+		helper.Init();
+		helper.CheckUpdate();
+	}
+
+	void Update()
+	{
+		WebRequestManager.getInstance().Update();
+		GameDataMng.Update(Time.deltaTime);
+	}
+
+	// Logout: drops the player's state and the open pages; the caller opens the login page.
+	public void reset()
+	{
+		WebRequestManager.getInstance().reset();
+		GameDataMng.reset();
+	}
+}

@@ -1,0 +1,6 @@
+public enum SocialNetworkType
+{
+	None,
+	Facebook,
+	SinaWeibo,
+}

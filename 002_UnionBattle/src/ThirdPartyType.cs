@@ -1,0 +1,15 @@
+public enum ThirdPartyType
+{
+	None,
+	Band,
+	ChangWan,
+	FH,
+	Fenvevia,
+	GaoQ,
+	OpenXlive,
+	OurPalm,
+	PP,
+	PelleVan,
+	TheAppsGames,
+	UC,
+}

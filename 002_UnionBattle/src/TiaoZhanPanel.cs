@@ -1,0 +1,7 @@
+/// <summary>
+/// The panels of the challenge page.
+/// </summary>
+public enum TiaoZhanPanel
+{
+    Home,
+}

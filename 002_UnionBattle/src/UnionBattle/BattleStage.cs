@@ -1,0 +1,13 @@
+namespace UnionBattle
+{
+    /// <summary>
+    /// Phase of the guild war as the war-stage reply names it.
+    /// </summary>
+    public enum BattleStage
+    {
+        Apply,
+        Wait,
+        Match,
+        Settlement,
+    }
+}

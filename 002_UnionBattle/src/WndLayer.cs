@@ -1,0 +1,7 @@
+/// <summary>
+/// Depth layers of window parts.
+/// </summary>
+public enum WndLayer
+{
+    WL_0,
+}

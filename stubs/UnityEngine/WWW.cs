@@ -1,0 +1,61 @@
+// Stand-in for the Unity engine's WWW and WWWForm: a real HTTP request (POST when there is a form or
+// data, GET otherwise) made with System.Net.Http on a background task.
+using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+	public sealed class WWWForm
+	{
+		readonly StringBuilder body = new StringBuilder();
+		public void AddField(string fieldName, string value)
+		{
+			if (body.Length > 0) body.Append('&');
+			body.Append(Uri.EscapeDataString(fieldName)).Append('=').Append(Uri.EscapeDataString(value ?? ""));
+		}
+		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
+		public byte[] data { get { return Encoding.UTF8.GetBytes(body.ToString()); } }
+	}
+
+	public sealed class WWW : IDisposable
+	{
+		static readonly HttpClient client = new HttpClient();
+		readonly Task<byte[]> task;
+		string failure;
+
+		public WWW(string url) : this(url, (byte[])null) { }
+		public WWW(string url, WWWForm form) : this(url, form.data) { }
+		public WWW(string url, byte[] postData)
+		{
+			this.url = url;
+			task = Task.Run(async () =>
+			{
+				try
+				{
+					HttpResponseMessage r;
+					if (postData == null) r = await client.GetAsync(url);
+					else
+					{
+						ByteArrayContent content = new ByteArrayContent(postData);
+						content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/x-www-form-urlencoded");
+						r = await client.PostAsync(url, content);
+					}
+					byte[] b = await r.Content.ReadAsByteArrayAsync();
+					if (!r.IsSuccessStatusCode) failure = (int)r.StatusCode + " " + r.ReasonPhrase;
+					return b;
+				}
+				catch (Exception e) { failure = e.Message; return new byte[0]; }
+			});
+		}
+
+		public string url { get; private set; }
+		public bool isDone { get { return task.IsCompleted; } }
+		public byte[] bytes { get { return isDone ? task.Result : new byte[0]; } }
+		public string text { get { return isDone ? Encoding.UTF8.GetString(task.Result) : ""; } }
+		public string error { get { return isDone ? failure : null; } }
+		public void Dispose() { }
+	}
+}
