@@ -25,6 +25,9 @@ public class GameHost
 		{
 			ServerURL.Setting = serverUrl;
 		}
+		GameObject camera = new GameObject("Main Camera");
+		camera.tag = "MainCamera";
+		camera.AddComponent<Camera>();
 		new GameObject("SNSCardApp").AddComponent<SNSCardApp>();
 		RunFrame();
 	}
@@ -95,6 +98,7 @@ public class GameHost
 				Output.Write(Show());
 				break;
 			case "quit":
+				PlayerPrefs.Save();
 				return false;
 			default:
 				Output.WriteLine("unknown command: " + words[0]);

@@ -48,6 +48,7 @@ public static class Program
 				host.RunFrame();
 			}
 		}
+		UnityEngine.PlayerPrefs.Save();
 		return 0;
 	}
 }

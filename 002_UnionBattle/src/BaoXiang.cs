@@ -30,7 +30,7 @@ public class UIScrollEffectList : UIScrollList {
         showEffect(MOVE_TYPE.FromLeft, delta, delay);
     }
 
-    public void MoveFromRight(float delta, float delay = 0) {
+    public void MoveFromRight(float delta = 0.1f, float delay = 0) {
         showEffect(MOVE_TYPE.FromRight, delta, delay);
     }
 
@@ -582,7 +582,7 @@ public class BaoXiang: MyPanelBase {
     /// <summary>
     /// Replaces any reward built by the SetDataX calls.
     /// </summary>
-    public void SetData(bagReward br, Action action)
+    public void SetData(bagReward br, Action action = null)
     {
         MyDebug.Log(bagRewardExt.GetStr(br));
         _br = br;

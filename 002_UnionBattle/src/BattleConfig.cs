@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 
+// A second shape of BattleCardPosition and BattleAnimation; BattleField reads the ones in their own files.
+#if false
 public class BattleCardPosition
 {
     public string CID;
@@ -18,6 +20,7 @@ public class BattleAnimation
     public int delay;
     public bool isPlay;
 };
+#endif
 
 
 /// <summary>

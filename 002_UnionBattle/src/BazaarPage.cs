@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System;
 using UnityEngine;
-using Apprentice;
 /// <summary>
 /// Shop screen with four tabs; the tab index doubles as the PanelType value, so tabNames,
 /// tabButtons and PanelType must stay in the same order.
@@ -286,7 +285,7 @@ public class BazaarPage : PageBase
         {
             if (GameConfig.StoreType == StoreType.GaoQStore)
             {
-                Store.Buy(Apprentice.Store.EProduct.P100001);
+                Store.Buy(Store.EProduct.P100001);
                 return;
             }
             else if (GameConfig.StoreType == StoreType.PubgameStore)

@@ -40,7 +40,7 @@ public class ChongZhiItem : UIEffectListItem
         if(GameConfig.Language == LanguageType.VN) {
             itemTextX = -31.0853f;
         }
-        SpriteText itemGB = ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(itemTextX, 14.45087f, -1), "itemText", string.Format(MLString.ChongZhi_Format, price), Color.white, anchorsPos: SpriteText.Anchor_Pos.Middle_Left);//文章名称
+        SpriteText itemGB = ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(itemTextX, 14.45087f, -1), "itemText", string.Format(MLString.ChongZhi_Format, price), Color.white, anchor: SpriteText.Anchor_Pos.Middle_Left);//文章名称
         // Adds the first top-up double text to the title while the parent panel reports this
         // state.
         if (Parent.IsNotFirstRecharged)
@@ -77,7 +77,7 @@ public class ChongZhiItem : UIEffectListItem
             SpriteText songText = ComUICtrl.CreatText(renMinBiText.gameObject, new Vector3(boundary, 0, -1), "SongText", string.Format(MLString.ChongZhiName1, totalYuanbao - yuanbao), Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left);
         }
 
-        ComUICtrl.CreateTexButton(GB_Bg.gameObject, new Vector3(40.50546f, -11.71451f, -2), actionPay1, MLString.GOU_MAI, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center,offset:30 , uvAnchorOffsetY: -1.5f);
+        ComUICtrl.CreateTexButton(GB_Bg.gameObject, new Vector3(40.50546f, -11.71451f, -2), actionPay1, MLString.GOU_MAI, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center,maxwidth:30 , closing: -1.5f);
     }
 
     Goblin CreatBg()

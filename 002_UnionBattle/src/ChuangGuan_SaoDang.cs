@@ -330,7 +330,7 @@ internal class ChuangGuan_SaoDang : PageBase
         alreadyTime = 0;
         UIListItemContainer uiLIC = ComUICtrl.CreateComponent<UIListItemContainer>(null, Vector3.zero);
         ComUICtrl.CreatText(uiLIC.gameObject, new Vector3(-41.65263f, 0f, -1f), "Start", MLString.ChuangGuan_SaoDang_KaiShi, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left);
-        Goblin gbGuaFa = ComUICtrl.CreateAsyncTextureSprite(uiLIC.gameObject, new Vector3(-1.365087f, -3.325441f, -1f), "CommonBtnUI/BaiXian");
+        AsyncTextureSprite gbGuaFa = ComUICtrl.CreateAsyncTextureSprite(uiLIC.gameObject, new Vector3(-1.365087f, -3.325441f, -1f), "CommonBtnUI/BaiXian");
         gbGuaFa.transform.localScale = new Vector3(0.8999999f, 0.5750002f, 1f);
         list.AddItem(uiLIC);
     }
@@ -642,7 +642,7 @@ internal class ChuangGuan_SaoDang : PageBase
         ComUICtrl.CreatText(uiLIC.gameObject, new Vector3(-49.84321f, 2.5f, -1f), "Count", string.Format(MLString.ChuangGuan_SaoDangCount, name), Color.green, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
         ComUICtrl.CreatText(uiLIC.gameObject, new Vector3(-49.84321f, -2.5f, -1f), "Exp&Gold", MLString.JING_YAN + ":" + commonGet.Exp + "    " + string.Format(MLString.YIN_LIANG_N, commonGet.Gold), Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
         SpriteText extra = ComUICtrl.CreatText(uiLIC.gameObject, new Vector3(-6.916033f, -5f, -1f), "Extra", string.Empty, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Upper_Left, SpriteText.Alignment_Type.Left, 60f);
-        Goblin gbGuaFa3 = ComUICtrl.CreateAsyncTextureSprite(uiLIC.gameObject, new Vector3(-1.365087f, -5.8f, -1f), "CommonBtnUI/BaiXian");
+        AsyncTextureSprite gbGuaFa3 = ComUICtrl.CreateAsyncTextureSprite(uiLIC.gameObject, new Vector3(-1.365087f, -5.8f, -1f), "CommonBtnUI/BaiXian");
         gbGuaFa3.transform.localScale = new Vector3(0.8999999f, 0.5750002f, 1f);
         list.AddItem(uiLIC);
         list.ScrollToItem(count, .5f);

@@ -104,7 +104,7 @@ public class ComUICtrl
 
     #region // BlackBg
 
-    static public ImageButton CreatBlackBgFullScreen(GameObject parent, Vector3 pos, float colorA)
+    static public ImageButton CreatBlackBgFullScreen(GameObject parent, Vector3 pos, float colorA = 1)
     {
         return CreatBlackBg(parent, pos, 20, 30, colorA);
     }
@@ -352,7 +352,7 @@ public class ComUICtrl
         return com;
     }
 
-    static public SpriteSheet CreateSpriteSheet(GameObject parent, Vector3 localWorldPos, string texturePath, int frameTotal, bool canLoop, System.Action action = null)
+    static public SpriteSheet CreateSpriteSheet(GameObject parent, Vector3 localWorldPos, string texturePath, int frameTotal, bool canLoop = true, System.Action action = null)
     {
         SpriteSheet com = MyPanelBase.CreatePanel<SpriteSheet>(parent.transform, localWorldPos);
         com.SetData(texturePath, frameTotal, canLoop, false, action);
@@ -439,13 +439,13 @@ public class ComUICtrl
         child.transform.localRotation = Quaternion.identity;
         child.transform.localScale = Vector3.one;
         UITextField textField = child.GetComponent<UITextField>();
-        short width;
-        short height;
+        short width = 0;
+        short height = 0;
         textField.width = 49;
         textField.height = 12;
         textField.caretSize = new Vector2(1, 6);
         // This TryLoadExtTex call also fills width and height, but they are not used afterwards.
-        textField.renderer.material.mainTexture = LPK_Manager.TryLoadExtTex("comm/TextField", out width, out height);
+        textField.renderer.material.mainTexture = LPK_Manager.TryLoadExtTex("comm/TextField", ref width, ref height);
         textField.allowClickCaretPlacement = true;
         // Input is limited to 10 characters. The other overload allows 1000.
         textField.maxLength = 10;
@@ -462,8 +462,8 @@ public class ComUICtrl
         height = Mathf.Max(height, 47);
         GameObject obj = CreateObj(parent, pos, "TextField");
         UITextField textField = CreateComponent<UITextField>(obj.transform, Vector3.back);
-        short widthTexture;
-        short heightTexture;
+        short widthTexture = 0;
+        short heightTexture = 0;
         // These values are converted to local units because the text field measures in local units
         // while the frame Rect is in pixels.
         textField.width = (width - 14) / UIManager.ScreenPos2LocalPos;
@@ -477,7 +477,7 @@ public class ComUICtrl
         Goblin gb = Goblin.CreateSimple(textField.transform, info, new Rect(0, 0, width, height),
             "Field_BG", GBE_Anchor.MiddleCenter);
         gb.transform.localPosition = new Vector3(0, 0);
-        textField.renderer.material.mainTexture = LPK_Manager.TryLoadExtTex("comm/TextField_Caret", out widthTexture, out heightTexture);
+        textField.renderer.material.mainTexture = LPK_Manager.TryLoadExtTex("comm/TextField_Caret", ref widthTexture, ref heightTexture);
         textField.renderer.material.color = Color.white;
         AutoSprite img = textField.gameObject.AddComponent<AutoSprite>() as AutoSprite;
         img.gameObject.GetComponent<MeshRenderer>().material.shader = Shader.Find("Custom/Transparent");
@@ -746,6 +746,16 @@ public class ComUICtrl
         return textInstance;
     }
 
+    public static SpriteText CreatText(GameObject parent, Vector3 localWorldPos, string debugName, string textInfo)
+    {
+        return CreatText(parent, localWorldPos, debugName, textInfo, Color.white);
+    }
+
+    public static DJText CreateTextDJ(GameObject parent, Vector3 localWorldPos, string debugName, string textInfo)
+    {
+        return CreateTextDJ(parent, localWorldPos, debugName, textInfo, Color.white, FontSize.None);
+    }
+
     public static DJText CreateTextDJ(GameObject parent, Vector3 localWorldPos, string debugName,
         string textInfo, Color theColor, FontSize theSize,
         SpriteText.Anchor_Pos anchor = SpriteText.Anchor_Pos.Middle_Center,
@@ -802,8 +812,8 @@ public class ComUICtrl
         return new TexButton(parent, localWorldPos, method, btnText, anchor, align, textureName.Trim(), fontsize, maxwidth, forceText, btnAreaOfTexScale,closing);
     }
 
-    static public ImageButton CreateImageButton(GameObject parent, Vector3 localWorldPos, string textureName, System.Action method,
-        string btnText, SpriteText.Anchor_Pos anchor = SpriteText.Anchor_Pos.Middle_Center,
+    static public ImageButton CreateImageButton(GameObject parent, Vector3 localWorldPos, string textureName, System.Action method = null,
+        string btnText = "", SpriteText.Anchor_Pos anchor = SpriteText.Anchor_Pos.Middle_Center,
         SpriteText.Alignment_Type align = SpriteText.Alignment_Type.Center, int textMaxLength = 100, float btnAreaOfTexScale = 1)
     {
         GameObject child = new GameObject(textureName);
@@ -822,6 +832,11 @@ public class ComUICtrl
         child.transform.localRotation = Quaternion.identity;
         child.transform.localScale = Vector3.one;
         return btn;
+    }
+
+    static public ImageButton CreateCloseButton(GameObject parent, Vector3 localWorldPos, System.Action method)
+    {
+        return CreateImageButton(parent, localWorldPos, "CommonBg/close", method, string.Empty);
     }
 
     static public ImageButton CreateImageButton_ScreenPos(GameObject parent, Vector3 localScreenPos, string textureName, System.Action method, string btnText)
@@ -982,7 +997,7 @@ public class ComUICtrl
     /// create static sprite component
     /// </summary>
     /// <returns></returns>
-    static public T CreateComponent<T>(Transform parent, Vector3 localWorldPos) where T : Component
+    static public T CreateComponent<T>(Transform parent = null, Vector3 localWorldPos = default(Vector3)) where T : Component
     {
         // An object initialiser sets the name and places the object under the parent, then the
         // component is added. A null parent leaves the object at the scene root.
@@ -1309,7 +1324,7 @@ public class ComUICtrl
         return go;
     }
 
-    public static void createLackTipPanel(GameObject parent, DaoJuID objType, System.Action updateAction)
+    public static void createLackTipPanel(GameObject parent, DaoJuID objType, System.Action updateAction = null)
     {
         LackTipPanel tempPanel = null;
         switch (objType)
@@ -1632,7 +1647,7 @@ public class ComUICtrl
         return title_bg;
     }
 
-    public static GameObject CreateObj(GameObject parent, Vector3 pos, string name, bool isDestroy = false)
+    public static GameObject CreateObj(GameObject parent, Vector3 pos, string name = "New Game Object", bool isDestroy = false)
     {
         GameObject go = null;
         if (isDestroy == true)

@@ -204,8 +204,8 @@ class EquipFilterAndTaxisPage : FilterAndTaxisPage<OneEquipInfo>
 
     protected virtual void SetBtnState()
     {
-        SetFilterBtnsState(FilterAndTaxisFactory.FilterKey.GetArray(FilterAndTaxisFactory.DefaultFilter));
-        SetTaxisBtnsState(FilterAndTaxisFactory.TaxisKey.GetArray(FilterAndTaxisFactory.DefaultTaxis));
+        SetFilterBtnsState(ComUICtrl.GetArray(FilterAndTaxisFactory.FilterKey, FilterAndTaxisFactory.DefaultFilter));
+        SetTaxisBtnsState(ComUICtrl.GetArray(FilterAndTaxisFactory.TaxisKey, FilterAndTaxisFactory.DefaultTaxis));
     }
 
     /// <summary>

@@ -167,7 +167,7 @@ class EquipInfoUI : PageBase
         //附魔 洗炼按钮
         if (Enabled)
         {
-            SubObject btnObj = new GameObject("button").Add<SubObject>();
+            SubObject btnObj = new GameObject("button").AddComponent<SubObject>();
 
             TexButton rongButton = ComUICtrl.CreateTexButton(btnObj.gameObject, new Vector3(-30, -57.13655f), () =>
             {

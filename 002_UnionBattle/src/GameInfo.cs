@@ -64,7 +64,7 @@ public class GameInfo
         public Dictionary<int, UnionMissionInfo> MissionConfig;
         public Dictionary<int, UnionBuffInfo> BuffConfig;
         public UnionTempleConfig TempleConfig;
-        public WarConfig WarConfig;
+        public UnionBattle.WarConfig WarConfig;
     }
 
     public class XiLianConfigInfo
@@ -88,6 +88,7 @@ public class GameInfo
 
     public class TreasureScrapInfo
     {
+        public int ID;
         public int TID;
         public string Name;
     }
@@ -176,6 +177,7 @@ public class GameInfo
     public Dictionary<int, OneItemInfo> Item;
     public Dictionary<int, EquipOrgAttr> Equip;
     public Dictionary<int, EquipSkillInfo> EquipSkill;
+    public Dictionary<int, MinorAttrInfo> MinorAttr;
     public Dictionary<int, int> EquipEffectType;
     public Dictionary<int, int> EquipScrapNum;
     public XiLianConfigInfo XiLianConfig;

@@ -32,6 +32,10 @@ public class Goblin : MonoBehaviour
         get { return m_GBInfo.Cells[0].SizeRect; }
     }
 
+    // Clipping state, kept as set: nothing is drawn, so nothing is clipped.
+    public bool IgnoreClipping = true;
+    public Rect3D ClippingRect;
+
     public static Goblin Create(Transform parent, string name, Vector3 pos, GB_Goblin_Info info)
     {
         GameObject go = new GameObject(name ?? "Goblin");

@@ -174,7 +174,7 @@ class GongGaoMarqueeEffect : MarqueeEffect<GongGaoMarqueeItem>
 
     protected override UIScrollList GetTextScroll()
     {
-        return ComUICtrl.CreateScrollList(gameObject, new Vector3(0, 0, 0), "list", new Vector2(135, 5), isNeedMask: false, AddPos: 0f);
+        return ComUICtrl.CreateScrollList(gameObject, new Vector3(0, 0, 0), "list", new Vector2(135, 5), b_ListBG: false, itemSpacing: 0f);
     }
 
     protected override string ProcessStr(string str)

@@ -21,7 +21,7 @@ public class LibaoItem : DaoJuNodeBase
         {
             priceStr = string.Format(MLString.JiaGe, "[#ffff00]" + itemInfo.GoldPrice, "[#FFFFFF]" + MLString.TONG_QIAN);
         }
-        ComUICtrl.CreatText(GB_BG.gameObject, new Vector3(x1, y2, -1), "Price", priceStr, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100f);
+        ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(x1, y2, -1), "Price", priceStr, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100f);
 
         int num = 0;
         // Missing entry leaves num at 0, meaning none held or none bought today.
@@ -63,19 +63,19 @@ public class LibaoItem : DaoJuNodeBase
             {
                 buyButton.controlIsEnabled = false;
                 string str = string.Format(MLString.JinriKeGoumaiCishu, "[#ff0000]0[#ffffff]");
-                ComUICtrl.CreatText(GB_BG.gameObject, new Vector3(-61.56722f, -15.35297f, 0), "HasNum", str, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100f);
+                ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(-61.56722f, -15.35297f, 0), "HasNum", str, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100f);
             }
             else
             {
                 int ret = itemInfo.Params - num;
                 string str = string.Format(MLString.JinriKeGoumaiCishu, "[#81fa40]" + ret + "[#ffffff]");
-                ComUICtrl.CreatText(GB_BG.gameObject, new Vector3(-61.56722f, -15.35297f, 0), "HasNum", str, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100f);
+                ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(-61.56722f, -15.35297f, 0), "HasNum", str, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100f);
             }
         }
     }
     private TexButton createBuyButton()
     {
-        TexButton buyButton = ComUICtrl.CreateTexButton(GB_BG.gameObject, btnPos, () =>
+        TexButton buyButton = ComUICtrl.CreateTexButton(GB_Bg.gameObject, btnPos, () =>
             {
                 // The balance check here is client side only; the purchase itself goes through
                 // BuyLibao.
@@ -150,12 +150,12 @@ public class LibaoItem : DaoJuNodeBase
 
     private void createAlreadyHasButton()
     {
-        TexButton yiyongyou = ComUICtrl.CreateTexButton(GB_BG.gameObject, btnPos, null, MLString.Yiyongyou);
+        TexButton yiyongyou = ComUICtrl.CreateTexButton(GB_Bg.gameObject, btnPos, null, MLString.Yiyongyou);
         yiyongyou.controlIsEnabled = false;
     }
     private void createVipNotEnoughButton(int vipLevel)
     {
-        TexButton yiyongyou = ComUICtrl.CreateTexButton(GB_BG.gameObject, btnPos, () =>
+        TexButton yiyongyou = ComUICtrl.CreateTexButton(GB_Bg.gameObject, btnPos, () =>
         {
             MainMenuMeths.Inst.SetBtnVipPage(false);
         }, string.Format(MLString.Goumai_XuyaoVIP, vipLevel));

@@ -191,10 +191,6 @@ public class LoadingUIMeths : PageBase
 	{
 		JsonData reply = JsonMapper.ToObject(SNSCardApp.instance.LastWebReqest.mWWW.text);
 		GameDataMng.UserInfo = GameDataMng.JsonToObject<UserInfo>(reply);
-		if (GameDataMng.GameInfo == null)
-		{
-			GameDataMng.InitGameInfo();
-		}
 		GameDataMng.updateUserInfo();
 		UserSetting.setUserID(GameDataMng.UserInfo.ID.ToString());
 		UserSetting.setPartNo(ExtDataUp.curGameServer.part);

@@ -349,4 +349,72 @@ public partial class MLString
     public static string STRANGEREVENT_HUA_5 { get { return edStr.Inst.GetStr("STRANGEREVENT_HUA_5"); } }
     [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
     public static string STRANGEREVENT_HUA_6 { get { return edStr.Inst.GetStr("STRANGEREVENT_HUA_6"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string Ifeng_Center { get { return edStr.Inst.GetStr("Ifeng_Center"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string SHI_FOU_XU_YAO_GOU_MAI_YUAN_BAO { get { return edStr.Inst.GetStr("SHI_FOU_XU_YAO_GOU_MAI_YUAN_BAO"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string SHI_JI { get { return edStr.Inst.GetStr("SHI_JI"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string SHI_YONG_CHENG_GONG { get { return edStr.Inst.GetStr("SHI_YONG_CHENG_GONG"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string Shop_AllProduct { get { return edStr.Inst.GetStr("Shop_AllProduct"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string Shop_OtherProduct { get { return edStr.Inst.GetStr("Shop_OtherProduct"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string Shop_PopularProduct { get { return edStr.Inst.GetStr("Shop_PopularProduct"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string SHOU_BANG_JIANG_LI { get { return edStr.Inst.GetStr("SHOU_BANG_JIANG_LI"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string SHOU_DONG_SHUA_XIN { get { return edStr.Inst.GetStr("SHOU_DONG_SHUA_XIN"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string ShouChong { get { return edStr.Inst.GetStr("ShouChong"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string ShouChong_Desc { get { return edStr.Inst.GetStr("ShouChong_Desc"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string ShouChong_Desc_Null { get { return edStr.Inst.GetStr("ShouChong_Desc_Null"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string ShouChongShuangBei { get { return edStr.Inst.GetStr("ShouChongShuangBei"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string ShuaXinChengGong { get { return edStr.Inst.GetStr("ShuaXinChengGong"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string ShuaXinFu { get { return edStr.Inst.GetStr("ShuaXinFu"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string SKILL_UPGRADE { get { return edStr.Inst.GetStr("SKILL_UPGRADE"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string STAGE_XINGDONGLI { get { return edStr.Inst.GetStr("STAGE_XINGDONGLI"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string SuCai_BuZuo { get { return edStr.Inst.GetStr("SuCai_BuZuo"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string SUI_PIAN { get { return edStr.Inst.GetStr("SUI_PIAN"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string SUN_SHI_CHENG_CHI { get { return edStr.Inst.GetStr("SUN_SHI_CHENG_CHI"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string SUN_SHI_GONG_XUN { get { return edStr.Inst.GetStr("SUN_SHI_GONG_XUN"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string SUN_SHI_JING_YAN { get { return edStr.Inst.GetStr("SUN_SHI_JING_YAN"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string SUN_SHI_SHENG_WANG { get { return edStr.Inst.GetStr("SUN_SHI_SHENG_WANG"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string SUN_SHI_SUI_PIAN { get { return edStr.Inst.GetStr("SUN_SHI_SUI_PIAN"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string SUN_SHI_TONG_QIAN { get { return edStr.Inst.GetStr("SUN_SHI_TONG_QIAN"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string SUOXU_TONGQIAN { get { return edStr.Inst.GetStr("SUOXU_TONGQIAN"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string TALENT_UPDATE_EXPLOIT { get { return edStr.Inst.GetStr("TALENT_UPDATE_EXPLOIT"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string TALENT_UPGRADE { get { return edStr.Inst.GetStr("TALENT_UPGRADE"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string TEMPLE_PAGE_NEED_VIP { get { return edStr.Inst.GetStr("TEMPLE_PAGE_NEED_VIP"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string TEMPLE_QIU_QIAN_TIP { get { return edStr.Inst.GetStr("TEMPLE_QIU_QIAN_TIP"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string TI_LI { get { return edStr.Inst.GetStr("TI_LI"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string TI_SHENG_ZHAAN_LI { get { return edStr.Inst.GetStr("TI_SHENG_ZHAAN_LI"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string TI_XING { get { return edStr.Inst.GetStr("TI_XING"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string TIAOZHAN_BLUE { get { return edStr.Inst.GetStr("TIAOZHAN_BLUE"); } }
 }

@@ -41,7 +41,7 @@ class MeiRiQianDaoPanel : MyPanelBase
             GameDataMng.UserInfo.MeiRiQianDaoConfig.LoginData.Count == 0)
             return -1;
 
-        if (GameDataMng.UserInfo.LoginAward == LoginAwardType.No)
+        if (GameDataMng.UserInfo.LoginAward == LoginAwardType.Lingqu)
             return 1;
 
         return 0;
@@ -59,7 +59,7 @@ class MeiRiQianDaoPanel : MyPanelBase
 		// The sign-in guide step is only shown while today's reward is unclaimed. In every other
 		// case the guide flag is cleared, so the guide does not wait on a button that cannot be
 		// pressed.
-		if (GuidePage.isGuiding && GameDataMng.UserInfo.LoginAward == LoginAwardType.No)
+		if (GuidePage.isGuiding && GameDataMng.UserInfo.LoginAward == LoginAwardType.Lingqu)
 		{
 			GuidePage.CheckGuide(null,GuidePage.GuideType.ClickSign,_btn,null);
 		}
@@ -77,7 +77,7 @@ class MeiRiQianDaoPanel : MyPanelBase
 
 		// _curRewardBG must already be set by CreateRewards before this runs, because the claimed
 		// branch stamps onto it.
-		if (GameDataMng.UserInfo.LoginAward == LoginAwardType.No)
+		if (GameDataMng.UserInfo.LoginAward == LoginAwardType.Lingqu)
             _btn.ButtonCallBack = Request;
         else
         {
@@ -105,7 +105,7 @@ class MeiRiQianDaoPanel : MyPanelBase
 
 		// The button can only be pressed while LoginAward is No. The rotating halo below is added
 		// only in that state.
-		_btn.controlIsEnabled = GameDataMng.UserInfo.LoginAward == LoginAwardType.No;
+		_btn.controlIsEnabled = GameDataMng.UserInfo.LoginAward == LoginAwardType.Lingqu;
 
 		_btnBg = Goblin.CreateSimple(_btn.transform, new Vector3(1.712166f, 0, 1), "JiangLi/ling_bg"
 			, null, GBE_Anchor.MiddleCenter);

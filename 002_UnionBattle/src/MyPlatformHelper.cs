@@ -14,6 +14,10 @@ public class MyPlatformHelper : PlatformHelper
     {
     }
 
+    public override void OnLogin(string data)
+    {
+    }
+
     public override void Logout()
     {
 

@@ -140,7 +140,7 @@ public class OPPlatformHelper : PlatformHelper, IWaitting
                         "Platform", SerializeGameData.getPlatformName(),
                         "deviceNumber", SystemInfo.deviceUniqueIdentifier ,
                         "systemType",  SystemInfo.operatingSystem,
-                        "Type", GameConfig.curConfig == Config.OP ? "OP" : "OPHHLBB"});
+                        "Type", GameConfig.curConfig == GameConfig.kIPhoneOP ? "OP" : "OPHHLBB"});
     }
 
     private void OnLoginCallback(JsonData token)

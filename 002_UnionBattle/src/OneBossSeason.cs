@@ -3,6 +3,7 @@
 /// </summary>
 public class OneBossSeason
 {
+    public string Name;
     public int CardID;
     public int BossSeasonType;
     public int StartTime;

@@ -15,4 +15,6 @@ public class OneStageInfo
     public int GoldMax;
     public int Complete;
     public int IsBossStage;
+    public int TroveType3;
+    public int Trove3;
 }

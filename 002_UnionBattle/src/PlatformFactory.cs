@@ -142,6 +142,9 @@ public class PlatformFactory {
 			case PlatformType.Yd:
 				platformHelper = new FHYdPlatformHelper();
 				break;
+			case PlatformType.OpenXlive:
+				platformHelper = new OpenXlivePlatformHelper();
+				break;
 			// An unknown type leaves platformHelper null, so this method returns null and runs the
 			// switch again on every call.
 			default:

@@ -23,6 +23,14 @@ public class ProChanged : MonoBehaviour
         StartMove(perStart, perEnd);
     }
 
+    /// <summary>
+    /// Starts a new move on the same bar, in the same time.
+    /// </summary>
+    public void Init(float perStart, float perEnd)
+    {
+        Init(mBar, perStart, perEnd, mTime);
+    }
+
     public float PerEnd
     {
         get { return mEnd; }

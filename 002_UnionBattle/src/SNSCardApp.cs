@@ -11,6 +11,7 @@ public class SNSCardApp : MonoBehaviour
 	void Awake()
 	{
 		instance = this;
+		new GameObject("PlatformListener").AddComponent<PlatformListener>();
 	}
 
 	void Start()
@@ -32,5 +33,10 @@ public class SNSCardApp : MonoBehaviour
 	{
 		WebRequestManager.getInstance().reset();
 		GameDataMng.reset();
+		if (MainMenuMeths.IsInGame)
+		{
+			Destroy(MainMenuMeths.Inst.gameObject);
+			MainMenuMeths.IsInGame = false;
+		}
 	}
 }

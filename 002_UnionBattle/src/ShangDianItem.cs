@@ -41,9 +41,9 @@ public class ShangDianItem : DaoJuNodeBase
     {
         base.Start2();
         //创建价格
-        SpriteText text = ComUICtrl.CreatText(GB_BG.gameObject, new Vector3(-30.12916f, -10.75173f, -1), "price", MLString.JIA_GE, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
+        SpriteText text = ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(-30.12916f, -10.75173f, -1), "price", MLString.JIA_GE, Color.white, FontSize.BETWEEN, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
         price = ComUICtrl.CreatText(text.gameObject, new Vector3(text.boundary.x + 3, 0), "price", string.Empty, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
-        _limit = ComUICtrl.CreatText(GB_BG.gameObject, new Vector3(-58f, -15f, 0), "limit_num", string.Empty, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
+        _limit = ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(-58f, -15f, 0), "limit_num", string.Empty, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
 
         // Gap after the limit label; wider for KR and EN to fit the longer label text.
         float lent = 12f;
@@ -55,13 +55,13 @@ public class ShangDianItem : DaoJuNodeBase
 
 
         //创建该物品剩余数量
-        mSurplusCountText = ComUICtrl.CreatText(GB_BG.gameObject, new Vector3(55.9454f, 14.45087f, 0), "HasNum", string.Empty, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Right, SpriteText.Alignment_Type.Left);
+        mSurplusCountText = ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(55.9454f, 14.45087f, 0), "HasNum", string.Empty, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Right, SpriteText.Alignment_Type.Left);
 
         //创建礼包剩余购买提示文字
-        mGiftBuyTimeTip = ComUICtrl.CreatText(GB_BG.gameObject, new Vector3(-33.1321f, 0, -1), "GiftBuyTimeTip", string.Empty, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
+        mGiftBuyTimeTip = ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(-33.1321f, 0, -1), "GiftBuyTimeTip", string.Empty, Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
 
         //创建购买按钮
-        mBuyBtn = ComUICtrl.CreateTexButton(GB_BG.gameObject, btnPos, () =>
+        mBuyBtn = ComUICtrl.CreateTexButton(GB_Bg.gameObject, btnPos, () =>
         {
             // A general gift with no purchases left does nothing on click, on top of the gray look
             // set in SetCardIDInfo.
@@ -311,8 +311,8 @@ public class ShangDianItem : DaoJuNodeBase
             string num2 = GameDataMng.UserInfo.Activity.Config.ItemCountConfig[itemInfo.ID].give.ToString();
             if (null == mSaleIcon)
             {
-                mSaleIcon = Goblin.CreateSimple(GB_BG.transform, new Vector3(-42.8877f, -7.5684f, -2), "HuoDong/Sale", null, GBE_Anchor.MiddleCenter);
-                mActivityTip = Goblin.CreateSimple(GB_BG.transform, new Vector3(-50.2930f, 13.0688f, -2), "HuoDong/ActivityTipBg", null, GBE_Anchor.MiddleCenter);
+                mSaleIcon = Goblin.CreateSimple(GB_Bg.transform, new Vector3(-42.8877f, -7.5684f, -2), "HuoDong/Sale", null, GBE_Anchor.MiddleCenter);
+                mActivityTip = Goblin.CreateSimple(GB_Bg.transform, new Vector3(-50.2930f, 13.0688f, -2), "HuoDong/ActivityTipBg", null, GBE_Anchor.MiddleCenter);
                 mActivityText = ComUICtrl.CreatText(mActivityTip.gameObject, new Vector3(0, 1.5f, -1), "BuyFeedback", MLString.Buy + num1 + MLString.Give + num2 , Color.yellow, FontSize.MID, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center);
             }
             else

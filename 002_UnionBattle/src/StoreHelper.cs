@@ -131,6 +131,11 @@ public class StoreHelper
         dict.Add(product.ToString(), info); // 保存key = product.ToString()
     }
 
+    protected void addItemInfo(Store.EProduct product, string pid, int price)
+    {
+        addItemInfo(product, pid, price, string.Empty);
+    }
+
     protected void addItemInfo(Store.EProduct product, string pid, int price, string name)
     {
         StoreItemInfo info = new StoreItemInfo();
@@ -284,7 +289,7 @@ public class StoreHelper
 
         if(!data.ContainsKey("Vip") || !data.ContainsKey("RewardMsg") )
         {
-            PagesRoot.CreatePage<CheckResultPage>(false).SetData("CommonBg/YuanBaoChongZhi_1", yb, MLString.YUAN_BAO);   
+            PagesRoot.CreatePage<CheckResultPage>(false).SetData("CommonBg/YuanBaoChongZhi_1", yb, MLString.YUAN_BAO, null);   
         }
         else
         {

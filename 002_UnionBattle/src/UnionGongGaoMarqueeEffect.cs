@@ -157,7 +157,7 @@ class UnionGongGaoMarqueeEffect : MarqueeEffect<UnionGongGaoMarqueeItem>
 
     protected override UIScrollList GetTextScroll()
     {
-        return ComUICtrl.CreateScrollList(gameObject, new Vector3(0, 0, 0), "list", new Vector2(135, 17), isNeedMask: false, AddPos: 0f);
+        return ComUICtrl.CreateScrollList(gameObject, new Vector3(0, 0, 0), "list", new Vector2(135, 17), b_ListBG: false, itemSpacing: 0f);
     }
 
     protected override string ProcessStr(string str)

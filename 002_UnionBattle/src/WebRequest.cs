@@ -9,6 +9,14 @@ public class WebRequest : WebRequestBase
 	{
 	}
 
+	// Option names that some callers give by name.
+	public static class Method
+	{
+		public const string logIn = "logIn";
+		public const string newUserRegister = "newUserRegister";
+		public const string AppStore = "AppStore";
+	}
+
 	// The key/value pairs of a request, in order: key, value, key, value...
 	public static string[] BuildParam(params string[] paramArr)
 	{

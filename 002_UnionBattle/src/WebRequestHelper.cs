@@ -142,7 +142,7 @@ public class WebRequestHelper
     /// tip and is sent to the alliance home panel instead. The caller's callback runs only when
     /// both checks pass, and a null callback is allowed.
     /// </summary>
-    private static void UnionManager(JsonData msg, System.Action<JsonData> callback, UnionMember.PType pType = UnionMember.PType.NONE)
+    private static void UnionManager(JsonData msg, System.Action<JsonData> callback, UnionMember.PType pType = UnionMember.PType.None)
     {
         var union = GameDataMng.UserInfo.Union;
         // An ID of 0 counts as not being in an alliance, the same as a null alliance. Both cases
@@ -155,7 +155,7 @@ public class WebRequestHelper
         var member = union.UnionMember;
         // The default pType of NONE skips the position check. Every call in this file uses that
         // default, so only membership is checked here.
-        if (pType != UnionMember.PType.NONE)
+        if (pType != UnionMember.PType.None)
         {
             if (!member.CheckPosition(pType))
             {

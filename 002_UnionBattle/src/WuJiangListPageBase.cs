@@ -62,7 +62,7 @@ public abstract class WuJiangListPageBase<T> : FilterAndTaxisProxy<OneCardInfo> 
 
     private void PaiXuCallback()
     {
-        var page = CreatPage<WuJiangFilterAndTaxisPage>(false);
+        var page = CreatePage<WuJiangFilterAndTaxisPage>(false);
         page.Init(this, () =>
         {
             CreateList(true);

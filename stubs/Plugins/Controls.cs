@@ -12,7 +12,6 @@ public struct POINTER_INFO
 
 	public INPUT_EVENT evt;
 	public POINTER_TYPE type;
-	public int id;
 	public bool active;
 	public bool isTap;
 	public bool callerIsControl;
@@ -22,7 +21,6 @@ public struct POINTER_INFO
 	public Ray ray;
 	public Ray prevRay;
 	public RaycastHit hitInfo;
-	public IUIObject targetObj;
 }
 
 public delegate void EZValueChangedDelegate(IUIObject obj);
@@ -39,13 +37,12 @@ public interface IUIObject
 public interface IKeyFocusable { }
 
 public class EZTransition { }
-public class EZTransitionList { public EZTransition[] list = new EZTransition[0]; }
+public class EZTransitionList { }
 
 public struct SPRITE_FRAME { public Rect uvs; }
 public class CSpriteFrame
 {
 	public Rect uvs;
-	public CSpriteFrame() { }
 	public CSpriteFrame(SPRITE_FRAME f) { uvs = f.uvs; }
 }
 public class TextureAnim
@@ -100,10 +97,8 @@ public abstract class ControlBase : MonoBehaviour, IUIObject
 
 	public void SetInputDelegate(EZInputDelegate del) { inputDelegate = del; }
 	public void AddInputDelegate(EZInputDelegate del) { inputDelegate += del; }
-	public void RemoveInputDelegate(EZInputDelegate del) { inputDelegate -= del; }
 	public void SetValueChangedDelegate(EZValueChangedDelegate del) { changeDelegate = del; }
 	public void AddValueChangedDelegate(EZValueChangedDelegate del) { changeDelegate += del; }
-	public void RemoveValueChangedDelegate(EZValueChangedDelegate del) { changeDelegate -= del; }
 
 	// Calls scriptWithMethodToInvoke.methodToInvoke by name, as the editor-wired EZ GUI callback does.
 	protected void InvokeMethod()
@@ -173,7 +168,6 @@ public class UIButton : AutoSpriteControlBase
 
 	protected CONTROL_STATE m_ctrlState;
 	public Action ButtonCallBack;
-	public POINTER_INFO.INPUT_EVENT whenToInvoke = POINTER_INFO.INPUT_EVENT.TAP;
 
 	public CONTROL_STATE controlState { get { return m_ctrlState; } }
 
@@ -212,7 +206,7 @@ public class UIButton : AutoSpriteControlBase
 		base.OnInput(ref ptr);
 
 		// Invoked last, in case a callback destroys the button.
-		if (ptr.evt != whenToInvoke) return;
+		if (ptr.evt != POINTER_INFO.INPUT_EVENT.TAP) return;
 		if (ButtonCallBack != null) ButtonCallBack();
 		InvokeMethod();
 		if (changeDelegate != null) changeDelegate(this);
@@ -246,10 +240,10 @@ public class UITextField : AutoSpriteControlBase, IKeyFocusable
 		set { text = value ?? ""; if (spriteText != null) spriteText.Text = ShownText; }
 	}
 
-	public string ShownText { get { return password ? new string('*', text.Length) : text; } }
+	internal string ShownText { get { return password ? new string('*', text.Length) : text; } }
 
 	// Text typed into the field: cut at maxLength, then the changed delegate hears of it.
-	public void Type(string typed)
+	internal void Type(string typed)
 	{
 		if (maxLength > 0 && typed.Length > maxLength) typed = typed.Substring(0, maxLength);
 		Text = typed;

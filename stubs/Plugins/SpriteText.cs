@@ -69,7 +69,7 @@ public class SpriteText : MonoBehaviour
 	public void Delete() { Destroy(gameObject); }
 
 	// The text as it reads on screen: tags out, wrapping ignored.
-	public string PlainText { get { return colorTag.Replace(text, ""); } }
+	internal string PlainText { get { return colorTag.Replace(text, ""); } }
 
 	float LetterWidth(char c) { return characterSize * characterSpacing * (c >= 0x2E80 ? 1f : 0.5f); }
 	float LineHeight { get { return characterSize * lineSpacing + LineClosing; } }

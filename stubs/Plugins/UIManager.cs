@@ -69,7 +69,8 @@ public class UIManager : MonoBehaviour
 			foreach (Component c in root.GetComponentsInChildren<Component>()) yield return c;
 	}
 
-	// Of all matches the most recently created one wins (highest instance id): a dialog opened later lies on top.
+	// Of all matches the one on the most recently created object wins (highest instance id): a dialog opened later
+	// lies on top.
 	static Component Find(string nameOrText, Func<Component, bool> accept)
 	{
 		Component best = null;
@@ -79,8 +80,9 @@ public class UIManager : MonoBehaviour
 			if (c is Transform && c.gameObject.name != nameOrText) continue;
 			if (!(c is Transform) && ShownText(c) != nameOrText) continue;
 			Component ctl = accept(c) ? c : ControlFor(c);
-			if (ctl == null || !accept(ctl) || c.GetInstanceID() < bestId) continue;
-			best = ctl; bestId = c.GetInstanceID();
+			int id = c.gameObject.GetInstanceID();
+			if (ctl == null || !accept(ctl) || id < bestId) continue;
+			best = ctl; bestId = id;
 		}
 		return best;
 	}
@@ -100,7 +102,7 @@ public class UIManager : MonoBehaviour
 		POINTER_INFO ptr = new POINTER_INFO
 		{
 			evt = evt, type = POINTER_INFO.POINTER_TYPE.TOUCHPAD, active = evt == POINTER_INFO.INPUT_EVENT.PRESS, isTap = true,
-			devicePos = pos, origPos = pos, targetObj = ctl as IUIObject, hitInfo = new RaycastHit { collider = ctl.GetComponent<Collider>() },
+			devicePos = pos, origPos = pos, hitInfo = new RaycastHit { collider = ctl.GetComponent<Collider>() },
 			ray = new Ray(pos - Vector3.forward, Vector3.forward), prevRay = new Ray(pos - Vector3.forward, Vector3.forward),
 		};
 		IUIObject ui = ctl as IUIObject;

@@ -141,9 +141,10 @@ public class UIScrollList : MonoBehaviour
 	public int Count { get { return items.Count; } }
 	public float UnviewableArea { get { return amtOfPlay; } }
 	public IUIListObject SnappedItem { get { return snappedItem; } }
+	// No finger drags a list here, so it is never being scrolled or moved by touch.
 	public bool IsScrolling { get { return false; } }
+	public bool ListMoved { get { return false; } }
 	public bool AutoScrolling { get { return autoScrolling; } }
-	public bool ListMoved { get { return autoScrolling; } }
 	public float ScrollDelta { get { return scrollDelta; } }
 	public float ScrollPosition { get { return scrollPos; } set { ScrollListTo(value); } }
 
@@ -181,7 +182,7 @@ public class UIScrollList : MonoBehaviour
 		if (!proxy && item.gameObject != null)
 		{
 			if (destroy) Destroy(item.gameObject);
-			else { item.gameObject.SetActive(true); item.transform.parent = null; }
+			else { item.transform.parent = null; item.gameObject.SetActive(false); }
 		}
 		RepositionItems();
 	}
@@ -194,7 +195,6 @@ public class UIScrollList : MonoBehaviour
 	}
 
 	public void AddItemSnappedDelegate(ItemSnappedDelegate del) { itemSnappedDel += del; }
-	public void RemoveItemSnappedDelegate(ItemSnappedDelegate del) { itemSnappedDel -= del; }
 
 	public void ScrollListTo(float pos)
 	{

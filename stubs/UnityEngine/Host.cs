@@ -11,7 +11,7 @@ namespace UnityEngine
 {
 	public static class Host
 	{
-		internal sealed class Invocation { public MonoBehaviour owner; public string method; public float at, rate; }
+		internal sealed class Invocation { public MonoBehaviour owner; public string method; public float at; }
 
 		public static string ResourcesRoot = "Resources";
 		public static string DataPath { get { return Application.persistentDataPath; } set { Application.persistentDataPath = value; } }
@@ -38,7 +38,7 @@ namespace UnityEngine
 			foreach (Invocation i in invokes.ToArray())
 			{
 				if (!invokes.Contains(i) || i.at > Time.time) continue;
-				if (i.rate > 0) i.at += i.rate; else invokes.Remove(i);
+				invokes.Remove(i);
 				CallMethod(i.owner, i.method, null, out bool found);
 				if (!found) Debug.LogError("Trying to Invoke method: " + i.owner.GetType().Name + "." + i.method + " couldn't be called.");
 			}
@@ -84,7 +84,7 @@ namespace UnityEngine
 			MethodInfo m = FindMethod(mb.GetType(), hook, false);
 			if (m == null || m.GetParameters().Length != 0) return;
 			object r = CallMethod(mb, hook, null, out bool found);
-			if (r is IEnumerator e && !mb.destroyed) StartRoutine(mb, e, hook);
+			if (r is IEnumerator e && !mb.destroyed) StartRoutine(mb, e);
 		}
 
 		internal static bool Send(GameObject g, string name, object arg)
@@ -119,14 +119,14 @@ namespace UnityEngine
 				if (child.gameObject.activeSelf) ActivationChanged(child.gameObject, nowActive);
 		}
 
-		internal static Coroutine StartRoutine(MonoBehaviour owner, IEnumerator e, string name)
+		internal static Coroutine StartRoutine(MonoBehaviour owner, IEnumerator e)
 		{
 			if (!owner.go.activeInHierarchy)
 			{
 				Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
 				return null;
 			}
-			Coroutine c = new Coroutine { owner = owner, methodName = name };
+			Coroutine c = new Coroutine { owner = owner };
 			c.stack.Push(e);
 			routines.Add(c);
 			Step(c);

@@ -69,7 +69,8 @@ namespace UnityEngine
 
 	public sealed class Shader : Object
 	{
-		public static Shader Find(string name) { return new Shader { name = name }; }
+		static readonly System.Collections.Generic.Dictionary<string, Shader> shaders = new System.Collections.Generic.Dictionary<string, Shader>();
+		public static Shader Find(string name) { if (!shaders.TryGetValue(name, out Shader s)) shaders[name] = s = new Shader { name = name }; return s; }
 	}
 
 	public class Material : Object
@@ -81,7 +82,6 @@ namespace UnityEngine
 		public void SetFloat(string propertyName, float value) { properties[propertyName] = value; }
 		public void SetColor(string propertyName, Color value) { properties[propertyName] = value; if (propertyName == "_Color") color = value; }
 		public Material(Shader shader) { this.shader = shader; }
-		public Material(Material source) { shader = source.shader; mainTexture = source.mainTexture; color = source.color; name = source.name; }
 	}
 
 	public sealed class Mesh : Object
@@ -100,7 +100,6 @@ namespace UnityEngine
 	{
 		Material[] mats = new Material[0];
 		public bool enabled = true;
-		public Material sharedMaterial { get { return mats.Length > 0 ? mats[0] : null; } set { mats = new[] { value }; } }
 		public Material material
 		{
 			get
@@ -142,7 +141,7 @@ namespace UnityEngine
 
 	public sealed class ParticleEmitter : Component
 	{
-		public bool emit = true, useWorldSpace = true;
+		public bool useWorldSpace = true;
 		public Vector3 rndVelocity;
 		public float minSize = 0.1f, maxSize = 0.1f;
 	}
@@ -155,9 +154,9 @@ namespace UnityEngine
 		public float volume = 1f, minDistance = 1f, maxDistance = 500f, time;
 		public int priority = 128;
 		public bool loop, playOnAwake = true;
+		// nothing is played: a looping sound plays on, any other one is over at once
 		public bool isPlaying { get; private set; }
-		public void Play() { isPlaying = clip != null; }
+		public void Play() { isPlaying = clip != null && loop; }
 		public void PlayOneShot(AudioClip oneShot) { }
-		public void Stop() { isPlaying = false; }
 	}
 }

@@ -119,7 +119,7 @@ namespace UnityEngine
 				{
 					Transform t = value == "@." ? root.transform : root.transform.Find(value.Substring(1));
 					if (t == null) throw new FormatException("no object " + value + " in prefab " + root.name);
-					set(type == typeof(GameObject) ? t.gameObject : type == typeof(Transform) ? t : (object)t.GetComponent(type));
+					set(type == typeof(GameObject) ? t.gameObject : type == typeof(Transform) ? t : (object)t.gameObject.GetComponent(type));
 				};
 			object val = type == typeof(string) ? value : type.IsEnum ? Enum.Parse(type, value) : Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
 			set(val);

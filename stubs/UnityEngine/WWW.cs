@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine's WWW and WWWForm: a real HTTP request (POST when there is a form or
-// data, GET otherwise) made with System.Net.Http on a background task.
+// Stand-in for the Unity engine's WWW and WWWForm: a real HTTP POST of the form's fields (urlencoded),
+// made with System.Net.Http on a background task.
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -16,17 +16,15 @@ namespace UnityEngine
 			if (body.Length > 0) body.Append('&');
 			body.Append(Uri.EscapeDataString(fieldName)).Append('=').Append(Uri.EscapeDataString(value ?? ""));
 		}
-		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
 		public byte[] data { get { return Encoding.UTF8.GetBytes(body.ToString()); } }
 	}
 
-	public sealed class WWW : IDisposable
+	public sealed class WWW
 	{
 		static readonly HttpClient client = new HttpClient();
 		readonly Task<byte[]> task;
 		string failure;
 
-		public WWW(string url) : this(url, (byte[])null) { }
 		public WWW(string url, WWWForm form) : this(url, form.data) { }
 		public WWW(string url, byte[] postData)
 		{
@@ -35,14 +33,9 @@ namespace UnityEngine
 			{
 				try
 				{
-					HttpResponseMessage r;
-					if (postData == null) r = await client.GetAsync(url);
-					else
-					{
-						ByteArrayContent content = new ByteArrayContent(postData);
-						content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/x-www-form-urlencoded");
-						r = await client.PostAsync(url, content);
-					}
+					ByteArrayContent content = new ByteArrayContent(postData);
+					content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/x-www-form-urlencoded");
+					HttpResponseMessage r = await client.PostAsync(url, content);
 					byte[] b = await r.Content.ReadAsByteArrayAsync();
 					if (!r.IsSuccessStatusCode) failure = (int)r.StatusCode + " " + r.ReasonPhrase;
 					return b;
@@ -53,9 +46,7 @@ namespace UnityEngine
 
 		public string url { get; private set; }
 		public bool isDone { get { return task.IsCompleted; } }
-		public byte[] bytes { get { return isDone ? task.Result : new byte[0]; } }
 		public string text { get { return isDone ? Encoding.UTF8.GetString(task.Result) : ""; } }
 		public string error { get { return isDone ? failure : null; } }
-		public void Dispose() { }
 	}
 }

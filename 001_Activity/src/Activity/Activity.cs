@@ -77,6 +77,7 @@ namespace Activity
 		public WanLiDiscount WanLiDiscount = null;
 		public OverServerInfo OverServerConfig = null;
 		public Dictionary<int, BuyFeedBack> ItemCountConfig = new Dictionary<int, BuyFeedBack>();
+		public Dictionary<int, int> PutInMailInfo = new Dictionary<int, int>();
 		private Dictionary<int, ZhanyiPVP> zhanYiPVPTime = new Dictionary<int, ZhanyiPVP>();
 		public Dictionary<int, ZhanyiPVP> ZhanyiPVPTime {
 			get { return zhanYiPVPTime; }

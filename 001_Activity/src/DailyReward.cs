@@ -1,0 +1,8 @@
+/// <summary>
+/// The reward of one sign-in day.
+/// </summary>
+public class DailyReward
+{
+    public int Day;
+    public int RewardID;
+}

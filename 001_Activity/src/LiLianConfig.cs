@@ -1,0 +1,7 @@
+/// <summary>
+/// The price of one training (LiLian) kind at one enemy level.
+/// </summary>
+public class LiLianConfig
+{
+    public int Cost;
+}

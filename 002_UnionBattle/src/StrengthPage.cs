@@ -1,0 +1,6 @@
+/// <summary>
+/// Base of the strengthening pages (training, tempering).
+/// </summary>
+public class StrengthPage : PageBase
+{
+}

@@ -1,0 +1,11 @@
+/// <summary>
+/// Buy hands the order to the platform's pay call; the server's reply to Verify decides the top-up.
+/// </summary>
+public class UucunStoreHelper : StoreHelper
+{
+    public override void Buy(string productId, string orderId)
+    {
+        MyDebug.Log("UucunStoreHelper.Buy " + productId + " " + orderId);
+        StoreHelper.commBuy(orderId, getItemPrice(productId));
+    }
+}

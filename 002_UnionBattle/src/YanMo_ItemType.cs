@@ -1,0 +1,7 @@
+/// <summary>
+/// The polishing stone's item ID.
+/// </summary>
+public enum YanMo_ItemType
+{
+    YanMo = 51,
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+// Starts the server stand-in on a free local port with a copy of tests/replies, and the Player's host pointed at it.
+public sealed class TestGame : IDisposable
+{
+	public readonly string Replies;
+	public readonly string Log;
+	public readonly GameHost Host;
+	readonly Process server;
+	readonly StringWriter output = new StringWriter();
+
+	public TestGame(string settings = null)
+	{
+		string root = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+		Replies = Path.Combine(root, "replies");
+		Directory.CreateDirectory(Replies);
+		foreach (string file in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "replies")))
+		{
+			File.Copy(file, Path.Combine(Replies, Path.GetFileName(file)));
+		}
+		Log = Path.Combine(root, "server.log");
+		File.WriteAllText(Log, string.Empty);
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		server = Process.Start(new ProcessStartInfo("dotnet")
+		{
+			ArgumentList = { Path.Combine(AppContext.BaseDirectory, "GameServer.dll"), "--port", port.ToString(), "--replies", Replies, "--log", Log },
+			RedirectStandardOutput = true,
+		});
+		server.StandardOutput.ReadLine();
+		string settingsFile = null;
+		if (settings != null)
+		{
+			settingsFile = Path.Combine(root, "settings.txt");
+			File.WriteAllText(settingsFile, settings);
+		}
+		Host = new GameHost(null, Path.Combine(root, "data"), settingsFile, "http://127.0.0.1:" + port + "/");
+		Host.Output = output;
+	}
+
+	public void Reply(string name, string json)
+	{
+		File.WriteAllText(Path.Combine(Replies, name + ".json"), json);
+	}
+
+	public string Screen()
+	{
+		return Host.Show();
+	}
+
+	// Runs commands, then frames until the condition holds or the seconds run out.
+	public bool Run(Func<bool> until, float seconds = 5, params string[] commands)
+	{
+		foreach (string command in commands)
+		{
+			Host.Execute(command);
+		}
+		for (float t = 0; t < seconds; t += GameHost.FrameTime)
+		{
+			if (until())
+			{
+				return true;
+			}
+			Host.RunFrame();
+		}
+		return until();
+	}
+
+	public string Said()
+	{
+		return output.ToString();
+	}
+
+	public void Dispose()
+	{
+		server.Kill();
+		server.WaitForExit();
+	}
+}
