@@ -7,11 +7,32 @@ using Xunit;
 public class StartTests
 {
 	[Fact]
+	public void ThePlayerBringsUpTheSceneObjectAndRunsItsFrames()
+	{
+		using (TestGame game = new TestGame())
+		{
+			Assert.NotNull(SNSCardApp.instance);
+			Assert.Contains(UnityEngine.Host.Roots, root => root.GetComponent<SNSCardApp>() == SNSCardApp.instance);
+			// SNSCardApp's per-frame work hands a finished request to its callback.
+			game.Reply("UnionWar.WarStage", "{\"result\":\"Succeed\"}");
+			string result = null;
+			new WebRequest("UnionWar", "WarStage", reply => result = (string)reply["result"]);
+			Assert.True(game.Run(() => result != null));
+			Assert.Equal("Succeed", result);
+		}
+	}
+
+	[Fact]
 	public void MLStringReadsThroughTheTextTable()
 	{
-		Host.ResourcesRoot = GameHost.FindResources();
+		string folder = Path.Combine(Path.GetTempPath(), "lang-" + System.Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(Path.Combine(folder, "Language"));
+		File.WriteAllText(Path.Combine(folder, "Language", "ZH.txt"), "QUE_DING\tOK\n");
+		UnityEngine.Host.ResourcesRoot = folder;
 		edStr.Inst.Load(LanguageType.ZH);
-		Assert.Equal("OK", MLString.QUE_DING.Split(' ')[0] == "QUE_DING" ? "missing" : "OK");
-		Assert.Equal("NO_SUCH_KEY_IN_THE_TABLE", edStr.Inst.GetStr("NO_SUCH_KEY_IN_THE_TABLE"));
+		Assert.Equal("OK", MLString.QUE_DING);
+		Assert.Equal("MI_MA", MLString.MI_MA);
+		UnityEngine.Host.ResourcesRoot = GameHost.FindResources();
+		edStr.Inst.Load(GameConfig.Language);
 	}
 }

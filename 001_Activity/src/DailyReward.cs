@@ -4,5 +4,5 @@
 public class DailyReward
 {
     public int Day;
-    public int RewardID;
+    public bagReward RewardID;
 }

@@ -4,8 +4,8 @@
 public class NoviceReward
 {
     public int CardID;
-    public int Attack;
-    public int Defense;
-    public int HP;
+    public string Attack;
+    public string Defense;
+    public string HP;
     public int ShowType;
 }

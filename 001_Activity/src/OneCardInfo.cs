@@ -581,4 +581,12 @@ public class OneCardInfo
 		// E.g. 200 with a 10 percent add gives 220.
 		return pur * (1f + LiLianLevelAdd / 100f);
 	}
+
+	/// <summary>
+	/// True when the card can be awakened: another owned card can serve as material and ComN is below 4.
+	/// </summary>
+	public bool CanBeAwaked()
+	{
+		return ComUICtrl.CanCombination(ID);
+	}
 }

@@ -951,4 +951,12 @@ public class OneEquipInfo
         OneEquipInfo info = (OneEquipInfo)obj;
         return info.ID == ID;
     }
+
+    /// <summary>
+    /// True while the item can still be refined (awakened): below the cap of 10 refines.
+    /// </summary>
+    public bool CanBeAwaked()
+    {
+        return CuiLianNum < 10;
+    }
 }

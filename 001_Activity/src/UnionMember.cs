@@ -181,6 +181,12 @@ public class UnionMember : UnionPermission
 		}
 	}
 
+	// Opening the war shield is a war action, which the declare-battle right covers.
+	public virtual bool CanOpenShield()
+	{
+		return CanDeclareBattle;
+	}
+
 	public virtual bool CanDismiss
 	{
 		get

@@ -35,7 +35,8 @@ public class AsyncTextureSprite : MonoBehaviour
     {
         Start();
         int oldId = mTexId;
-        mTexId = GoblinRes.Inst.CreateTexture(textureName);
+        // Without a name the sprite shows no texture until it is given one.
+        mTexId = string.IsNullOrEmpty(textureName) ? 0 : GoblinRes.Inst.CreateTexture(textureName);
         if (oldId > 0)
         {
             GoblinRes.Inst.ReleaseTexture(oldId);

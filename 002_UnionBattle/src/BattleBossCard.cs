@@ -35,7 +35,7 @@ public class BattleBossCard : BattleCard
         mCard.transform.Rotate(-BattleField.RotationX, 0, 0);
         
         card = ComUICtrl.CreateComponent<CardBattle>(this.transform, Vector3.zero);
-        card.Init(oci, isMyCard, index);
+        card.Init(oci, isMyCard, battleIdx);
 
         //=============武将名称==========//
         bool bosscard = oci.OrgCardID >= 10000;

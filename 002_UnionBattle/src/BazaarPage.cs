@@ -116,7 +116,7 @@ public class BazaarPage : PageBase
                     SetTabState(panelType);
                 }
                 , tabNames[i]
-                , offset: offset);
+                , maxTextWidth: offset);
             if(GameConfig.Language == LanguageType.VN) {
                 tabButton.spriteText.st.SetLineSpacing(1);
                 tabButton.spriteText.st1.SetLineSpacing(1);

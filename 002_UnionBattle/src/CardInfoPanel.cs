@@ -151,13 +151,13 @@ class CardInfoPanel : MyPanelBase
         }
 
         //攻击
-        CreateOneAttr(_obj1, new Vector3(obj1Y, attrY - attrHeight * attrIndex++, attrZ), MLString.COMMON_YELLOW_3 + MLString.GONG_1 + ":[#FFFFFF]" + (_cardInfo.Attack + _cardInfo.favorAttributeAdd(OneCardInfo.AttributeType.ATTACK)), string.Empty);
+        CreateOneAttr(_obj1, new Vector3(obj1Y, attrY - attrHeight * attrIndex++, attrZ), MLString.COMMON_YELLOW_3 + MLString.GONG_1 + ":[#FFFFFF]" + (_cardInfo.Attack + _cardInfo.favorAttributeAdd(OneCardInfo.AttributeType.AttackType)), string.Empty);
 
         //防
-        CreateOneAttr(_obj1, new Vector3(obj1Y, attrY - attrHeight * attrIndex++, attrZ), MLString.COMMON_YELLOW_3 + MLString.FANG_1 + ":[#FFFFFF]" + (_cardInfo.Defence + _cardInfo.favorAttributeAdd(OneCardInfo.AttributeType.DEFENCE)), string.Empty);
+        CreateOneAttr(_obj1, new Vector3(obj1Y, attrY - attrHeight * attrIndex++, attrZ), MLString.COMMON_YELLOW_3 + MLString.FANG_1 + ":[#FFFFFF]" + (_cardInfo.Defence + _cardInfo.favorAttributeAdd(OneCardInfo.AttributeType.DefenceType)), string.Empty);
 
         //血
-        CreateOneAttr(_obj1, new Vector3(obj1Y, attrY - attrHeight * attrIndex++, attrZ), MLString.COMMON_YELLOW_3 + MLString.XUE_1 + ":[#FFFFFF]" + (_cardInfo.HP + _cardInfo.favorAttributeAdd(OneCardInfo.AttributeType.HP)), string.Empty);
+        CreateOneAttr(_obj1, new Vector3(obj1Y, attrY - attrHeight * attrIndex++, attrZ), MLString.COMMON_YELLOW_3 + MLString.XUE_1 + ":[#FFFFFF]" + (_cardInfo.HP + _cardInfo.favorAttributeAdd(OneCardInfo.AttributeType.HPType)), string.Empty);
 
         //暴击，闪避，免中
         int baoji = GameDataMng.GameInfo.CardOtherAttr.CARD_BJ;

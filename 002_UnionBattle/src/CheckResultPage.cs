@@ -60,7 +60,7 @@ class CheckResultPage :PageBase
             txt += "\n" + add;
         }
         ComUICtrl.CreatText(showPrentObj, new Vector3(0, -20f, -25), "Reward", txt, Color.white, FontSize.None);
-        ImageButton blinkBtn = ComUICtrl.CreateBlinkBase(gameObject, action: null, callBack: 0f, beginY: 1f, text: MLString.DIAN_JI_LING_QU, scale: new Vector3(1, 1, 1f), directionY: -100, distanceOfSpriteText: -55);
+        ImageButton blinkBtn = ComUICtrl.CreateBlinkBase(gameObject, null, 0f, 1f, MLString.DIAN_JI_LING_QU, new Vector3(1, 1, 1f), -100, -55);
         blinkBtn.ButtonCallBack = () =>
         {
             // When a bundle reward is set, the tap opens the chest panel, which is handed the

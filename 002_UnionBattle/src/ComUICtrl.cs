@@ -104,7 +104,7 @@ public class ComUICtrl
 
     #region // BlackBg
 
-    static public ImageButton CreatBlackBgFullScreen(GameObject parent, Vector3 pos, float colorA = 1)
+    static public ImageButton CreatBlackBgFullScreen(GameObject parent, Vector3 pos = default(Vector3), float colorA = 1)
     {
         return CreatBlackBg(parent, pos, 20, 30, colorA);
     }
@@ -193,7 +193,7 @@ public class ComUICtrl
         return root;
     }
 
-    static public UIButton CreateBGButton(GameObject parent, Rect rect, System.Action action, float alpha)
+    static public UIButton CreateBGButton(GameObject parent, Rect rect, System.Action action, float alpha = 0)
     {
         const string BUTTON_RESOURCE = "blackwhite/black";
         // Converts the rect's top-left corner to its centre. The rect y is the top edge, so the
@@ -211,7 +211,7 @@ public class ComUICtrl
     #endregion
 
     public static SpriteText CreateButtonText(GameObject parent, Vector3 localWorldPos, System.Action method, string btnText, Color color,
-        FontSize fontSize, SpriteText.Anchor_Pos anchor = SpriteText.Anchor_Pos.Middle_Center,
+        FontSize fontSize = FontSize.None, SpriteText.Anchor_Pos anchor = SpriteText.Anchor_Pos.Middle_Center,
         SpriteText.Alignment_Type align = SpriteText.Alignment_Type.Left, int startLetter = 0, int? suchLength=null,
         float textMaxLength = 100f, bool isUnderline = false, Color? lineColor = null)
     {
@@ -775,7 +775,7 @@ public class ComUICtrl
         return CreatText(parent, screenPos2WorldPos(screenPos), debugName, textInfo, theColor, theSize, anchor, alignment, textMaxLength, closing);
     }
 
-    public static AsyncTextureSprite CreateAsyncTextureSprite(GameObject parent, Vector3 localWorldPos, string textureName,
+    public static AsyncTextureSprite CreateAsyncTextureSprite(GameObject parent, Vector3 localWorldPos, string textureName = null,
         Rect? srcRect = null)
     {
         GameObject obj = TextureObjectPool.GetOneObject();
@@ -849,14 +849,14 @@ public class ComUICtrl
 
     public static TexStateButton CreateTexStateButton(
         GameObject parent, Vector3 localWorldPos,
-        string textureName, System.Action method, string btnText,
+        string textureName, System.Action method, string btnText = "",
         FontSize fontSize = FontSize.None, int maxTextWidth = 100, float closing = 0, bool forceText = true)
     {
         return new TexStateButton(parent, localWorldPos, textureName, method, btnText.Trim(), fontSize, maxTextWidth, closing, forceText);
     }
 
     static public StateButton CreateStateButton(GameObject parent, Vector3 localWorldPos, string textureName, System.Action method,
-        string btnText, FontSize fontsize = FontSize.None, int maxTextWidth = 100, float btnScaleX = 1, float btnScaleY = 1)
+        string btnText = "", FontSize fontsize = FontSize.None, int maxTextWidth = 100, float btnScaleX = 1, float btnScaleY = 1)
     {
         GameObject child = new GameObject(textureName);
         StateButton btn = child.AddComponent<StateButton>();
@@ -1645,6 +1645,15 @@ public class ComUICtrl
             CreateImageButton(title_bg.gameObject, new Vector3(61.823f, 0, -1), "CommonBg/close", closeAct, string.Empty);
         }
         return title_bg;
+    }
+
+    /// <summary>
+    /// Depth for a part on the given window layer: each layer is one unit nearer the camera,
+    /// starting one unit in front of its parent.
+    /// </summary>
+    public static float CreateZOrder(GB_Goblin_Info info, WndLayer layer)
+    {
+        return -1f - (int)layer;
     }
 
     public static GameObject CreateObj(GameObject parent, Vector3 pos, string name = "New Game Object", bool isDestroy = false)

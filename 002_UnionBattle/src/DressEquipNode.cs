@@ -15,7 +15,7 @@ class DressEquipNode : EquipChooseNode
     public override void aAwake()
     {
         base.aAwake();
-        equipType = ComUICtrl.CreatText(m_Equip.gameObject, Vector3.back, "EquipType", string.Empty);
+        equipType = ComUICtrl.CreatText(mEquip.gameObject, Vector3.back, "EquipType", string.Empty);
     }
 
     protected override void UpdateCtrl()

@@ -143,7 +143,7 @@ class EquipInfoUI : PageBase
                 , SpriteText.Anchor_Pos.Upper_Left, SpriteText.Alignment_Type.Left, 100, 0);
 
         Goblin weiWangIcon = Goblin.CreateSimple(bottomObj.transform, new Vector3(33, 67), "WenZi/shenjia");
-        var weiWang = ComUICtrl.CreatText(weiWangIcon.gameObject, new Vector3(12.78064f, 0), "WeiWangValue", GameConfig.GetMoneyDescShortStr(this._equipInfo.Price)
+        var weiWang = ComUICtrl.CreatText(weiWangIcon.gameObject, new Vector3(12.78064f, 0), "WeiWangValue", ComUICtrl.ModifyZhanLi(this._equipInfo.Price)
                 , Color.white, FontSize.SML, SpriteText.Anchor_Pos.Out_Right_Middle, SpriteText.Alignment_Type.Left, 100, 0);
         //元素
 
@@ -161,7 +161,7 @@ class EquipInfoUI : PageBase
             var minorAttr2 = OneEquipExt.GetMinorAttr1(_equipInfo.MinorAttr2);
             str += MLString.COMMON_YELLOW + minorAttr2.Name + ":[#ffffff]" + string.Format(minorAttr2.Format, ((float)_equipInfo.MinorAttrValue2 / minorAttr2.Rate).ToString("F")) + "\n";
 
-            this.CreateDialogTip(this.gameObject, str, null, null, MLString.XiLian_XiLiangShuXing);
+            ComUICtrl.CreateDialogTip(this.gameObject, str, null, null, MLString.XiLian_XiLiangShuXing);
         }, MLString.XiLian_XiLiangShuXing, Color.yellow, FontSize.SML);
 
         //附魔 洗炼按钮
@@ -218,10 +218,10 @@ class EquipInfoUI : PageBase
     void ResetSkill()
     {
         float runoff = -54.79305f;
-        GameObject descObj = this.CreateObj(this.gameObject, new Vector3(0, -29.31006f), "EquipDescObj");
+        GameObject descObj = ComUICtrl.CreateObj(this.gameObject, new Vector3(0, -29.31006f), "EquipDescObj");
         //底框
         Goblin.CreateSimple(descObj.transform, gbd_comm.TextBG1, new Rect(0, 0, 610f, 179f), "MainInfoBg").transform.localPosition = new Vector3(0, 0, 0);
-        GameObject bg = this.CreateObj(descObj, new Vector3(0, 0, -1f), "EquipDesc");
+        GameObject bg = ComUICtrl.CreateObj(descObj, new Vector3(0, 0, -1f), "EquipDesc");
 
         SpriteText jianDingText;
         float runOffY = 0.0f;
@@ -240,7 +240,7 @@ class EquipInfoUI : PageBase
         {
             jianDingText = ComUICtrl.CreateButtonText(bg.gameObject, new Vector3(45, runOffY - deltaY), () =>
             {
-                this.CreateDialogTip(this.gameObject, MLString.Equip_Up_Tip);
+                ComUICtrl.CreateDialogTip(this.gameObject, MLString.Equip_Up_Tip);
             }, MLString.XIAO_TI_SHI, Color.yellow, FontSize.None, SpriteText.Anchor_Pos.Out_Left_Middle);
         }
 

@@ -37,6 +37,7 @@ public class EquipNodeBase : UIEffectListItem
         GB_Bg = Goblin.CreateSimple(transform, Vector3.zero, "ListSource/liebiao_small");
         mEquip = ComUICtrl.CreateComponent<EquipCommon>(GB_Bg.transform, new Vector3(-50.74603f, 0.7657318f, z));
         mEquip.transform.localScale = new Vector3(0.8088f, 0.8088f, 1f);
+        mEquip.HeadAct = ImageBtnCallback;
         name = ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(x_1, y_1, z), "Name", string.Empty, Color.white, FontSize.SML,
             SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left);
         level = ComUICtrl.CreatText(GB_Bg.gameObject, new Vector3(x_2, y_1, z), "DengJi", string.Empty, Color.white, FontSize.SML,
@@ -50,6 +51,11 @@ public class EquipNodeBase : UIEffectListItem
         base.Start2();
         UpdateCtrl();
     }
+
+    /// <summary>
+    /// Runs when the equipment picture is tapped.
+    /// </summary>
+    protected virtual void ImageBtnCallback() { }
 
     protected virtual void UpdateCtrl()
     {

@@ -417,4 +417,8 @@ public partial class MLString
     public static string TI_XING { get { return edStr.Inst.GetStr("TI_XING"); } }
     [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
     public static string TIAOZHAN_BLUE { get { return edStr.Inst.GetStr("TIAOZHAN_BLUE"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string Shilianzhao1 { get { return edStr.Inst.GetStr("Shilianzhao1"); } }
+    [MLAttribute(Languages = LanguageType.All, Example = "", Inline = false, Note = "")]
+    public static string Shilianzhao2 { get { return edStr.Inst.GetStr("Shilianzhao2"); } }
 }

@@ -5,7 +5,13 @@ using UnityEngine;
 /// </summary>
 public class MyPanelBase : MonoBehaviour
 {
-    public virtual void Start() { }
+    // Set by Start, so a panel that is started by hand before Unity starts it builds once.
+    protected bool m_started;
+
+    public virtual void Start()
+    {
+        m_started = true;
+    }
 
     protected virtual void Update() { }
 

@@ -13,4 +13,6 @@ public class OneItemInfo
     public int GoldPrice;
     public int isHot;
     public int isBag;
+    public int VipBuyLv;
+    public int Params;
 }

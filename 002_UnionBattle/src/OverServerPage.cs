@@ -49,7 +49,7 @@ public class OverServerPage : PageBase
     public override void Start()
     {
         // 创建标题栏
-        new Title(base.gameObject, -220,MLString.OverServer, string.Empty, null, MLString.FAN_HUI,new System.Action(MainMenuMeths.Inst.SetBtnMainZhuYe));
+        CreateTitle2(base.gameObject, -220,MLString.OverServer, string.Empty, null, MLString.FAN_HUI,new System.Action(MainMenuMeths.Inst.SetBtnMainZhuYe));
 
         CreateTabs(base.gameObject);
         SwitchTab(0);

@@ -19,7 +19,7 @@ class OverServerRewardItem : UIListItemContainer
     private OverServerRewardPanel parent;
     private OverServerRewardPanel Parent
     {
-        get { return parent ?? (parent = GetParent<OverServerRewardPanel>(this.gameObject)); }
+        get { return parent ?? (parent = PageBase.GetParent<OverServerRewardPanel>(this.gameObject)); }
     }
 
     public override void Start2()
@@ -93,7 +93,7 @@ class OverServerRewardItem : UIListItemContainer
                                     }
                                     // After the chest closes, Parent.ResetUIs refreshes the points
                                     // text and all rows.
-                                    CreatePanel<BaoXiang>(Parent.transform, new Vector3(0f, 0f, -37f)).SetData(config.Reward, Parent.ResetUIs);
+                                    MyPanelBase.CreatePanel<BaoXiang>(Parent.transform, new Vector3(0f, 0f, -37f)).SetData(config.Reward, Parent.ResetUIs);
                                 }, config.Point);
                         }
 

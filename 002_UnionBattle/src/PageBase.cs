@@ -27,6 +27,7 @@ public class PageBase : MyPanelBase
 
     public override void Start()
     {
+        base.Start();
         int height = BG_Top_Y - BG_Botton_Y;
         Goblin.CreateSimple(transform, new Vector3(0, (BG_Top_Y + BG_Botton_Y) / 2f / UIManager.ScreenPos2LocalPos, 1),
             BG_Name, new Rect(0, MAIN_TOP - BG_Top_Y, MAIN_WIDTH, height));

@@ -24,11 +24,11 @@ public class ProChanged : MonoBehaviour
     }
 
     /// <summary>
-    /// Starts a new move on the same bar, in the same time.
+    /// Starts a new move on the same bar.
     /// </summary>
-    public void Init(float perStart, float perEnd)
+    public void Init(float perStart, float perEnd, float time = 1)
     {
-        Init(mBar, perStart, perEnd, mTime);
+        Init(mBar, perStart, perEnd, time);
     }
 
     public float PerEnd

@@ -287,7 +287,7 @@ public class UnionBossRecordPanel : PageBase
     {
         get
         {
-            return base.MAIN_TOP;
+            return MAIN_TOP;
         }
     }
 

@@ -48,7 +48,7 @@ internal class UnionNoticePage : UnionPageBase
             // order is lost. addItem sorts them again before paging.
             Notices = new List<UnionGongGaoItem>(data.Notice.Values.ToList<UnionGongGaoItem>());
             addItem(1, prePage);
-        }, union_id);
+        }, union_id, 0);
     }
 
     /// <summary>

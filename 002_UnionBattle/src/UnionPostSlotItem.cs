@@ -162,7 +162,7 @@ internal class UnionPostSlotItem : IUIListEffectItem
         {
             name.Text = member.NickName;
             // A vice-chief holder can only be dismissed; other posts offer a change instead.
-            btn.Text = postType == UnionMember.PostType.ViceChief ? MLString.UnionPost_Demiss : MLString.UnionPost_Change;
+            btn.Text = postType == UnionMember.PostType.Vice ? MLString.UnionPost_Demiss : MLString.UnionPost_Change;
             card.Init(member.MainCard, false, false, false);
         }
         UnionMember self = GameDataMng.UserInfo.Union.UnionMember;
@@ -191,7 +191,7 @@ internal class UnionPostSlotItem : IUIListEffectItem
             UnionMember self = GameDataMng.UserInfo.Union.UnionMember;
             // Vice-chief needs post level 1; any other post needs a level number strictly below
             // the post's number.
-            if ((postType == UnionMember.PostType.ViceChief && self.PLevel != 1) || (postType != UnionMember.PostType.ViceChief && self.PLevel >= (int)postType))
+            if ((postType == UnionMember.PostType.Vice && self.PLevel != 1) || (postType != UnionMember.PostType.Vice && self.PLevel >= (int)postType))
             {
                 MyPanelBase.CreatePopTip<Tip>(new Vector3(0f, 50f), null).SetData(MLString.UnionPost_Limited, 2.5f);
             }

@@ -67,7 +67,7 @@ public class VisualBossHelpPanel : PageBase
 		curIndex = index;
 		for (int i = 0; i < tabsBtnList.Count; i++)
 		{
-			tabsBtnList[i].SetButtonState(i == index ? Elements.MiscElements.ButtonState.PUSHED : Elements.MiscElements.ButtonState.NORMAL);
+			tabsBtnList[i].SetButtonState(i == index ? StateButton.BUTTON_STATE.HIGHLIGHT : StateButton.BUTTON_STATE.NORMAL);
 		}
 	}
 	private void SwitchPanel(int index)

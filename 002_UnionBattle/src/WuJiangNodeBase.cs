@@ -168,9 +168,9 @@ public class WuJiangNodeBase : UIEffectListItem
             level.Text = levelTxt;
             // Shown stats add the favor bonus to the base value, while WuJiangComparer sorts on
             // the base values only.
-            gong.Text = MLString.GONG_1 + number + " " + (cardInfo.Attack + cardInfo.favorAttributeAdd(OneCardInfo.AttributeType.ATTACK));
-            fang.Text = MLString.FANG_1 + number + " " + (cardInfo.Defence + cardInfo.favorAttributeAdd(OneCardInfo.AttributeType.DEFFENCE));
-            xue.Text = MLString.XUE_1 + number + " " + (cardInfo.HP + cardInfo.favorAttributeAdd(OneCardInfo.AttributeType.HP));
+            gong.Text = MLString.GONG_1 + number + " " + (cardInfo.Attack + cardInfo.favorAttributeAdd(OneCardInfo.AttributeType.AttackType));
+            fang.Text = MLString.FANG_1 + number + " " + (cardInfo.Defence + cardInfo.favorAttributeAdd(OneCardInfo.AttributeType.DefenceType));
+            xue.Text = MLString.XUE_1 + number + " " + (cardInfo.HP + cardInfo.favorAttributeAdd(OneCardInfo.AttributeType.HPType));
             ji.Text = MLString.JI_E + number + " " + skillDesc;
             repeatnum.Text = string.Empty;
             // A repeatnum of 0 means the card is not a stack, so no count is shown.

@@ -205,7 +205,7 @@ class XiLianPage : PageBase
     private void CreateEmpty(GameObject parent)
     {
         _emptyObj = ComUICtrl.CreateObj(parent, new Vector3(0f, 13.5f, -1f), "EmptyObj");
-        float emptpEquipSize = 36f;
+        int emptpEquipSize = 36;
         ImageButton imageButton = ComUICtrl.CreateImageButton(_emptyObj
             , new Vector3(0f, 0f, -30f), "ZhuangBei/kuang", ImageBtnCallback
             , MLString.DIAN_JI_XUAN_ZE_ZHUANG_BEI, SpriteText.Anchor_Pos.Middle_Center
@@ -724,7 +724,7 @@ class XiLianPage : PageBase
                 float mid_width = 640f / UIManager.ScreenPos2LocalPos;
                 float mid_height = 960f / UIManager.ScreenPos2LocalPos;
                 float zPos = -501f;
-                Goblin back = ComUICtrl.CreateBGButton(go, new Rect(-mid_width / 2, -mid_height / 2, mid_width, mid_height));
+                UIButton back = ComUICtrl.CreateBGButton(go, new Rect(-mid_width / 2, -mid_height / 2, mid_width, mid_height), null);
                 back.transform.localPosition = new Vector3(0, 0, zPos);
                 Goblin zi = Goblin.Create(go.transform, "UseItemBg", new Vector3(0, 0, zPos - 2), gbd_CommonBg.UseItem);
                 ComUICtrl.CreatText(zi.gameObject, new Vector3(0f, 31.25f, -1),

@@ -465,7 +465,7 @@ public class XunLianPage : StrengthPage
     {
         // Only the part of the exp inside the current level, 0..99, is shown before any card is
         // selected.
-        int exp = ((int)Math.Round(GameDataMng.UserInfo.cards[mainCardID].Exp)) % 100;
+        int exp = ((int)Math.Round((double)GameDataMng.UserInfo.cards[mainCardID].Exp)) % 100;
         int skillID = mainCardInfo.OrgSkill1;
         int skillLev = mainCardInfo.SkillLevel1;
 

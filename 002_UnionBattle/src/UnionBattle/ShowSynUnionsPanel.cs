@@ -63,10 +63,10 @@ namespace UnionBattle
             var leftSrcRect = bgL.GetCellSrcRect(0);
             var rectL = new Rect(leftSrcRect);
             rectL.width *= percent;
-            bgL.SetCellUVRect(rectL, 0, true);
+            bgL.SetCellUVRect(rectL, 0);
             var rectR = new Rect(leftSrcRect);
             rectR.width *= (1f - percent);
-            bgR.SetCellUVRect(rectR, 0, true);
+            bgR.SetCellUVRect(rectR, 0);
 
             bgR.transform.localPosition = pos + new Vector3(leftSrcRect.width * percent / UIManager.ScreenPos2LocalPos, 0, 0);
         }
@@ -115,7 +115,7 @@ namespace UnionBattle
             winFlag.SetCellColor(Color.clear);
 
             Goblin.CreateSimple(parent.transform, new Vector3(0, 12, -1), "Union/Battle/txt_vs");
-            compareBar = Common.CreateCompareBar(parent.transform, new Vector3(0, -5.5f, -1));
+            compareBar = Common.CreateCompareBar(parent.transform, new Vector3(0, -5.5f, -1), 0, 0);
 
             // The button is fixed at creation: view history in check mode, join otherwise.
             if (Parent.IsCheck)

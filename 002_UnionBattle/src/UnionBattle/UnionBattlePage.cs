@@ -7,6 +7,9 @@ namespace UnionBattle
 {
 	public class UnionBattlePage : UnionPageBase
 	{
+		// How far in front of its parent each text and button of the war screen sits.
+		private const float len_dep_other = 1f;
+
 		/// <summary>
 		/// Update and the coroutines advance with seq++, so the declaration order is the playback
 		/// order. Each Wait state is held while a coroutine runs, which stops Update from starting
@@ -253,10 +256,10 @@ namespace UnionBattle
 
             ComUICtrl.CreateTexButton(_dun.gameObject, new Vector3(-44f, 0f, -len_dep_other),
 				onClickAttack, MLString.UnionBattle_Fight, "CommonBtnUI/botton_m", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center,
-				fontsize: 30);
+				fontsize: (FontSize)30);
 			ComUICtrl.CreateTexButton(_dun.gameObject, new Vector3(44f, 0f, -len_dep_other),
 				onclickChangeTarget, MLString.UnionBattle_SwitchUnion, "CommonBtnUI/botton_m", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center,
-				fontsize: 30);
+				fontsize: (FontSize)30);
 
 			scrollList.AddItem(con);
 		}
@@ -483,10 +486,10 @@ namespace UnionBattle
 
 			ComUICtrl.CreateTexButton(cont.gameObject, new Vector3(-36f, 0f, -len_dep_other),
 				() => viewRankList(battleInfo.EnemyID), MLString.UnionBattle_AllRank, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center,
-				fontsize: 30);
+				fontsize: (FontSize)30);
 			ComUICtrl.CreateTexButton(cont.gameObject, new Vector3(36f, 0f, -len_dep_other),
 				() => viewReward(), MLString.UnionBattle_ViewReward, "CommonBtnUI/button_H", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center,
-				fontsize: 30);
+				fontsize: (FontSize)30);
 
 			scrollList.AddItem(cont.gameObject);
 		}

@@ -10,6 +10,11 @@ namespace Assets.Project._Scripts.MainPage.QingBao.NoviceTask
     /// </summary>
     internal class NoviceConditionPage : PageBase
     {
+        // The control members that OnInput and ListDragged use; a page is not an EZ GUI control.
+        private bool m_controlIsEnabled = true;
+        private bool controlIsEnabled { get { return m_controlIsEnabled; } }
+        private EZInputDelegate inputDelegate;
+        private IUIObject Container;
         private UIScrollList _conditionList;
         private readonly List<Goblin> _wuJiangList = new List<Goblin>();
         private readonly List<Goblin> _zheDangList = new List<Goblin>();
@@ -441,14 +446,14 @@ namespace Assets.Project._Scripts.MainPage.QingBao.NoviceTask
             _scrollInertia = 0;
         }
 
-        public override void OnInput(POINTER_INFO ptr)
+        public virtual void OnInput(POINTER_INFO ptr)
         {
             if (!m_controlIsEnabled)
             {
                 if (Container != null)
                 {
                     ptr.callerIsControl = true;
-                    Container.OnInput(ptr);
+                    Container.OnInput(ref ptr);
                 }
                 return;
             }
@@ -512,7 +517,7 @@ namespace Assets.Project._Scripts.MainPage.QingBao.NoviceTask
             if (Container != null)
             {
                 ptr.callerIsControl = true;
-                Container.OnInput(ptr);
+                Container.OnInput(ref ptr);
             }
         }
 

@@ -1,0 +1,18 @@
+using System;
+
+/// <summary>
+/// The protection tab of the reward page.
+/// </summary>
+public class BaoHuPanel : MyPanelBase
+{
+    public SpriteText TabTip;
+    public Action ExtraAction;
+
+    /// <summary>
+    /// The badge count of its tab: -1 hides the tab, 0 shows it with nothing to take.
+    /// </summary>
+    public static int CheckClickNum()
+    {
+        return 0;
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+/// <summary>
+/// The level-reward tab of the reward page.
+/// </summary>
+public class LevelAwardPanel : MyPanelBase
+{
+    public Action ExtraAction;
+
+    /// <summary>
+    /// The badge count of its tab: -1 hides the tab, 0 shows it with nothing to take.
+    /// </summary>
+    public static int CheckClickNum()
+    {
+        return 0;
+    }
+}

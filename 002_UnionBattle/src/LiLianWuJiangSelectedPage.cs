@@ -1,0 +1,6 @@
+/// <summary>
+/// The card picker of the trial page (LiLianPage).
+/// </summary>
+public class LiLianWuJiangSelectedPage : ChooseWuJiangPage
+{
+}
