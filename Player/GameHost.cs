@@ -37,7 +37,7 @@ public class GameHost
 		for (string dir = AppContext.BaseDirectory; dir != null; dir = Path.GetDirectoryName(dir))
 		{
 			string candidate = Path.Combine(dir, "Resources");
-			if (Directory.Exists(Path.Combine(candidate, "Language")))
+			if (File.Exists(Path.Combine(candidate, "GameData.json")))
 			{
 				return candidate;
 			}

@@ -35,8 +35,11 @@ public class DataTests
 		UnityEngine.Host.ResourcesRoot = GameHost.FindResources();
 		GameDataMng.InitGameInfo();
 		GameDataMng.reset();
+		GameDataMng.UserInfo.userCrossing = new System.Collections.Generic.Dictionary<int, OneStageCrossingInfo>();
 		Assert.True(UserInfoUtils.isStageCrossingEnable(1));
 		Assert.False(UserInfoUtils.isStageCrossingEnable(2));
+		GameDataMng.UserInfo.userCrossing[1] = new OneStageCrossingInfo { Complete = 100, BossDefeated = 1 };
+		Assert.True(UserInfoUtils.isStageCrossingEnable(2));
 		Assert.False(UserInfoUtils.isStageCrossingEnable(99));
 	}
 

@@ -27,11 +27,11 @@ public class StartTests
 	{
 		string folder = Path.Combine(Path.GetTempPath(), "lang-" + System.Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(Path.Combine(folder, "Language"));
-		File.WriteAllText(Path.Combine(folder, "Language", "ZH.txt"), "QUE_DING\tOK\n");
+		File.WriteAllText(Path.Combine(folder, "Language", "ZH.txt"), "LIU_HUN_DAN\tOK\n");
 		UnityEngine.Host.ResourcesRoot = folder;
 		edStr.Inst.Load(LanguageType.ZH);
-		Assert.Equal("OK", MLString.QUE_DING);
-		Assert.Equal("MI_MA", MLString.MI_MA);
+		Assert.Equal("OK", MLString.LIU_HUN_DAN);
+		Assert.Equal("LockTip", MLString.LockTip);
 		UnityEngine.Host.ResourcesRoot = GameHost.FindResources();
 		edStr.Inst.Load(GameConfig.Language);
 	}
