@@ -1,64 +1,6 @@
-using System.Collections.Generic;
-using LitJson;
-
-/// <summary>
-/// The main page's MsgGift list, newest first, capped at maxCnt and kept in the user's settings
-/// under fileName, like MainPageMsg_MsgBattle.
-/// </summary>
-public class MainPageMsg_MsgGift
+public class MainPageMsg_MsgGift : MainPageMsg<MsgGift>
 {
-    public List<MsgGift> msgList = new List<MsgGift>();
-    private int maxCnt;
-    private string fileName;
-
-    public MainPageMsg_MsgGift(int maxCnt, string filename = null)
+    public MainPageMsg_MsgGift(int maxCnt, string filename = null) : base(maxCnt, filename, (x, y) => x.Time.CompareTo(y.Time))
     {
-        this.maxCnt = maxCnt;
-        this.fileName = filename;
-
-        string dataString = UserSetting.getCurUserSetting().getAttr(this.fileName, string.Empty);
-        if (!string.IsNullOrEmpty(dataString))
-        {
-            msgList = JsonMapper.ToObject<List<MsgGift>>(dataString);
-        }
-    }
-
-    public void addNewMsg(List<MsgGift> msgList, bool save = true)
-    {
-        if (msgList == null || msgList.Count == 0)
-        {
-            return;
-        }
-
-        msgList.Sort(delegate(MsgGift x, MsgGift y) { return x.Time.CompareTo(y.Time); });
-        msgList.Reverse();
-        if (msgList.Count > maxCnt)
-        {
-            msgList.RemoveRange(maxCnt, msgList.Count - maxCnt);
-        }
-
-        if (save)
-        {
-            Save();
-        }
-    }
-
-    /// <summary>Items are read under the keys "0" through "Count-1".</summary>
-    public void addNewMsg(JsonData msg, bool save = true)
-    {
-        for (int i = 0; i < msg.Count; i++)
-        {
-            this.msgList.Add(GameDataMng.JsonToObject<MsgGift>(msg[i.ToString()]));
-        }
-
-        addNewMsg(this.msgList, save);
-    }
-
-    public void Save()
-    {
-        if (this.fileName != null)
-        {
-            UserSetting.getCurUserSetting().setAttr(this.fileName, JsonMapper.ToJson(this.msgList));
-        }
     }
 }
