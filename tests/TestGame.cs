@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 
 // Starts the server stand-in on a free local port with a copy of tests/replies, and the Player's host pointed at it.
@@ -41,6 +42,11 @@ public sealed class TestGame : IDisposable
 			settingsFile = Path.Combine(root, "settings.txt");
 			File.WriteAllText(settingsFile, settings);
 		}
+		// A fresh start, as in a new process: the platform and sharing helpers and the remembered account are made anew.
+		typeof(PlatformFactory).GetField("platformHelper", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		typeof(SocialNetworkFactory).GetField("socialNetworkHelper", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		typeof(LoginHistory).GetField("inst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		LoadingUIMeths.starLogin = false;
 		Host = new GameHost(null, Path.Combine(root, "data"), settingsFile, "http://127.0.0.1:" + port + "/");
 		Host.Output = output;
 	}

@@ -254,7 +254,7 @@ public class LPK_Manager
             // including on read failure.
             GCHandle handle = GCHandle.Alloc(data, GCHandleType.Pinned);
             IntPtr voidptr = handle.AddrOfPinnedObject();
-            if (voidptr.ToInt32() == 0 || LPK_ReadExtDataFile(ref fileInfo, voidptr) < 0)
+            if (voidptr == IntPtr.Zero || LPK_ReadExtDataFile(ref fileInfo, voidptr) < 0)
             {
                 data = null;
             }

@@ -51,8 +51,8 @@ public class UnionIdioMission
     /// </summary>
     public bool CanGetAward()
     {
-        // A reward needs progress of at least 100 and a non-zero flag.
-        return 100 <= complete && 0 != Flag;
+        // A reward needs progress of at least 100 and flag 1 (finished, not yet collected).
+        return 100 <= complete && 1 == Flag;
     }
 
     /// <summary>
@@ -60,9 +60,9 @@ public class UnionIdioMission
     /// </summary>
     public bool CanExecute()
     {
-        // The && binds tighter than the ||. A non-zero flag therefore makes the mission executable
-        // whatever the guild level or progress.
-        return GameDataMng.UserInfo.Union.Level >= UnlockLevel && complete < 100 || Flag != 0;
+        // The && binds tighter than the ||. Flag 1 (reward waiting) therefore makes the mission
+        // actionable whatever the guild level or progress.
+        return GameDataMng.UserInfo.Union.Level >= UnlockLevel && complete < 100 || Flag == 1;
     }
 
     /// <summary>

@@ -1480,7 +1480,7 @@ public class BattleField : MyPanelBase
 					if(bc_.isMyCard)
 					{
 						beHere = true;
-						addBattleEffects (bc, "buff");
+						addBattleEffects (bc_, "buff");
 						skillLetter = "d";
 						OneSkillInfo skillInfo = GameDataMng.GameInfo.CardSkill [bc.skillID];
 						int baseEffect = skillInfo.Effect;
@@ -1504,7 +1504,7 @@ public class BattleField : MyPanelBase
 					if(!bc_.isMyCard)
 					{
 						beHere = true;
-						addBattleEffects (bc, "buff");
+						addBattleEffects (bc_, "buff");
 						skillLetter = "d";
 						OneSkillInfo skillInfo = GameDataMng.GameInfo.CardSkill [bc.skillID];
 						int baseEffect = skillInfo.Effect;

@@ -51,6 +51,14 @@ public class BattlePage : PageBase
 
     void Begin()
     {
+        // The rank and skill buffs play first; the rounds wait for them.
+        field.AddJunXianBuff();
+        bool buffed = field.AddSkillBuff() || battleInfo.attackPlayer.MBuff > 0 || battleInfo.defensePlayer.MBuff > 0;
+        Invoke("FirstRound", buffed ? 2.5f : 0f);
+    }
+
+    void FirstRound()
+    {
         field.ExecuteOneRound();
     }
 

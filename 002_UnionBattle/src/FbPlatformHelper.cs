@@ -152,8 +152,7 @@ public class FbPlatformHelper : PlatformHelper
         int result = 2;
         try
         {
-            // A non-numeric string makes TryParse set result to 0, which is the success case.
-            int.TryParse((string)data["result"], out result);
+            if (!int.TryParse((string)data["result"], out result)) result = 2;
         }
         catch (Exception e)
         {

@@ -28,7 +28,7 @@ public class FenveviaAppStoreHelper : AppStoreHelper
         base.OnVerified(data);
 
 		int res;
-		int.TryParse((string)data["result"], out res);
+		if (!int.TryParse((string)data["result"], out res)) res = -1;
 
 		if (res == 0)
 		{

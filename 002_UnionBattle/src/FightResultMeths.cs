@@ -383,8 +383,7 @@ public class FightResultMeths : PageBase
 
             if (BattleInfo.Hunshi2 > 0)
             {
-                // Both soul stone amounts use the same format text, UnionBattle_GetHunshi1.
-                _getJianLiStrList.Add(string.Format(MLString.UnionBattle_GetHunshi1, BattleInfo.Hunshi2));
+                _getJianLiStrList.Add(string.Format(MLString.UnionBattle_GetHunshi2, BattleInfo.Hunshi2));
             }
         }
         else

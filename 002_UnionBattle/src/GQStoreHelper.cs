@@ -37,7 +37,7 @@ public class GQStoreHelper : StoreHelper
     {
         // Asks the server about past purchases for this order by sending the QUERY value as the
         // receipt.
-        new WebRequest("AppStore", string.Empty, OnQuery, "orderId", orderId, "receipt", QUERY, "Type", "GQIPhone");
+        new WebRequest("AppStore", string.Empty, OnQuery, "orderId", orderId, "receipt", QUERY, "Type", "GQAndroid");
     }
     #endregion
 }

@@ -289,6 +289,12 @@ public class GameConfig
 			case kAndroidML:
 				setAndroidML();
 				break;
+			case kIPhoneOP:
+				setIPhoneOP();
+				break;
+			case kIPhoneOP_HHLBB:
+				setIPhoneOP_HHLBB();
+				break;
 			case kIPhoneEn:
 				setIPhoneEn();
 				break;

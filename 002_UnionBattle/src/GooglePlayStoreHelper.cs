@@ -126,7 +126,9 @@ public class GooglePlayStoreHelper : StoreHelper
 
             new WebRequest("AppStore", string.Empty, msg =>
             {
-                DestroyOrder(orderId);
+                int res;
+                if (int.TryParse((string)msg["result"], out res) && res == 0)
+                    DestroyOrder(orderId);
                 OnVerified(msg);
             }, "orderId", orderId,
             "receipt", data,
@@ -139,7 +141,7 @@ public class GooglePlayStoreHelper : StoreHelper
         if (GameConfig.curConfig == 100)
         {
             int result;
-            int.TryParse((string)data["result"], out result);
+            if (!int.TryParse((string)data["result"], out result)) result = -1;
 
             if (result == 0)
             {
@@ -176,7 +178,7 @@ public class GooglePlayStoreHelper : StoreHelper
     {
         int result = -1;
         int code = 0;
-        int.TryParse((string)data["result"], out result);
+        if (!int.TryParse((string)data["result"], out result)) result = -1;
         if(result != 0)
         {
             inWebrequest = false;

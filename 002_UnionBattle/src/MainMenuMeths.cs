@@ -93,7 +93,18 @@ public class MainMenuMeths : MonoBehaviour
     public void SetBtnBaoGuo() { PagesRoot.CreatePageAtRoot<BaoGuoPage>(); }
     public void gotoFavorPage() { PagesRoot.CreatePageAtRoot<FavorPage>(); }
     public void SetBtnMsgSyestm() { PagesRoot.CreatePageAtRoot<MsgSystemPage>(); }
-    public void SetBtnPhoto() { PagesRoot.CreatePageAtRoot<ShowAllCardPage>(); }
+    /// <summary>
+    /// The card album: every card of the game on the all-cards page; back returns to the main page.
+    /// </summary>
+    public void SetBtnPhoto()
+    {
+        System.Collections.Generic.List<OneCardInfo> cards = new System.Collections.Generic.List<OneCardInfo>();
+        foreach (int id in GameDataMng.GameInfo.CardAllInfo.Keys)
+        {
+            cards.Add(GameInfoHelp.GetOneCardInfo(id));
+        }
+        PagesRoot.CreatePageAtRoot<ShowAllCardPage>().Init(cards, new System.Collections.Generic.List<HuFuInfo>(), null, SetBtnMainZhuYe);
+    }
     public void SetBtnCardHome() { PagesRoot.CreatePageAtRoot<AllWuJiangPage>(); }
     public void SetBtnCardChuShou() { PagesRoot.CreatePageAtRoot<AllWuJiangPage>(); }
     public void SetSettingPage() { PagesRoot.CreatePageAtRoot<SettingPage>(); }

@@ -42,7 +42,7 @@ public class MainPageMeths : MyPanelBase
         {
             MainMenuMeths.Inst.SetJunShiZhuYan,
             MainMenuMeths.Inst.CreatWuHunPage,
-            () => MainMenuMeths.Inst.GotoNovice(RewardType.Null),
+            () => MainMenuMeths.Inst.GotoNovice(RewardType.Nothing),
             MainMenuMeths.Inst.SetBtnMsgSyestm,
             MainMenuMeths.Inst.gotoFavorPage,
             MainMenuMeths.Inst.CreatHuoDongPage,

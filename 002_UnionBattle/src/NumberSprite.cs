@@ -43,6 +43,7 @@ public class NumberSprite : MonoBehaviour
         {
             AsyncTextureSprite s = ComUICtrl.CreateAsyncTextureSprite(gameObject, new Vector3(x + step * i, 0, 0),
                 mTexPath + "/" + number[i]);
+            s.name = mTexPath + "/" + number[i];
             if (mShader != null)
             {
                 s.renderer.material.shader = mShader;

@@ -4,7 +4,6 @@
 public enum RewardType
 {
     Nothing = 0,
-    Null,
     MeiRiRenWu,
     MysticalShopType,
     VIPWelfareType,

@@ -51,8 +51,7 @@ public class SEManager
 				}
 				audio.clip = Clip;
 				audio.Play();
-				// SEFadeIn without SetData fades to a volume of 0, so the effect stays silent.
-				if(fadein) nowSEAudioObj.AddComponent<SEFadeIn>();
+				if(fadein) nowSEAudioObj.AddComponent<SEFadeIn>().SetData(audio.volume);
 				return audio;
 			}
 			catch (Exception e)

@@ -12,11 +12,15 @@ public class SNSCardApp : MonoBehaviour
 	{
 		instance = this;
 		new GameObject("PlatformListener").AddComponent<PlatformListener>();
+		new GameObject("Waitting").AddComponent<Waitting>();
+		new GameObject("SocialNetworkListener").AddComponent<SocialNetworkListener>();
+		new GameObject("Store").AddComponent<Store>();
 	}
 
 	void Start()
 	{
 		GameDataMng.InitGameInfo();
+		Store.Init();
 		PlatformHelper helper = PlatformFactory.getPlatformHelper();
 		helper.Init();
 		helper.CheckUpdate();

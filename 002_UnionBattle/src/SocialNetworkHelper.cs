@@ -38,7 +38,7 @@ public class SocialNetworkHelper
         int num = 2;
         try
         {
-            int.TryParse((string)data["result"], out num);
+            if (!int.TryParse((string)data["result"], out num)) num = 2;
         }
         catch (Exception e)
         {

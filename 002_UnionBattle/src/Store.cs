@@ -292,7 +292,7 @@ public class Store : MonoBehaviour
 
 	void Update()
 	{
-        if (GameDataMng.UserInfo == null || (GameDataMng.UserInfo.PendingOrderList == null && GameDataMng.UserInfo.MissingOrderList.Count == 0))
+        if (GameDataMng.UserInfo == null || (GameDataMng.UserInfo.PendingOrderList == null && (GameDataMng.UserInfo.MissingOrderList == null || GameDataMng.UserInfo.MissingOrderList.Count == 0)))
 		{
 			return;
 		}

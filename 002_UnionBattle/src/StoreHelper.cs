@@ -103,7 +103,7 @@ public class StoreHelper
 		int result = -1;
 		
 		try{
-			int.TryParse((string)data ["result"], out result);
+			if (!int.TryParse((string)data ["result"], out result)) result = -1;
 		}catch(Exception e)
 		{
 			MyDebug.LogError(e.ToString ());
@@ -257,7 +257,7 @@ public class StoreHelper
 	{
 		int res = -1;
         int vip = 0;
-		int.TryParse((string)data["result"], out res);
+		if (!int.TryParse((string)data["result"], out res)) res = -1;
 		if (res != 0)
 		{
 			MyPanelBase.CreatePopTip<Tip>(new Vector3(0, 50, 0)).SetData (MLString.AGAINCHONGZHI, 2.5f);

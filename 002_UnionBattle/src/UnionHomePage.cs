@@ -229,6 +229,8 @@ internal class UnionHomePage : UnionPageBase
         _gonggao = ComUICtrl.CreatText(bg.gameObject, new Vector3(-1.669096f, -13.17993f, -1), "UnionNotice",
                                        string.Empty, Color.yellow, FontSize.None, SpriteText.Anchor_Pos.Middle_Center,
                                        SpriteText.Alignment_Type.Left, 105, -1.5f, true);
+        // The guild's notice ticker runs under the notice board; a tap on it opens the notices.
+        ComUICtrl.CreateComponent<UnionGongGaoMarqueeEffect>(bg.transform, new Vector3(0, -30f, -1));
     }
 
     private SpriteText CreateOneInfo(Vector3 pos, string text1, string text2, System.Action act)

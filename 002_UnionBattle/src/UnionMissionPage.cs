@@ -166,7 +166,7 @@ internal class UnionMissionPage : UnionPageBase
     //刷新固定的UI部分
     private void resetFixedUIs()
     {
-        resetTimes.Text = string.Format(MLString.UnionRemission_Times, GameDataMng.UserInfo.Union.UnionMember.ReMissionTimes);
+        resetTimes.Text = string.Format(MLString.UnionRemission_Times, GameDataMng.UserInfo.Union.ReMissionTimes);
         //更改按钮状态
         if (GameDataMng.UserInfo.Union.ReMissionTimes > 0) {
             btnReMission.SetCommon();

@@ -52,8 +52,9 @@ class UnionShopItem : UIListItemContainer
             daojuInfoLabel.SetLineSpacing(1.4f);
         }
         // Entries with an end time show the expiry date instead. In that case the price type stays
-        // at Score and no remaining count is created.
+        // at Score and no remaining count is shown, though the count is still read.
         if (data.EndTime > 0) {
+            updateItemLeftCount();
             DateTime endTime = MyTime.ConvertUnixTimeToDataTime(data.EndTime);
             ComUICtrl.CreatText(daoJuPart.gameObject, new Vector3(-63.02777f, -13.82062f, -1f), "EndTime", 
                 string.Format(MLString.UnionShop_ItemOff, endTime.Year + MLString.TIME_YEAR + endTime.Month + MLString.TIME_MONTH + endTime.Day + MLString.TIME_DAY), 

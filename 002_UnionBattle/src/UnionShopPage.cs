@@ -79,7 +79,8 @@ internal class UnionShopPage : UnionPageBase
                 allData = dictionary.Union(GameDataMng.GameInfo.UnionItem).ToDictionary(pair => pair.Key, pair => pair.Value);
             else
                 allData = dictionary;
-            // Score is the default tab; opening it here also runs classify on the merged data.
+            // Score is the default tab, opened once the merged data is sorted into channels.
+            classify();
             addItem(ShopCategory.Score);
         });
     }
@@ -114,11 +115,6 @@ internal class UnionShopPage : UnionPageBase
     {
         setLeftTitleText(type);
         changeStatus(type);
-        // Channels are filled once, on the first open with an empty list; a category with no items
-        // triggers classify again on every open and adds all data once more.
-        if (channel[type].Data.Count == 0)
-            classify();
-
         shopList.ClearList(true);
 
         channel[type].Data.Sort((x, y) => Comparer<int>.Default.Compare(x.Sort, y.Sort));
@@ -190,7 +186,7 @@ internal class UnionShopPage : UnionPageBase
             title.Text = string.Format(MLString.UnionShop_CurGongXian, GameDataMng.UserInfo.Union.UnionMember.BuyPoint);
         else if (type == ShopCategory.Medal)
             title.Text = string.Format(MLString.UnionShop_CurXunZhang, GameDataMng.UserInfo.Union.UnionMember.Medal);
-        else if (currentType == ShopCategory.WeekLimit)
+        else if (type == ShopCategory.WeekLimit)
             title.Text = string.Format(MLString.UnionShop_CurXunZhang, GameDataMng.UserInfo.Union.UnionMember.Medal);
     }
 }

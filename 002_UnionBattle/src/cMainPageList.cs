@@ -142,7 +142,7 @@ public class cMainPageList : PageBase
     }
 
     static void DailyRankPVP(Action<JsonData> callback) {
-        WebRequestHelper.DailyPaiMing(callback);
+        WebRequestHelper.DailyRank_PVP(callback);
     }
 
     void SeasonRankAction() {

@@ -165,7 +165,7 @@ public class cQueRenPage : PageBase
             "CommonBtnUI/bottonjia_max",
             () => {
                 // Integer division gives the most units the balance can pay for. For example, a
-                // balance of 250 at a unit price of 30 gives 8. A danjia of 0 throws here.
+                // balance of 250 at a unit price of 30 gives 8.
                 int divideAmount = dangqian / danjia;
                 if (UserInfoUtils.isGeneralGift(itemInfo))
                 {
@@ -208,8 +208,7 @@ public class cQueRenPage : PageBase
             "CommonBg/MsgBoxBgTextBg");//这是底图
         txdike.transform.localPosition = new Vector3(0, 0, -1);
         string tupianmingcheng = "DaoJu/YuanBao";
-        // danjia, zongjia and dangqian are set only on the Buy path. In UseItems mode they stay 0,
-        // and the max button then divides by zero.
+        // In UseItems mode the max button counts the items held, one per unit (see the else below).
         if (daojuPageType == DaojuPageType.Buy)
         {
             #region 玩家选择是购买道具
@@ -321,6 +320,11 @@ public class cQueRenPage : PageBase
                     SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Right, 100, 0, true);
             #endregion
         }
+        else
+        {
+            danjia = 1;
+            GameDataMng.UserInfo.userItem.TryGetValue(itemInfo.ID, out dangqian);
+        }
         // Reset so that Update shows the shortage dialog at most once for this page.
         dontEnough = null;//初始化补足对象
 		confirmBotton = ComUICtrl.CreateTexButton(createInfo.gameObject, new Vector3(-25f, -53.35f, 0), this.DoQueRenBtn,
@@ -389,9 +393,9 @@ public class cQueRenPage : PageBase
             if (danjia * chooseCntNumber.Num > dangqian)
             {
                 buttonTxt = MLString.CHONG_ZHI;
-                // A positive Price means the yuanbao currency, so a recharge button is offered.
-                // Otherwise the gold warning appears without a recharge action.
-                if (itemInfo.Price > 0)
+                // No GoldPrice means the yuanbao currency (as in Start), so a recharge button is
+                // offered. Otherwise the gold warning appears without a recharge action.
+                if (itemInfo.GoldPrice <= 0)
                 {
                     if (dontEnough == null)
                     {

@@ -3,6 +3,7 @@
 // Listens on 127.0.0.1 only. Each form's fields are Base64 of UTF-8 (GameEncrypt). The reply to
 // Option O and Method M is the file DIR/O.M.json (DIR/O.json when M is empty), sent as it is; with
 // no such file it answers {"msgType":"error","error":"NoReplyFile",...}, the game's error reply.
+// Option AppStore (the purchase check) always answers unpaid.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -82,6 +83,11 @@ public static class Program
 
 	static string Reply(string replies, string option, string method)
 	{
+		// A purchase check (verification, pending-order queries) is always answered unpaid, never from a file.
+		if (option == "AppStore")
+		{
+			return "{\"result\":\"Failure\"}";
+		}
 		string name = method.Length == 0 ? option : option + "." + method;
 		string path = Path.Combine(replies, name + ".json");
 		if (Regex.IsMatch(option, "^[A-Za-z0-9_]+$") && Regex.IsMatch(method, "^[A-Za-z0-9_]*$") && File.Exists(path))

@@ -242,6 +242,13 @@ public class UITextField : AutoSpriteControlBase, IKeyFocusable
 
 	internal string ShownText { get { return password ? new string('*', text.Length) : text; } }
 
+	// ControlBase.Start shows the plain text; a password field keeps its mask.
+	public override void Start()
+	{
+		base.Start();
+		if (spriteText != null) spriteText.Text = ShownText;
+	}
+
 	// Text typed into the field: cut at maxLength, then the changed delegate hears of it.
 	internal void Type(string typed)
 	{

@@ -211,7 +211,8 @@ public class UIScrollList : MonoBehaviour
 		if (item == null) return;
 		PositionItems();
 		float target = PosOf(item);
-		if (scrollTime <= 0f) { ScrollListTo(target); Snapped(item); return; }
+		// An item not started yet (added this frame) is snapped at the next Update, after its Start.
+		if (scrollTime <= 0f && !(item is UIListItemContainer c && !c.Started)) { ScrollListTo(target); Snapped(item); return; }
 		glideFrom = scrollPos; glideTo = target; glideTime = 0; glideDuration = scrollTime; glideItem = item;
 		if (!autoScrolling && MoveStartDelegate != null) MoveStartDelegate();
 		autoScrolling = true;
@@ -223,7 +224,7 @@ public class UIScrollList : MonoBehaviour
 	{
 		if (!autoScrolling) return;
 		glideTime += Time.deltaTime;
-		float t = Mathf.Clamp01(glideTime / glideDuration);
+		float t = glideDuration > 0f ? Mathf.Clamp01(glideTime / glideDuration) : 1f;
 		ScrollListTo(EZAnimation.GetInterpolator(snapEasing)(t, glideFrom, glideTo - glideFrom, 1f));
 		if (t < 1f) return;
 		autoScrolling = false;
@@ -237,11 +238,13 @@ public class UIScrollList : MonoBehaviour
 		dirty = items.Exists(i => i is UIListItemContainer c && c != null && !c.Started);
 	}
 
+	// The snap delegates hear only of a change of snapped item.
 	void Snapped(IUIListObject item)
 	{
+		bool changed = snappedItem != item;
 		snappedItem = item;
 		if (MoveEndDelegate != null) MoveEndDelegate();
-		if (itemSnappedDel != null) itemSnappedDel(item);
+		if (changed && itemSnappedDel != null) itemSnappedDel(item);
 		if (scrollPos >= 1f && OnScrollToEnd != null) OnScrollToEnd();
 	}
 

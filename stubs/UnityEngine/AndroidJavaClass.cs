@@ -15,6 +15,8 @@ namespace UnityEngine
 
 		public AndroidJavaClass(string className) { this.className = className; }
 
+		internal static void Forget() { settings.Clear(); }
+
 		internal static void Load(string file)
 		{
 			settings.Clear();

@@ -53,7 +53,7 @@ namespace UnityEngine
 		{
 			foreach (GameObject g in Roots) DestroyNow(g);
 			objects.Clear(); invokes.Clear(); routines.Clear(); pendingDestroys.Clear();
-			Time.Reset(); PlayerPrefs.Forget(); Resources.Forget();
+			Time.Reset(); PlayerPrefs.Forget(); Resources.Forget(); AndroidJavaClass.Forget();
 		}
 
 		static bool Alive(MonoBehaviour mb) { return !mb.destroyed && mb.awoken && mb.enabled && mb.go.activeInHierarchy; }
