@@ -15,6 +15,11 @@ public class LoginTests
 			Assert.True(reached, game.Said() + game.Screen());
 			Assert.Contains("Option=logIn", File.ReadAllText(game.Log));
 			Assert.True(game.Run(() => game.Screen().Contains("ZhuYe_ZhanLi 748")), game.Screen());
+			// The reply's user fills the player bar: name, level and money.
+			Assert.Contains("\"player10001\"", game.Screen());
+			Assert.Contains("\"DENG_JI 1\"", game.Screen());
+			Assert.Contains("\"TONG_QIAN 1000\"", game.Screen());
+			Assert.Contains("\"YUAN_BAO 50\"", game.Screen());
 			// The line-up shows its card tile: the reply's guide steps 0 and 1000 let CreateDuiWu fill the list.
 			Assert.True(game.Run(() => game.Screen().Contains("MainCardItem")), game.Screen());
 		}

@@ -240,6 +240,7 @@ public class GameDataMng
         updateUserCards();
 
         UpdateUsedCards();
+        UpdateEquips();
         if (GameInfo.Talent != null)
         {
             foreach (var item in GameInfo.Talent)

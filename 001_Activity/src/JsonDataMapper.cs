@@ -73,6 +73,32 @@ public static class JsonDataMapper
 		return obj;
 	}
 
+	// Lays a JSON object's members onto an existing object: an object onto the member's (or same-key entry's)
+	// current value, anything else read anew; a null dictionary entry removes that key.
+	public static void Fill(object obj, JsonData data)
+	{
+		Type type = obj.GetType();
+		IDictionary dict = obj as IDictionary;
+		foreach (DictionaryEntry entry in (IDictionary)data)
+		{
+			JsonData value = (JsonData)entry.Value;
+			if (dict != null)
+			{
+				Type[] args = type.GetGenericArguments();
+				object key = ToScalar(args[0], (string)entry.Key);
+				if (value == null) dict.Remove(key);
+				else if (value.IsObject && dict.Contains(key) && dict[key] != null) Fill(dict[key], value);
+				else dict[key] = ReadValue(args[1], value);
+				continue;
+			}
+			FieldInfo field = type.GetField((string)entry.Key, BindingFlags.Public | BindingFlags.Instance);
+			if (field == null) continue;
+			object current = field.GetValue(obj);
+			if (value != null && value.IsObject && current != null && !field.FieldType.IsValueType) Fill(current, value);
+			else field.SetValue(obj, ReadValue(field.FieldType, value));
+		}
+	}
+
 	private static object ToScalar(Type type, object value)
 	{
 		if (type == typeof(object) || type.IsInstanceOfType(value))

@@ -1,7 +1,7 @@
 /// <summary>
-/// Every card the player holds; back closes it and shows LastPage again.
+/// Every card the player holds, as a list; a row's button opens the card's details. Back closes it.
 /// </summary>
-public class AllWuJiangPage : PageBase
+public class AllWuJiangPage : ChooseWuJiangPage
 {
     /// <summary>
     /// Tells the next card list built that it is this page's list.
@@ -14,8 +14,9 @@ public class AllWuJiangPage : PageBase
 
     public override void Start()
     {
-        base.Start();
         currentpage = true;
-        ComUICtrl.CreateTitle2(gameObject, -200, MLString.WU_JIANG, string.Empty, null, MLString.FAN_HUI, DestroySelf);
+        TitleText = MLString.WU_JIANG;
+        Init(card => PagesRoot.CreatePage<CardInfoPage>(false).Init(card));
+        base.Start();
     }
 }

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// One card's details (CardInfoPanel) over the current page; with Enabled false the card can only be looked at.
+/// One card's details (CardInfoPanel) over the current page, and its biography (CardLieZhuanPanel) in its
+/// place while the LieZhuan button is on; with Enabled false the card can only be looked at.
 /// </summary>
 public class CardInfoPage : PageBase
 {
@@ -13,6 +14,8 @@ public class CardInfoPage : PageBase
 
     OneCardInfo cardInfo;
     System.Action<OneCardInfo> changeAct;
+    CardInfoPanel panel;
+    CardLieZhuanPanel lieZhuan;
 
     public override int BG_Top_Y { get { return MAIN_TOP; } }
 
@@ -25,9 +28,23 @@ public class CardInfoPage : PageBase
     public override void Start()
     {
         base.Start();
-        CardInfoPanel panel = CreatePanel<CardInfoPanel>(transform, new Vector3(0, 0, -10));
+        panel = CreatePanel<CardInfoPanel>(transform, new Vector3(0, 0, -10));
         panel.Init(cardInfo, changeAct);
         panel.Enabled = Enabled;
+        ComUICtrl.CreateTexButton(gameObject, new Vector3(-45, -85, -20), SwitchLieZhuan, MLString.LieZhuan, "CommonBtnUI/button_H");
         ComUICtrl.CreateTexButton(gameObject, new Vector3(0, -85, -20), DestroySelf, MLString.FAN_HUI, "CommonBtnUI/button_H");
+    }
+
+    void SwitchLieZhuan()
+    {
+        panel.gameObject.SetActive(lieZhuan != null);
+        if (lieZhuan != null)
+        {
+            Destroy(lieZhuan.gameObject);
+            lieZhuan = null;
+            return;
+        }
+        lieZhuan = CreatePanel<CardLieZhuanPanel>(transform, new Vector3(0, 0, -10));
+        lieZhuan.Init(cardInfo);
     }
 }

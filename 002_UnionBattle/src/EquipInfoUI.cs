@@ -167,7 +167,7 @@ class EquipInfoUI : PageBase
         //附魔 洗炼按钮
         if (Enabled)
         {
-            SubObject btnObj = new GameObject("button").AddComponent<SubObject>();
+            SubObject btnObj = ComUICtrl.CreateObj(gameObject, Vector3.zero, "button", false).AddComponent<SubObject>();
 
             TexButton rongButton = ComUICtrl.CreateTexButton(btnObj.gameObject, new Vector3(-30, -57.13655f), () =>
             {

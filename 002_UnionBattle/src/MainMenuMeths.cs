@@ -39,6 +39,9 @@ public class MainMenuMeths : MonoBehaviour
     {
         transform.localPosition = new Vector3(0, 0, -300);
         IsInGame = true;
+        GameObject playerInfo = new GameObject("PlayerInfo");
+        playerInfo.transform.parent = transform;
+        playerInfo.AddComponent<cMainPlayerInfo>();
         string[] icons = { "zhuye", "zhenrong", "renwu", "gongcheng", "richang", "zhaomu" };
         System.Action[] acts = { SetBtnMainZhuYe, () => SetBtnCardGroup(0), SetBtnMainNeiZheng,
             CreateGongChengZhanPage, SetBtnDailyTask, SetBtnMainBazaar };

@@ -838,8 +838,8 @@ internal class MeiRiQianDaoTurnTable : MonoBehaviour
             }
 
 			rewardObj = tmp.gameObject;
-            // Each icon is turned by -90 * i.
-            rewardObj.transform.Rotate(0, 0, -90 * i);
+            // Each icon is turned by -45 * i, the angle of its slot.
+            rewardObj.transform.Rotate(0, 0, -45 * i);
         }
     }
 

@@ -140,12 +140,15 @@ internal class MeiRiQianDaoTurnTablePanel : MyPanelBase
     }
 
     /// <summary>
-    /// Server reply to the claim; the spin component is created even when the result is not
-    /// "Succeed", but only success attaches EndAct.
+    /// Server reply to the claim; the wheel spins only on "Succeed".
     /// </summary>
     private void turntable(JsonData msg)
     {
         MsgFormat msgFormat = GameDataMng.JsonToObject<MsgFormat>(msg);
+        if (msgFormat.result != "Succeed")
+        {
+            return;
+        }
         MyDebug.Assert(msgFormat.Reward != null, "Assert error!");
         var table = ComUICtrl.CreateComponent<MeiRiQianDaoTurnTable>(transform, new Vector3(0, 0, -100));
         if (msgFormat.Reward != null)
@@ -220,8 +223,8 @@ internal class MeiRiQianDaoTurnTablePanel : MyPanelBase
                 }
             }
             tmpObj = f.gameObject;
-            // Turns icon i by -90*i degrees, e.g. slot 3 by -270.
-            tmpObj.transform.Rotate(0, 0, -90 * i);
+            // Turns icon i by -45*i degrees, the angle of its slot.
+            tmpObj.transform.Rotate(0, 0, -45 * i);
 
         }
     }

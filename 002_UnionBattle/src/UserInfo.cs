@@ -50,7 +50,7 @@ public class UserInfo
     public int firstFail;
 
     // ---- owned things: ID to data or count
-    public Dictionary<int, OneCardInfo> cards;
+    public Dictionary<int, OneCardInfo> cards = new Dictionary<int, OneCardInfo>();
     public Dictionary<int, OneEquipInfo> userEquip;
     public Dictionary<int, int> userItem;
     public Dictionary<int, int> userCardShred;

@@ -126,6 +126,7 @@ internal class VipWelfarePage : PageBase
             {
                 return;
             }
+            GameDataMng.UserInfo.VipRewardFlag = 0;
 
             bagReward tReward;
             if(GameDataMng.GameInfo.VipRewardConfig.TryGetValue(mCurVIPLevel, out tReward))

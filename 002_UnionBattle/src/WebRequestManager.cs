@@ -90,6 +90,13 @@ public class WebRequestManager : IWaitting
 				}
 				continue;
 			}
+			// The player's data that the request changed ("UserInfo": the changed members; a card gone as null) is
+			// laid onto the player before the callback reads it.
+			if (msg.ContainsKey("UserInfo") && GameDataMng.UserInfo != null)
+			{
+				JsonDataMapper.Fill(GameDataMng.UserInfo, msg["UserInfo"]);
+				GameDataMng.updateUserInfo();
+			}
 			if (request.mRequestCallback != null)
 			{
 				request.mRequestCallback(msg);

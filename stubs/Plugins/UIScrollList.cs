@@ -165,6 +165,8 @@ public class UIScrollList : MonoBehaviour
 			item.transform.parent = mover.transform;
 			item.transform.localRotation = Quaternion.identity;
 		}
+		// A row is built (started) as it joins the list, so it can be filled right after.
+		if (item is UIListItemContainer row && !row.Started) { row.Index = position; row.Start(); }
 		RepositionItems();
 	}
 
@@ -211,8 +213,7 @@ public class UIScrollList : MonoBehaviour
 		if (item == null) return;
 		PositionItems();
 		float target = PosOf(item);
-		// An item not started yet (added this frame) is snapped at the next Update, after its Start.
-		if (scrollTime <= 0f && !(item is UIListItemContainer c && !c.Started)) { ScrollListTo(target); Snapped(item); return; }
+		if (scrollTime <= 0f) { ScrollListTo(target); Snapped(item); return; }
 		glideFrom = scrollPos; glideTo = target; glideTime = 0; glideDuration = scrollTime; glideItem = item;
 		if (!autoScrolling && MoveStartDelegate != null) MoveStartDelegate();
 		autoScrolling = true;
@@ -224,7 +225,7 @@ public class UIScrollList : MonoBehaviour
 	{
 		if (!autoScrolling) return;
 		glideTime += Time.deltaTime;
-		float t = glideDuration > 0f ? Mathf.Clamp01(glideTime / glideDuration) : 1f;
+		float t = Mathf.Clamp01(glideTime / glideDuration);
 		ScrollListTo(EZAnimation.GetInterpolator(snapEasing)(t, glideFrom, glideTo - glideFrom, 1f));
 		if (t < 1f) return;
 		autoScrolling = false;
