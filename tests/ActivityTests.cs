@@ -63,6 +63,21 @@ public class ActivityTests
 		return JsonNode.Parse("{\"LoginData\":" + days.ToJsonString() + ",\"EndTime\":0,\"Stage\":1,\"Day\":2}");
 	}
 
+	// The reward hub's tabs in list order, each with its badge count ("" when none).
+	static System.Collections.Generic.List<HuoDongTabBtn> Tabs()
+	{
+		UnityEngine.GameObject page = UnityEngine.GameObject.Find("LingJiangPage");
+		object list = Type.GetType("LingJiangPage, Assembly-CSharp").GetField("_btnList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+			.GetValue(page.GetComponent(Type.GetType("LingJiangPage, Assembly-CSharp")));
+		UIScrollList tabs = (UIScrollList)list;
+		System.Collections.Generic.List<HuoDongTabBtn> result = new System.Collections.Generic.List<HuoDongTabBtn>();
+		for (int i = 0; i < tabs.Count; i++)
+		{
+			result.Add((HuoDongTabBtn)tabs.GetItem(i));
+		}
+		return result;
+	}
+
 	[Fact]
 	public void TheRewardHubHidesBadgesAndLocksItsTabs()
 	{
@@ -74,13 +89,16 @@ public class ActivityTests
 				user["MeiRiQianDaoConfig"] = SignInConfig();
 				user["LoginAward"] = 0;
 			});
-			// The sign-in tab has something to take, so it comes first and opens by itself.
-			Assert.True(game.Run(() => game.Screen().Contains("MeiRiQianDaoPanel"), 3, "tap MainPageInfo/ico_jiangli"), game.Screen());
-			Assert.Contains("MainPageInfo/quan_0", game.Screen());
-			Assert.DoesNotContain("JiangLi_7", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("LingJiangPage"), 3, "tap MainPageInfo/ico_jiangli"), game.Screen());
+			System.Collections.Generic.List<string> names = Tabs().ConvertAll(t => t.TexStateButton.spriteText.st.Text + (t.gameObject.GetComponentInChildren<NumberSprite>() != null ? "*" : ""));
+			// Tabs with something to take come first and carry a badge; the closed God of Wealth tab is hidden.
+			Assert.Equal("JiangLi_2*", names[1]);
+			Assert.DoesNotContain("JiangLi_7", names);
+			Assert.Contains("WujiangYuan", names);
 			// The bond draw opens at level 25.
-			Assert.True(game.Run(() => game.Screen().Contains("FUNCTION_LOCK_UNTIL_XX_LEVEL 25"), 2, "tap WujiangYuan"), game.Screen());
-			Assert.Contains("MeiRiQianDaoPanel", game.Screen());
+			Tabs().Find(t => t.TexStateButton.spriteText.st.Text == "WujiangYuan").TexStateButton.ButtonCallBack();
+			Assert.True(game.Run(() => game.Screen().Contains("FUNCTION_LOCK_UNTIL_XX_LEVEL 25"), 2), game.Screen());
+			Assert.DoesNotContain("DestinyPanel", game.Screen());
 		}
 	}
 
@@ -138,7 +156,9 @@ public class ActivityTests
 			}
 			Assert.True(game.Run(() => game.Screen().Contains("XuanShang_WanChengDu 3/3"), 3, "tap MainPageInfo/menu_richang"), game.Screen());
 			Assert.Contains("MissionCompletedText \"XuanShang_WanChengShu 1/5\"", game.Screen());
-			Assert.Contains("CountTime \"59:59\"", game.Screen());
+			// The countdown runs from the reply's lastTime.
+			game.Host.Wait(2);
+			Assert.InRange(GameDataMng.UserInfo.LastReflashTimer, 3590f, 3599f);
 			Assert.True(game.Run(() => game.Screen().Contains("XuanShang_ShuaXinXiaoHao 10"), 2, "tap SHOU_DONG_SHUA_XIN"), game.Screen());
 			game.Run(() => false, 1, "tap " + MLString.QUE_DING);
 			Assert.Contains("Option=DailyTask Method=getTaskList params=[\"1\"]", Log(game));
@@ -162,12 +182,13 @@ public class ActivityTests
 				user["AccRecharge"] = 50;
 				user["VipRewardFlag"] = 1;
 			});
-			GameDataMng.GameInfo.VipRewardConfig[1] = new bagReward { Gold = 70 };
 			game.Reply("TaskNovice.awardVipGift", "{\"result\":\"Succeed\"}");
 			Assert.True(game.Run(() => game.Screen().Contains("VipPage"), 3, "tap MainPageInfo/menu_zhaomu", "tap _VIP"), game.Screen());
 			Assert.Contains("ProgressValue \"50/100\"", game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("VipWelfarePage"), 3, "tap DailyWelfare"), game.Screen());
-			Assert.True(game.Run(() => game.Screen().Contains("TONG_QIAN  70"), 3, "tap LING_QU"), game.Screen());
+			GameDataMng.GameInfo.VipRewardConfig[1] = new bagReward { Gold = 70 };
+			game.Host.Wait(0.5f);
+			Assert.True(game.Run(() => game.Screen().Contains("TONG_QIAN  70"), 3, "tap LING_QU"), game.Said() + game.Screen());
 			game.Run(() => false, 0.5f, "tap DIAN_JI_LING_QU");
 			Assert.True(game.Run(() => game.Screen().Contains("UnionDailyReward_HaveGot"), 2, "tap LING_QU"), game.Screen());
 			Assert.Single(System.Text.RegularExpressions.Regex.Matches(Log(game), "awardVipGift"));

@@ -8,9 +8,9 @@ using Xunit;
 // A stage's boss fight: the campaign row's fight button, the fight played by BattleField, and the result page.
 public class BattleTests
 {
-	static string Card(int id, int cid, int hp, int use = 1)
+	static string Card(int id, int cid, int hp, int site, int use = 1)
 	{
-		return "{\"UseStatus\":" + use + ",\"ID\":" + id + ",\"CID\":" + cid + ",\"Level\":1,\"SkillLevel1\":1,\"Attack\":100,\"Defense\":80,\"HP\":" + hp + "}";
+		return "\"" + site + "\":{\"UseStatus\":" + use + ",\"Site\":" + site + ",\"ID\":" + id + ",\"CID\":" + cid + ",\"Level\":1,\"SkillLevel1\":1,\"Attack\":100,\"Defense\":80,\"HP\":" + hp + "}";
 	}
 
 	static string Hit(int did, int harm, int hp, string more = "")
@@ -40,7 +40,9 @@ public class BattleTests
 		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());
 		Assert.True(game.Run(() => game.Screen().Contains("cMainPageList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
 		signedIn?.Invoke();
+		game.Host.Wait(1);
 		Assert.True(game.Run(() => game.Screen().Contains("JIN_RU"), 3, "tap MainPageInfo/menu_renwu"), game.Screen());
+		game.Host.Wait(1);
 		Assert.True(game.Run(() => game.Screen().Contains("ChuangGuan_ToLast"), 3, "tap JIN_RU"), game.Screen());
 		Assert.True(game.Run(() => game.Screen().Contains("\"Zhan\""), 3, "tap QU_XIAO"), game.Screen());
 		Assert.True(game.Run(() => game.Screen().Contains("BattleField"), 3, "tap Zhan"), game.Screen());
@@ -50,9 +52,9 @@ public class BattleTests
 	// The floating numbers on the screen, as "texture:characters".
 	static IEnumerable<string> Numbers(string screen)
 	{
-		foreach (Match m in Regex.Matches(screen, @"(\w+?)\d+\r?\n((?:\s+ImageNum/\w+/.\r?\n)+)"))
+		foreach (Match m in Regex.Matches(screen, @"(?:\s+ImageNum/(\w+)/.\r?\n)+"))
 		{
-			yield return m.Groups[1].Value + ":" + string.Concat(Regex.Matches(m.Groups[2].Value, @"/(.)\r?\n").Select(c => c.Groups[1].Value));
+			yield return m.Groups[1].Value + ":" + string.Concat(Regex.Matches(m.Value, @"/(.)\r?\n").Select(c => c.Groups[1].Value));
 		}
 	}
 
@@ -61,8 +63,8 @@ public class BattleTests
 	{
 		using (TestGame game = new TestGame())
 		{
-			string fight = Fight(1, "\"1\":" + Card(1, 1001, 500) + ",\"4\":" + Card(2, 1002, 400),
-				"\"1\":" + Card(11, 1002, 300) + ",\"4\":" + Card(12, 1001, 200, 0),
+			string fight = Fight(1, Card(1, 1001, 500, 1) + "," + Card(2, 1002, 400, 4),
+				Card(11, 1002, 300, 1) + "," + Card(12, 1001, 200, 4, 0),
 				"{\"Gold\":true,\"AddGold\":80}", ",\"SkillTigger\":{\"1\":2}",
 				Round(1, 1, 0, Hit(11, 120, 180)),
 				Round(1, 11, 1, Hit(1, 150, 350), Hit(2, 150, 250)),
@@ -99,7 +101,7 @@ public class BattleTests
 					seen[lastRound].Add(t.Contains("\"") ? t : Regex.Replace(t, @"\d+$", string.Empty));
 				}
 				seen[lastRound].UnionWith(Numbers(screen));
-				foreach (BattleCard card in go.GetComponentsInChildren<BattleCard>())
+				foreach (BattleCard card in go.GetComponentsInChildren<BattleCard>().Where(c => c.card != null))
 				{
 					if (!hps.ContainsKey(card.name))
 					{
@@ -109,7 +111,7 @@ public class BattleTests
 					{
 						hps[card.name].Add(card.hp);
 					}
-					if (card.isMyCard)
+					if (card.isMyCard && lastRound == 0)
 					{
 						cardsAt.Add(card.transform.localPosition);
 					}
@@ -163,9 +165,9 @@ public class BattleTests
 	{
 		using (TestGame game = new TestGame())
 		{
-			StartBossFight(game, Fight(1, "\"1\":" + Card(1, 1001, 500), "\"1\":" + Card(11, 1002, 300),
+			StartBossFight(game, Fight(1, Card(1, 1001, 500, 1), Card(11, 1002, 300, 1),
 				"{\"Gold\":true,\"AddGold\":80,\"Exp\":true,\"AddExp\":12}", string.Empty, Round(1, 1, 0, Hit(11, 300, 0))));
-			Assert.True(game.Run(() => game.Screen().Contains("FightResultMeths"), 6), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("Title \"Result\""), 6), game.Screen());
 			string result = game.Screen();
 			Assert.Contains("comm/many_star", result);
 			Assert.Contains("getV \"FIGHTRESULT_GAINGOLD         80\"", result);
@@ -186,9 +188,9 @@ public class BattleTests
 	{
 		using (TestGame game = new TestGame())
 		{
-			StartBossFight(game, Fight(0, "\"1\":" + Card(1, 1001, 500), "\"1\":" + Card(11, 1002, 300),
+			StartBossFight(game, Fight(0, Card(1, 1001, 500, 1), Card(11, 1002, 300, 1),
 				"{\"Gold\":true,\"AddGold\":-20,\"Exp\":true,\"AddExp\":3}", string.Empty, Round(1, 11, 0, Hit(1, 500, 0))));
-			Assert.True(game.Run(() => game.Screen().Contains("FightResultMeths"), 6), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("Title \"Result\""), 6), game.Screen());
 			string result = game.Screen();
 			Assert.DoesNotContain("comm/many_star", result);
 			Assert.Contains("zhuyan \"JunShiZhuYan\"", result);

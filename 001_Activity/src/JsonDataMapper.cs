@@ -50,7 +50,8 @@ public static class JsonDataMapper
 
 		object obj = Activator.CreateInstance(type);
 		IDictionary dict = obj as IDictionary;
-		Type[] args = type.IsGenericType ? type.GetGenericArguments() : null;
+		// A class deriving from Dictionary<K, V> (UnionBattle.RankList) takes its key and value types from its base.
+		Type[] args = (type.IsGenericType || type.BaseType == null ? type : type.BaseType).GetGenericArguments();
 		foreach (DictionaryEntry entry in (IDictionary)data)
 		{
 			string name = (string)entry.Key;
@@ -92,7 +93,14 @@ public static class JsonDataMapper
 				continue;
 			}
 			FieldInfo field = type.GetField((string)entry.Key, BindingFlags.Public | BindingFlags.Instance);
-			if (field == null) continue;
+			if (field == null)
+			{
+				// A writable property (OneEquipInfo.Site, CardID, ...) is set through its setter, as ReadValue does.
+				PropertyInfo prop = type.GetProperty((string)entry.Key, BindingFlags.Public | BindingFlags.Instance);
+				if (prop != null && prop.GetSetMethod() != null)
+					prop.SetValue(obj, ReadValue(prop.PropertyType, value), null);
+				continue;
+			}
 			object current = field.GetValue(obj);
 			if (value != null && value.IsObject && current != null && !field.FieldType.IsValueType) Fill(current, value);
 			else field.SetValue(obj, ReadValue(field.FieldType, value));

@@ -215,9 +215,7 @@ public class BazaarPage : PageBase
         {
             if (shouchong != null)
             {
-                // Destroys the Goblin component only, and the field is not cleared, so the badge
-                // is not re-created while it still reads non-null.
-                UnityEngine.Object.Destroy(shouchong);
+                UnityEngine.Object.Destroy(shouchong.gameObject);
             }
         }
     }

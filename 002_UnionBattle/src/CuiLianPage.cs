@@ -431,9 +431,7 @@ public class CuiLianPage : StrengthPage
 			return;
 		}
 		
-		// This check compares against Gold, while the displayed balance and the red warning above
-		// use YuanBao.
-		if (_needGold > GameDataMng.UserInfo.Gold) {
+		if (_needGold > GameDataMng.UserInfo.YuanBao) {
 			ComUICtrl.CreatePopTip (MLString.ZhuangBeiSelect_NoYuanBao);
 			return;
 		}

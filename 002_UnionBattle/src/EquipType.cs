@@ -5,6 +5,6 @@ public enum EquipType
 {
     All = 0,
     WuQi = 1,
-    FangJu = 2,
-    BaoWu = 3,
+    FangJu = 3,
+    BaoWu = 2,
 }

@@ -46,7 +46,7 @@ public class LianHuaEquipRule : EquipFilterAndTaxisFactory
             // Sorts in descending order by Fate, then Grade, Attribute, EquipOrgID and EquipID, so
             // the first entry is the highest-ranked item.
             bool ascendingSort = false;
-            comparer = new EquipComparer(ascendingSort, new string[] {
+            comparer = new EquipComparer(!ascendingSort, new string[] {
                 "Fate",
                 "Grade",
                 "Attribute",

@@ -62,7 +62,7 @@ public class LianHuaWuJiangRule : WuJiangFilterAndTaxisFactory
         {
             // Sorts in descending order by Grade, then Attack_Defence_HP, then OrgID.
             bool ascendingSort = false;
-            comparer = new WuJiangComparer(ascendingSort, new string[] {
+            comparer = new WuJiangComparer(!ascendingSort, new string[] {
                 "Grade",
                 "Attack_Defence_HP",
                 "OrgID" });

@@ -25,8 +25,8 @@ public class MysticalShopPage : PageBase
     /// </summary>
     private bool isReflesh = false;
     /// <summary>
-    /// Only Update sets this, to stop a new request every frame while the countdown stays at or
-    /// below zero; the callback clears it.
+    /// Set with each fetch of an expired countdown, to stop a new request every frame while the
+    /// countdown stays at or below zero; the callback clears it.
     /// </summary>
     private bool isRequesting = false;
 
@@ -132,6 +132,7 @@ public class MysticalShopPage : PageBase
         if (GameDataMng.UserInfo.MysticalShopCtime <= 0)
         {
             isReflesh = true;
+            isRequesting = true;
             WebRequestHelper.GetMysticalShopGoods(callback);
         }
         else if (GameDataMng.UserInfo.MysticalShopGoods == null)

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Logic.EntityComponent;
 using UnityEngine;
 
 /// <summary>
@@ -49,7 +50,7 @@ public class OverServerPage : PageBase
     public override void Start()
     {
         // 创建标题栏
-        CreateTitle2(base.gameObject, -220,MLString.OverServer, string.Empty, null, MLString.FAN_HUI,new System.Action(MainMenuMeths.Inst.SetBtnMainZhuYe));
+        new Title(base.gameObject, -220,MLString.OverServer, string.Empty, null, MLString.FAN_HUI,new System.Action(MainMenuMeths.Inst.SetBtnMainZhuYe));
 
         CreateTabs(base.gameObject);
         SwitchTab(0);

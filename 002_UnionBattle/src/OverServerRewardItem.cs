@@ -62,10 +62,11 @@ class OverServerRewardItem : UIListItemContainer
                     if (GameDataMng.UserInfo.OverServerFlags.ContainsKey(config.Point))
                     {
                         // If the activity has closed, the end tip shows and the player is sent
-                        // home, but the checks below still run.
+                        // home.
                         if(!UserInfoUtils.IsActivityOpen(501))
                         {
                             showActivityEnd();
+                            return;
                         }
                         
                         if (GameDataMng.UserInfo.OverServerFlags[config.Point] != 1)

@@ -146,6 +146,7 @@ public class ShangDianItem : DaoJuNodeBase
         }
 
 
+        mBuyBtn.controlIsEnabled = true;
         //根据礼包判断剩余购买数量，设置可购买状态
         if (UserInfoUtils.isGeneralGift(itemInfo))
         {
@@ -190,10 +191,9 @@ public class ShangDianItem : DaoJuNodeBase
                     if (flag == 0 || item_count == 0)
                     {
                         mBuyBtn.SetGray();
-                        // Clearing the callback blocks clicks as well as graying the button.
-                        // SetCommon elsewhere does not restore it; only a fresh row gets a
-                        // callback.
-                        mBuyBtn.ButtonCallBack = null;
+                        // Disabling blocks clicks as well as graying the button; a reused row
+                        // is enabled again above.
+                        mBuyBtn.controlIsEnabled = false;
                     }
                     else
                     {
@@ -222,14 +222,14 @@ public class ShangDianItem : DaoJuNodeBase
                 if (item_count == 0)
                 {
                     mBuyBtn.SetGray();
-                    mBuyBtn.ButtonCallBack = null;
+                    mBuyBtn.controlIsEnabled = false;
                 }
                 else
                 {
                     mBuyBtn.SetCommon();
                 }
             }
-            else
+            else if (GameDataMng.UserInfo.user_config == null || !GameDataMng.UserInfo.user_config.ContainsKey(itemInfo.ID))
             {
                 limit_num.Text = null;
                 _limit.Text = null;

@@ -368,7 +368,7 @@ public class UnionPage : UnionPageBase
         else if (stage == "warin")
         {
             UnionBattle.UnionBattleInfo battleInfo =
-                JsonMapper.ToObject<UnionBattle.UnionBattleInfo>(data.ToJson());
+                GameDataMng.JsonToObject<UnionBattle.UnionBattleInfo>(data);
 
             // The round state is copied into the shared union info and the round-end check is
             // reset before the battle panel reads them.

@@ -659,12 +659,10 @@ class XiLianPage : PageBase
         else
         {
             Cost curCost = CostList[_webParam];
-            // This tip does not return, so execution falls through to the checks below. The later
-            // else-if chain repeats the same condition for premium rolls, and it is the chain that
-            // blocks the request.
             if (_equipInfo.Potential <= 0 && _equipInfo.Flaw <= 0)
             {
                 ComUICtrl.CreatePopTip(MLString.XiLian_BuNengXiLian);
+                return;
             }
             // Potential gate for the chosen mode: a single roll needs 0, a ten-roll needs 10 * 5 =
             // 50. Silver rolls check Potential alone against it; premium rolls check Potential +

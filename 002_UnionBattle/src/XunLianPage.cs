@@ -488,9 +488,7 @@ public class XunLianPage : StrengthPage
 
     private void checkYinLiang()
     {
-        // This gate compares the undiscounted cost with the player's gold, so it can refuse a
-        // training whose discounted price the player could afford.
-        if (getNeedGold() > GameDataMng.UserInfo.Gold)
+        if (getCurNeedGold() > GameDataMng.UserInfo.Gold)
         {
             Tip tip = MyPanelBase.CreatePopTip<Tip>(new Vector3(0f, 50f, 0f), null);
             tip.SetData(MLString.EQUIP_STRENGTHEN_WRONG, 2.5f);
@@ -762,11 +760,7 @@ public class XunLianPage : StrengthPage
                     CardImageBtnCallback(cardButton, cardTempObj, cardInfoTemp, cardID);
                     // The discount label is in tenths: a Discount of 0.8 becomes 8, and 10 means
                     // no event, so no discount suffix is added to the cost text.
-                    int discount = 10;
-                    if(GameDataMng.UserInfo.Activity.Config.XunlianDazheInfo != null)
-                    {
-						discount = (int)(GameDataMng.UserInfo.Activity.Config.XunlianDazheInfo.Discount*10);
-					}
+                    int discount = (int)(UserInfoUtils.getXunlianDazhe()*10);
 				if(discount == 10)
                 	xuYaoYinLiang.Text =MLString.SUOXU_TONGQIAN +(getCurNeedGold()>GameDataMng.UserInfo.Gold? 
                 	    MLString.COMMON_RED:MLString.TIAOZHAN_ORANGE)+getCurNeedGold();
@@ -931,6 +925,11 @@ public class XunLianPage : StrengthPage
 
                         cardTempObj.SetGray();
                         QiangHuaCardList.Add(cardTempObj.gameObject);
+                        if (IsSameSkill(cardInfoTemp.OrgSkill1,mainCardSkillID))
+                        {
+                            skillCnt++;
+                        }
+				expOfCard+= Math.Round(1.0/Math.Sqrt(Math.Sqrt(GameDataMng.UserInfo.cards[mainCardID].Level+1))*(20+(cardInfoTemp.Level+1)*10+cardInfoTemp.Soul*2/(cardInfoTemp.Grade+1)));
                     }
                     else
                     {
@@ -945,12 +944,6 @@ public class XunLianPage : StrengthPage
                         Tip tip = MyPanelBase.CreatePopTip<Tip>(new Vector3(0f, 50f, 0f), null);
                         tip.SetData(MLString.TuFeiDan_BuZuo, 2.5f);
                     }
-					
-                    if (IsSameSkill(cardInfoTemp.OrgSkill1,mainCardSkillID))
-                    {
-                        skillCnt++;
-                    }
-				expOfCard+= Math.Round(1.0/Math.Sqrt(Math.Sqrt(GameDataMng.UserInfo.cards[mainCardID].Level+1))*(20+(cardInfoTemp.Level+1)*10+cardInfoTemp.Soul*2/(cardInfoTemp.Grade+1)));
                 }
             }
             else if (cardButton.getState() == 2)
@@ -1080,19 +1073,13 @@ public class XunLianPage : StrengthPage
     }
 	
 	/// <summary>
-	/// Cost as shown and checked on screen: the event Discount is a factor (for example 0.8)
-	/// applied to the full cost and truncated. With 2040 coins and a 0.8 discount this gives 1632.
+	/// Cost as shown and checked on screen: inside the discount's time window the event Discount is
+	/// a factor (for example 0.8) applied to the full cost and truncated. With 2040 coins and a 0.8
+	/// discount this gives 1632.
 	/// </summary>
 	private int getCurNeedGold()
     {
-        if(GameDataMng.UserInfo.Activity.Config.XunlianDazheInfo == null)
-        {
-            return getNeedGold();
-        }
-        else
-        {
-            return (int)(getNeedGold()*GameDataMng.UserInfo.Activity.Config.XunlianDazheInfo.Discount);
-        }
+        return (int)(getNeedGold()*UserInfoUtils.getXunlianDazhe());
 	}
 	
 	/// <summary>

@@ -29,7 +29,7 @@ public class XunlianEffect : PageBase
     {
         base.Start();
         ComUICtrl.CreateWuJiang(gameObject, mainCard.OrgAttr, new Vector3(0, 60, -5));
-        AddLine(0, MLString.DENG_JI, oldLev, mainCard.Level);
+        AddLine(0, MLString.DENG_JI, oldLev + 1, mainCard.Level + 1);
         AddLine(1, MLString.JING_YAN, oldExp, mainCard.Exp);
         AddLine(2, MLString.GONG_JI, oldAtt, mainCard.Attack);
         AddLine(3, MLString.FANG_YU, oldDef, mainCard.Defence);

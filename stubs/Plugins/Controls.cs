@@ -140,7 +140,14 @@ public abstract class AutoSpriteControlBase : ControlBase
 	public override EZTransitionList GetTransitions(int index) { return index >= 0 && index < transitions.Length ? transitions[index] : null; }
 	public override EZTransitionList[] Transitions { get { return transitions; } set { transitions = value; } }
 
-	public AutoSpriteControlBase spriteMesh { get { return this; } }
+	// The control's drawn sprite: hiding it stops the drawing only; the control still takes input.
+	public class SpriteMesh
+	{
+		readonly AutoSpriteControlBase owner;
+		public SpriteMesh(AutoSpriteControlBase owner) { this.owner = owner; }
+		public void Hide(bool tf) { if (owner.renderer != null) owner.renderer.enabled = !tf; }
+	}
+	public SpriteMesh spriteMesh { get { return new SpriteMesh(this); } }
 
 	public virtual void SetSize(float w, float h) { width = w; height = h; UpdateCollider(); }
 

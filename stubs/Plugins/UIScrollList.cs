@@ -181,6 +181,8 @@ public class UIScrollList : MonoBehaviour
 		if (!items.Remove(item)) return;
 		if (snappedItem == item) snappedItem = null;
 		bool proxy = proxies.Remove(item);
+		// A proxy's pooled node goes with it when the list destroys its items.
+		if (proxy && destroy && item.gameObject != null) Destroy(item.gameObject);
 		if (!proxy && item.gameObject != null)
 		{
 			if (destroy) Destroy(item.gameObject);

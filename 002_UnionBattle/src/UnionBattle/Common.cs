@@ -86,7 +86,7 @@ namespace UnionBattle
         }
         private static void viewRewardCallback(JsonData data)
         {
-            Rewards rewards = JsonMapper.ToObject<Rewards>(data.ToJson());
+            Rewards rewards = GameDataMng.JsonToObject<Rewards>(data);
             UnionPage.Inst.SwitchPanel(UnionPanel.BattleReward, rewards);
         }
 
@@ -96,7 +96,7 @@ namespace UnionBattle
         }
         private static void refleshCallback(JsonData data)
         {
-            UnionBattleInfo battleInfo = JsonMapper.ToObject<UnionBattleInfo>(data.ToJson());
+            UnionBattleInfo battleInfo = GameDataMng.JsonToObject<UnionBattleInfo>(data);
             UnionPage.Inst.SwitchPanel(UnionPanel.UnionBattle, battleInfo);
         }
 
@@ -106,7 +106,7 @@ namespace UnionBattle
         }
         private static void viewHistoryCallback(JsonData data)
         {
-            ResultInfo result = JsonMapper.ToObject<ResultInfo>(data.ToJson());
+            ResultInfo result = GameDataMng.JsonToObject<ResultInfo>(data);
             UnionPage.Inst.SwitchPanel(UnionPanel.BattleResult, result);
         }
 
@@ -137,7 +137,7 @@ namespace UnionBattle
         }
         private static void fightCallback(JsonData data, int unionId)
         {
-            OpponentList ol = JsonMapper.ToObject<OpponentList>(data.ToJson());
+            OpponentList ol = GameDataMng.JsonToObject<OpponentList>(data);
             UnionPage.Inst.SwitchPanel(UnionPanel.BattleOpponent, ol, unionId);
         }
 

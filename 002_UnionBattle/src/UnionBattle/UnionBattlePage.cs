@@ -561,7 +561,7 @@ namespace UnionBattle
 
 		private void viewRankListCallback(LitJson.JsonData data)
         {
-            var rankList = LitJson.JsonMapper.ToObject<RankList>(data.ToJson());
+            var rankList = GameDataMng.JsonToObject<RankList>(data);
 			UnionPage.Inst.SwitchPanel(UnionPanel.BattleRank, rankList);
 		}
 

@@ -1,0 +1,207 @@
+using System;
+using System.IO;
+using System.Text.Json.Nodes;
+using Xunit;
+
+public class GuildTests
+{
+	// Signs in as a level-20 member (chief, PLevel 1) of guild 7; edit changes the guild member first.
+	static void SignIn(TestGame game, Action<JsonObject> edit = null)
+	{
+		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
+		user["Level"] = 20;
+		user["UnionRewardFlag"] = 1;
+		user["Chagne_captain"] = 1;
+		user["userItem"] = JsonNode.Parse("{\"24\":1}");
+		user["UnionShopLimit"] = new JsonObject();
+		user["UnionShop_level_num"] = new JsonObject();
+		user["UnionShopLimit_can_buy"] = JsonNode.Parse("{\"1\":2,\"3\":1}");
+		user["Activity"] = JsonNode.Parse("{\"Notice\":{},\"Config\":{\"TaskAward\":{\"ID\":0,\"Num\":0}}}");
+		JsonObject member = JsonNode.Parse("{\"ID\":10001,\"UnionID\":7,\"NickName\":\"player10001\",\"PLevel\":1,\"BuyPoint\":300,\"Medal\":40,"
+			+ "\"UnionScore\":500,\"PrayerLevel\":1,\"PrayerLeft\":3,\"IdioMission\":{\"1\":{\"ID\":1,\"MapID\":1,\"Complete\":0,\"Flag\":0},"
+			+ "\"2\":{\"ID\":2,\"MapID\":2,\"Complete\":100,\"Flag\":1},\"3\":{\"ID\":3,\"MapID\":1,\"Complete\":100,\"Flag\":2},"
+			+ "\"4\":{\"ID\":4,\"MapID\":3,\"Complete\":0,\"Flag\":0}}}").AsObject();
+		if (edit != null)
+		{
+			edit(member);
+		}
+		JsonObject union = JsonNode.Parse("{\"ID\":7,\"Name\":\"GUILD_7\",\"Level\":2,\"Exp\":2500,\"ChairmanName\":\"player10001\",\"Notice\":\"NOTICE_7\","
+			+ "\"MemberNum\":12,\"Rank\":3,\"AutoAdmit\":1,\"ReMissionTimes\":2}").AsObject();
+		union["UnionMember"] = member;
+		user["Union"] = union;
+		game.Reply("logIn", user.ToJsonString());
+		Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")));
+		game.Host.Wait(1);
+		Assert.True(game.Run(() => game.Screen().Contains("cMainPageList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+	}
+
+	static void OpenGuild(TestGame game)
+	{
+		Assert.True(game.Run(() => game.Screen().Contains("UnionHomePage"), 3, "tap MainPageInfo/mid_botton_7"), game.Screen());
+	}
+
+	static string Log(TestGame game)
+	{
+		return File.ReadAllText(game.Log);
+	}
+
+	[Fact]
+	public void TheHubShowsTheGuildUpgradesItAndListsApplicants()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.unionApplyList", "{\"result\":\"Succeed\",\"Rank\":\"3\",\"PlayerInfo\":{\"20001\":{\"ID\":20001,\"NickName\":\"player20001\"}}}");
+			game.Reply("Union.unionUpgrade", "{\"result\":\"Succeed\"}");
+			SignIn(game);
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("UnionApplyTip 1")), game.Screen());
+			string screen = game.Screen();
+			Assert.Contains("Title \"UnionInfo_Level3 GUILD_7 2\"", screen);
+			Assert.Contains("exp \"2500/2000\"", screen);
+			Assert.Contains("Info \"12/25\"", screen);
+			Assert.Contains("UnionGongGao NOTICE_7", screen);
+			Assert.Contains("Union/Home/btn_shenmiao", screen);
+			Assert.True(game.Run(() => game.Screen().Contains("UnionUpgradePage"), 3, "tap UnionUpgrade"), game.Screen());
+			Assert.Contains("Option=Union Method=unionUpgrade params=[\"7\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("Name \"player20001\""), 3, "tap Union/Home/tishi_bg"), game.Screen());
+		}
+	}
+
+	[Fact]
+	public void TheAssistantRenamesTheGuildSetsAutoAdmitAndAsksForTheLead()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.unionEditName", "{\"result\":\"Succeed\",\"ErrorType\":\"1\"}");
+			game.Reply("Union.unionEditAutoAdmit", "{\"result\":\"Succeed\"}");
+			game.Reply("Union.applicationCaptain", "{\"result\":\"Succeed\"}");
+			SignIn(game, member => member["PLevel"] = 2);
+			OpenGuild(game);
+			game.Run(() => game.Screen().Contains("AssistObj"), 2, "tap Union/Home/btn_xiaomishu");
+			Assert.True(game.Run(() => game.Screen().Contains("NameObj"), 2, "tap Union_ChangName"), game.Screen());
+			// The field takes ten characters at most; "1" means the name is taken.
+			Assert.True(game.Run(() => game.Screen().Contains("UnionCreate_Repeat"), 3, "type UITextField NEWGUILD_LONGNAME", "tap XIU_GAI"), game.Screen());
+			Assert.Contains("Method=unionEditName params=[\"7\",\"NEWGUILD_L\"]", Log(game));
+			game.Reply("Union.unionEditName", "{\"result\":\"Succeed\"}");
+			Assert.True(game.Run(() => game.Screen().Contains("Title \"NEWGUILD_L\""), 3, "tap XIU_GAI"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("ShenQing_Success"), 3, "tap _TuanZhang_BianGeng", "tap 确定"), game.Screen());
+			Assert.Contains("Option=Union Method=applicationCaptain", Log(game));
+			Assert.True(game.Run(() => !game.Screen().Contains("AssistObj"), 3, "tap CommonBtnUI/select_big", "tap ZhaoMuUI/botton_guanbi"), game.Screen());
+			Assert.Contains("Method=unionEditAutoAdmit params=[\"7\",\"2\"]", Log(game));
+		}
+	}
+
+	[Fact]
+	public void MissionsListTheOpenOnesAndReroll()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.ResetUnionMap", "{\"result\":\"Succeed\"}");
+			game.Reply("Union.ReUnionMap", "{\"result\":\"Succeed\"}");
+			SignIn(game);
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("UnionRemission_Times 2"), 3, "tap Union/Home/btn_neizheng"), game.Screen());
+			string screen = game.Screen();
+			Assert.Contains("Option=Union Method=ResetUnionMap params=[\"7\",\"0\"]", Log(game));
+			Assert.Contains("MISSION_2", screen);
+			Assert.DoesNotContain("MISSION_3", screen);
+			// Only mission 2 waits for its reward; the collected one (Flag 2) does not.
+			Assert.Equal(1, screen.Split("Text \"UnionMission_Ereward\"").Length - 1);
+			Assert.True(game.Run(() => game.Screen().Contains("UnionRemission_Success2"), 3, "tap JunShiZhuYan/tiao_1", "tap 确定"), game.Screen());
+			Assert.Contains("Option=Union Method=ReUnionMap params=[\"7\"]", Log(game));
+		}
+	}
+
+	[Fact]
+	public void ThePrayerShowsTheRewardAndTheTempleShopSells()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.templeWield", "{\"result\":\"Succeed\",\"BaseScore\":10,\"AddScore\":2,\"buffLevel\":2,\"Medal\":5,\"Reward\":{\"Gold\":100}}");
+			JsonObject goods = new JsonObject();
+			for (int i = 0; i < 6; i++)
+			{
+				goods[i.ToString()] = JsonNode.Parse("{\"id\":" + (100 + i) + ",\"item_type\":\"Item\",\"item_id\":4,\"item_count\":1,\"costGongxian\":50,\"had_buy\":0}");
+			}
+			game.Reply("TempleShop.getGoods", "{\"result\":\"Succeed\",\"goods\":" + goods.ToJsonString() + "}");
+			game.Reply("TempleShop.Purchase", "{\"result\":\"Succeed\",\"Reward\":{\"Item\":{\"4\":1}}}");
+			SignIn(game);
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("UnionTemple_Left 3"), 3, "tap Union/Home/btn_shenmiao"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("TempleShopPanel"), 8, "tap Union/Temple/chouqian_0"), game.Screen());
+			Assert.Contains("name \"TONG_QIAN  100\"", game.Screen());
+			Assert.Equal(6, game.Screen().Split("ItemName \"ITEM_4\"").Length - 1);
+			game.Run(() => !game.Screen().Contains("BaoXiang"), 2, "tap ShouYe/shouyeBg");
+			Assert.True(game.Run(() => game.Screen().Contains("QUE_REN_GOU_MAI"), 2, "tap GoblinBtn"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("name \"ITEM_4  x1\""), 3, "tap QUE_REN"), game.Screen());
+			Assert.Contains("Option=TempleShop Method=Purchase", Log(game));
+		}
+	}
+
+	[Fact]
+	public void TheGuildShopHasThreeTabsAndSells()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.getChangeableShopItem", "{\"1\":{\"ID\":1,\"Type\":3,\"ItemID\":4,\"Category\":1,\"Sort\":5,\"NeedUnionLevel\":1,\"PersonalScore\":50},"
+				+ "\"2\":{\"ID\":2,\"Type\":3,\"ItemID\":9,\"Category\":2,\"Sort\":2,\"NeedUnionLevel\":1,\"PersonalMedal\":5},"
+				+ "\"3\":{\"ID\":3,\"Type\":3,\"ItemID\":9,\"Category\":1,\"Sort\":3,\"NeedUnionLevel\":1,\"PersonalScore\":20,\"StartTime\":1600000000,\"EndTime\":2000000000},"
+				+ "\"4\":{\"ID\":4,\"Type\":3,\"ItemID\":4,\"Category\":1,\"Sort\":4,\"NeedUnionLevel\":3,\"PersonalScore\":20}}");
+			game.Reply("Union.toBuyItem", "{\"result\":\"Succeed\",\"bag\":{\"Item\":{\"9\":1}}}");
+			SignIn(game);
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("daoJuName"), 3, "tap Union/Home/btn_junku"), game.Screen());
+			Assert.Contains("UnionShop_CurGongXian 300", game.Screen());
+			Assert.Contains("UnionShop_LevelLimit", game.Screen());
+			game.Host.Execute("tap Union_WeekLimit");
+			Assert.Contains("UnionShop_CurXunZhang 40", game.Screen());
+			// Back on the first tab its three goods show once each.
+			Assert.True(game.Run(() => game.Screen().Contains("UnionShop_CurGongXian 300"), 2, "tap Union_GongXian"), game.Screen());
+			Assert.Equal(3, game.Screen().Split("daoJuName").Length - 1);
+			// The first good is the timed one, with one left today.
+			Assert.True(game.Run(() => game.Screen().Contains("name \"ITEM_9  x1\""), 3, "tap QING_XUAN_ZE_GOU_MAI"), game.Screen());
+			Assert.Contains("Option=Union Method=toBuyItem params=[\"3\",\"1\"]", Log(game));
+		}
+	}
+
+	[Fact]
+	public void NoticesShowTenToAPageAndRunInTheTicker()
+	{
+		using (TestGame game = new TestGame())
+		{
+			JsonObject notices = new JsonObject();
+			for (int i = 1; i <= 12; i++)
+			{
+				notices[i.ToString()] = JsonNode.Parse("{\"UserID\":10001,\"Title\":\"T\",\"Content\":\"NOTE_" + i + "\",\"Time\":" + (1700000000 - i * 3600) + "}");
+			}
+			game.Reply("Union.unionGetNotice", "{\"result\":\"Succeed\",\"Notice\":" + notices.ToJsonString() + "}");
+			SignIn(game);
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("GongGao \"《动态》NOTE_"), 5), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("pageinfo \"1/2\""), 3, "tap Union/Home/btn_tuanyuan"), game.Screen());
+			Assert.Contains("Name \"NOTE_10\"", game.Screen());
+			Assert.DoesNotContain("Name \"NOTE_11\"", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("pageinfo \"2/2\""), 3, "tap CommonBg/jiantou"), game.Screen());
+			Assert.Contains("Name \"NOTE_12\"", game.Screen());
+		}
+	}
+
+	[Fact]
+	public void TheDailyGuildRewardIsClaimedAndErrorOneClearsTheGuild()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("TaskNovice.awardUnionReward", "{\"result\":\"Succeed\"}");
+			SignIn(game);
+			Assert.True(game.Run(() => game.Screen().Contains("UnionDailyReward"), 3, "tap MainPageInfo/ico_jiangli"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("UnionDailyReward_CurLevel 2"), 3, "tap UnionDailyReward"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("name \"TONG_QIAN  2000\""), 3, "tap LING_QU"), game.Screen());
+			Assert.Contains("Option=TaskNovice Method=awardUnionReward", Log(game));
+			game.Reply("TaskNovice.awardUnionReward", "{\"result\":\"Succeed\",\"Error\":\"1\"}");
+			game.Run(() => !game.Screen().Contains("BaoXiang"), 2, "tap ShouYe/shouyeBg");
+			Assert.True(game.Run(() => game.Screen().Contains("UnionDailyReward_BeKicked"), 3, "tap LING_QU"), game.Screen());
+			Assert.Contains("UnionDailyReward_Apply", game.Screen());
+			Assert.Equal(0, GameDataMng.UserInfo.Union.ID);
+		}
+	}
+}
