@@ -28,6 +28,12 @@ public class ActivityTests
 		return File.ReadAllText(game.Log);
 	}
 
+	// Opens the reward hub, which first fetches the novice task state (TaskNovice/showRewardState).
+	static void OpenHub(TestGame game)
+	{
+		Assert.True(game.Run(() => game.Screen().Contains("HuoDongTabBtn"), 3, "tap MainPageInfo/ico_jiangli"), game.Screen());
+	}
+
 	[Fact]
 	public void NoticesShowFiveToAPageWithTheLinkAndClaimTheReward()
 	{
@@ -89,7 +95,7 @@ public class ActivityTests
 				user["MeiRiQianDaoConfig"] = SignInConfig();
 				user["LoginAward"] = 0;
 			});
-			Assert.True(game.Run(() => game.Screen().Contains("LingJiangPage"), 3, "tap MainPageInfo/ico_jiangli"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("HuoDongTabBtn"), 3, "tap MainPageInfo/ico_jiangli"), game.Screen());
 			System.Collections.Generic.List<string> names = Tabs().ConvertAll(t => t.TexStateButton.spriteText.st.Text + (t.gameObject.GetComponentInChildren<NumberSprite>() != null ? "*" : ""));
 			// Tabs with something to take come first and carry a badge; the closed God of Wealth tab is hidden.
 			Assert.Equal("JiangLi_2*", names[1]);
@@ -114,7 +120,8 @@ public class ActivityTests
 				user["LoginEveryDayIsComplete"] = 0;
 			});
 			game.Reply("TaskNovice.awardQiandao", "{\"result\":\"Succeed\"}");
-			Assert.True(game.Run(() => game.Screen().Contains("DI_JI_TIAN 7"), 3, "tap MainPageInfo/ico_jiangli", "tap JiangLi_2"), game.Screen());
+			OpenHub(game);
+			Assert.True(game.Run(() => game.Screen().Contains("DI_JI_TIAN 7"), 3, "tap JiangLi_2"), game.Screen());
 			// Days 1 and 2 are stamped; today is day 3, worth 300.
 			Assert.Equal(2, game.Screen().Split("HuoDong/shoudao").Length - 1);
 			Assert.True(game.Run(() => game.Screen().Contains("TONG_QIAN  300"), 3, "tap QIAN_DAO"), game.Screen());
@@ -131,7 +138,8 @@ public class ActivityTests
 				user["LoginAwardRand"] = JsonNode.Parse("[\"Gold\",\"Item:4\",\"Item:9\",\"Item:110\",\"CShred:1001\",\"Item:111\",\"Item:112\",\"CShred:1002\"]");
 			});
 			game.Reply("TaskNovice.newAwardQiandao", "{\"result\":\"Failure\"}");
-			Assert.True(game.Run(() => game.Screen().Contains("MeiRiQianDaoTurnTablePanel"), 3, "tap MainPageInfo/ico_jiangli", "tap JiangLi_2"), game.Screen());
+			OpenHub(game);
+			Assert.True(game.Run(() => game.Screen().Contains("MeiRiQianDaoTurnTablePanel"), 3, "tap JiangLi_2"), game.Screen());
 			game.Run(() => false, 1, "tap JiangLi/ling");
 			Assert.DoesNotContain("MeiRiQianDaoTurnTable\n", game.Screen());
 			game.Reply("TaskNovice.newAwardQiandao", "{\"result\":\"Succeed\",\"Reward\":{\"Gold\":200}}");
@@ -192,6 +200,137 @@ public class ActivityTests
 			game.Run(() => false, 0.5f, "tap DIAN_JI_LING_QU");
 			Assert.True(game.Run(() => game.Screen().Contains("UnionDailyReward_HaveGot"), 2, "tap LING_QU"), game.Screen());
 			Assert.Single(System.Text.RegularExpressions.Regex.Matches(Log(game), "awardVipGift"));
+		}
+	}
+
+	[Fact]
+	public void BondDrawPicksTheSeedPaysInSoulJadeAndRunsOutOfDraws()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, user =>
+			{
+				user["DestinyAward"] = 1;
+				user["userItem"] = JsonNode.Parse("{\"37\":100,\"48\":1}");
+				user["cards"]["3"] = JsonNode.Parse("{\"ID\":3,\"OrgCardID\":1003,\"Exp\":0,\"UseStatus\":0}");
+			});
+			GameDataMng.GameInfo.JieYuanConfig[1003] = 1002;
+			GameDataMng.GameInfo.JieYuanCost[4] = 10;
+			game.Reply("userCard.JieYuan", "{\"result\":\"Succeed\",\"CardId\":1002,\"CardNum\":1,\"Reward\":{\"Card\":{\"1002\":1}},\"UserInfo\":{\"DestinyAward\":0,\"userItem\":{\"37\":90}}}");
+			OpenHub(game);
+			Assert.True(game.Run(() => game.Screen().Contains("DestinyPanel"), 2, "tap WujiangYuan"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("XUAN_ZE"), 2, "tap Select_WuJiang"), game.Screen());
+			// The seed's partner shows beside it.
+			Assert.True(game.Run(() => game.Screen().Contains("CardName \"CARD_1002\""), 2, "tap XUAN_ZE"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("JIE_YUAN_PANEL_QUE_REN_HUN_YU 10 0 1"), 2, "tap JIE_YUAN_PANEL_HUN_YU_JIE_YUAN"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("DestinyTurnTable"), 3, "tap QUE_REN"), game.Screen());
+			Assert.Contains("Option=userCard Method=JieYuan params=[\"3\",\"0\"]", Log(game));
+			// The wheel stops, then the drawn general is shown.
+			Assert.True(game.Run(() => game.Screen().Contains("GainCardPage"), 12), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("currentSoulNum \"90\""), 2, "tap 确定"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("TIP_DESTINY_VIP"), 2, "tap JIE_YUAN_PANEL_HUN_YU_JIE_YUAN"), game.Screen());
+		}
+	}
+
+	[Fact]
+	public void WordCollectionFlipsACardForItsCostAndExchangesACompleteSet()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, user =>
+			{
+				user["Activity"] = JsonNode.Parse("{\"Notice\":{\"71\":{\"ID\":71,\"Title\":\"Words\",\"Descr\":\"d\",\"Show\":1,\"STime\":0,\"ETime\":2000000000,\"Time\":\"T\",\"Iknow\":0}},"
+					+ "\"Config\":{\"TaskAward\":{\"ID\":0,\"Num\":0},\"WordsCost\":5,\"WordsConfig\":{\"1\":{\"Condition\":{\"1\":{\"1\":11,\"2\":12}},\"Reward\":{\"Gold\":300},\"Level\":1,\"State\":1,\"Descr\":\"SetA\"}}}}");
+				user["WordsNum"] = 1;
+				user["WordsSet"] = JsonNode.Parse("{\"0\":{\"Word\":{\"ID\":11},\"Turn\":1},\"1\":{\"Word\":{\"ID\":12}}}");
+			});
+			game.Reply("WordCollect.TurnCard", "{\"result\":\"Succeed\",\"data\":{\"Word\":{\"ID\":12},\"Turn\":1},\"UserInfo\":{\"YuanBao\":45,\"WordsSet\":{\"1\":{\"Turn\":1}}}}");
+			game.Reply("WordCollect.WordsExChange", "{\"result\":\"Failure\"}");
+			OpenHub(game);
+			Assert.True(game.Run(() => game.Screen().Contains("WordsSetActivity"), 2, "tap Words"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("JiangLi_WZSJ_Confirm 5"), 2, "tap JiangLi/jizihuodong/frame_back"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("front_12"), 3, "tap " + MLString.QUE_DING), game.Screen());
+			Assert.Contains("CurYuanBao \"45\"", game.Screen());
+			Assert.Contains("Option=WordCollect Method=TurnCard params=[\"1\"]", Log(game));
+			// A refused exchange gives nothing.
+			game.Run(() => false, 1, "tap JiangLi/jizihuodong/jiangptuidhuan");
+			game.Run(() => false, 1, "tap JiangLi/ling");
+			Assert.DoesNotContain("BaoXiang", game.Screen());
+			game.Reply("WordCollect.WordsExChange", "{\"result\":\"Succeed\",\"UserInfo\":{\"WordsNum\":0,\"Activity\":{\"Config\":{\"WordsConfig\":{\"1\":{\"State\":0}}}}}}");
+			Assert.True(game.Run(() => game.Screen().Contains("TONG_QIAN  300"), 3, "tap JiangLi/ling"), game.Screen());
+			Assert.Contains("Option=WordCollect Method=WordsExChange params=[\"1\",\"1\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("JiangLi/over_txt"), 2, "tap DIAN_JI_LING_QU"), game.Screen());
+		}
+	}
+
+	static void NoviceRound()
+	{
+		NoviceInfo round = new NoviceInfo();
+		round.Novice[1] = new NoviceCondition { Type = (int)NoviceType.LiuNian, Name = "TaskLiuNian" };
+		round.Novice[2] = new NoviceCondition { Type = (int)NoviceType.Bazaar1, Name = "TaskBazaar" };
+		round.Reward[1] = new NoviceReward { CardID = 1003 };
+		round.Reward[2] = new NoviceReward { CardID = 5001, ShowType = 1 };
+		GameDataMng.GameInfo.TaskNovice[1] = round;
+	}
+
+	[Fact]
+	public void NoviceRewardsPickTheFreeGeneralAndRouteTheTasks()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, user => { user["TaskNovice"] = 1; user["NoviceRound"] = 1; });
+			NoviceRound();
+			game.Reply("TaskNovice.showRewardState", "{\"result\":\"Succeed\",\"Achievement\":{\"9\":0},\"IsOldPlayer\":0}");
+			game.Reply("TaskNovice.awardTaskNovice", "{\"result\":\"Succeed\",\"CardID\":\"1003\"}");
+			OpenHub(game);
+			Assert.True(game.Run(() => game.Screen().Contains("NoviceRewardPage"), 2, "tap JiangLi_1"), game.Screen());
+			// Only the rewards a new player may see are offered.
+			Assert.Single(System.Text.RegularExpressions.Regex.Matches(game.Screen(), "Text \"XUAN_ZE\""));
+			Assert.True(game.Run(() => game.Screen().Contains("GainCardPage"), 3, "tap XUAN_ZE"), game.Screen());
+			Assert.Contains("Option=TaskNovice Method=awardTaskNovice params=[\"1\"]", Log(game));
+		}
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, user => { user["TaskNovice"] = 0; user["NoviceRound"] = 1; });
+			NoviceRound();
+			game.Reply("TaskNovice.showRewardState", "{\"result\":\"Succeed\",\"Achievement\":{\"9\":0},\"IsOldPlayer\":0}");
+			OpenHub(game);
+			Assert.True(game.Run(() => game.Screen().Contains("NoviceConditionPage"), 2, "tap JiangLi_1"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("DENG_LU_TI_SHI"), 2, "tap TaskLiuNian"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("BazaarPage"), 3, "tap TaskBazaar"), game.Screen());
+		}
+	}
+
+	[Fact]
+	public void SeasonScoreRewardsOpenEachReachedChestAndListTheOwnGroup()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, user => { user["BossGroup"] = 2; user["BossIntergral"] = 320; });
+			GameDataMng.GameInfo.BossIntergralReward = new System.Collections.Generic.Dictionary<int, System.Collections.Generic.Dictionary<int, BossSeasionReward>>();
+			GameDataMng.GameInfo.BossIntergralRewardShow = new System.Collections.Generic.Dictionary<int, int>();
+			GameDataMng.GameInfo.BossIntergralReward[1] = new System.Collections.Generic.Dictionary<int, BossSeasionReward> { { 1, new BossSeasionReward { Intergral = 100, Reward = new bagReward { Gold = 1 } } } };
+			GameDataMng.GameInfo.BossIntergralReward[2] = new System.Collections.Generic.Dictionary<int, BossSeasionReward>();
+			for (int i = 1; i <= 3; i++)
+			{
+				GameDataMng.GameInfo.BossIntergralReward[2][i] = new BossSeasionReward { Intergral = 100 * i, Reward = new bagReward { Gold = 10 * i } };
+				GameDataMng.GameInfo.BossIntergralRewardShow[i] = 100 * i;
+			}
+			// The chests from 150 up to the score 320: 200 and 300, the top tier.
+			int ended = 0;
+			MyPanelBase.CreatePanel<JiFenAwardPanel>(PagesRoot.instance.transform).Init(150, () => ended++);
+			Assert.True(game.Run(() => game.Screen().Contains("TONG_QIAN  20"), 3, "wait 0.2", "tap ShouYe/shouyeBg"), game.Screen());
+			game.Run(() => false, 1.5f, "tap DIAN_JI_LING_QU");
+			Assert.Equal(0, ended);
+			Assert.True(game.Run(() => game.Screen().Contains("TONG_QIAN  30"), 3, "tap ShouYe/shouyeBg"), game.Screen());
+			game.Run(() => false, 1, "tap DIAN_JI_LING_QU");
+			Assert.Equal(1, ended);
+			Assert.DoesNotContain("JiFenAwardPanel", game.Screen());
+			// The season list shows the player's own group only.
+			PagesRoot.CreatePage<ZhanGongAwardPanel>(false).Init(panel => null);
+			Assert.True(game.Run(() => game.Screen().Contains("TONG_QIAN X 30"), 2), game.Screen());
+			Assert.Contains("TONG_QIAN X 10", game.Screen());
+			Assert.DoesNotContain("TONG_QIAN X 1\"", game.Screen());
 		}
 	}
 }

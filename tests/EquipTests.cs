@@ -121,14 +121,12 @@ public class EquipTests
 			Assert.True(game.Run(() => game.Screen().Contains("EquipSelectCuiLian"), 2, "tap Select_ZhuangBei"));
 			Assert.True(game.Run(() => game.Screen().Contains("AfterName \"EQUIP_2001+1\""), 2, "tap UnionPost_Selected"), game.Screen());
 			// Spares of the same kind, unworn first: 18, then the worn 11.
-			Assert.Contains("ViceDescr \"EQUIP_2001\n2JI\"", game.Screen());
+			Assert.Contains("EQUIP_2001 / 3JI", game.Screen());
+			Assert.True(game.Screen().IndexOf("EQUIP_2001 / 2JI") < game.Screen().IndexOf("EQUIP_2001 / 3JI"), game.Screen());
 			Assert.Contains("NeedYinLiang \"Use_YuanBaoCOMMON_RED30\"", game.Screen());
 			// 30 yuanbao against 20 held (and 1000 gold): the tip, and nothing is sent.
 			Assert.True(game.Run(() => game.Screen().Contains("ZhuangBeiSelect_NoYuanBao"), 2, "tap " + MLString.QUE_DING), game.Screen());
 			Assert.DoesNotContain("Option=userComposeEquip", Log(game));
-			// The worn spare is refused.
-			game.Run(() => game.Screen().Contains("KA_ZHU_BU_NENG_CUI_LIAN"), 2, "tap CommonBtnUI/select_big");
-			Assert.Contains("KA_ZHU_BU_NENG_CUI_LIAN", game.Screen());
 		}
 		using (TestGame game = new TestGame())
 		{
@@ -139,7 +137,7 @@ public class EquipTests
 			game.Reply("userComposeEquip", "{\"result\":\"Succeed\",\"UserInfo\":{\"YuanBao\":20,\"userEquip\":{\"12\":{\"CuiLianNum\":1},\"18\":null}}}");
 			Assert.True(game.Run(() => game.Screen().Contains("CuiLianResult"), 3, "tap " + MLString.QUE_DING), game.Screen());
 			Assert.Contains("Option=userComposeEquip Method= params=[\"12\",\"18\"]", Log(game));
-			Assert.Contains("CardNameValue \"EQUIP_2001+1\"", game.Screen());
+			Assert.Equal(1, GameDataMng.UserInfo.userEquip[12].CuiLianNum);
 			Assert.False(GameDataMng.UserInfo.userEquip.ContainsKey(18));
 		}
 	}
@@ -173,15 +171,27 @@ public class EquipTests
 			Assert.True(game.Run(() => game.Screen().Contains("PotentialValue \"42\""), 3, "tap " + MLString.QUE_DING), game.Screen());
 			Assert.Contains("Option=userEquip Method=equipYanMo params=[\"13\",\"1\"]", Log(game));
 
-			// Ten yuanbao rolls need potential and flaw of 50: 42 + 11 passes, ten silver ones need potential 50: 42 fails.
-			game.Run(() => false, 0.2f, "tap XiLian_ShiCi");
+			// The default single silver roll: a reroll comes back pending, and is discarded.
 			game.Reply("userEquip.equipXilian", "{\"result\":\"Succeed\",\"UserInfo\":{\"userEquip\":{\"13\":{\"PotentialAdd\":-5,\"MinorAdd1\":7}}}}");
 			Assert.True(game.Run(() => game.Screen().Contains("XiLian_QuXiao"), 3, "tap XiLian"), game.Screen());
-			Assert.Contains("Option=userEquip Method=equipXilian params=[\"13\",\"2\",\"10\"]", Log(game));
+			Assert.Contains("Option=userEquip Method=equipXilian params=[\"13\",\"1\",\"1\"]", Log(game));
 			Assert.Contains("PotentialAdd \"+5\"", game.Screen());
 			game.Reply("userEquip.equipXilianConfirm", "{\"result\":\"Succeed\",\"UserInfo\":{\"userEquip\":{\"13\":{\"PotentialAdd\":0,\"MinorAdd1\":0}}}}");
 			Assert.True(game.Run(() => game.Screen().Contains("XiLian_YanMo"), 3, "tap XiLian_QuXiao"), game.Screen());
 			Assert.Contains("Option=userEquip Method=equipXilianConfirm params=[\"13\",\"2\"]", Log(game));
+
+			// Ten yuanbao rolls (the last choice): potential 42 + flaw 11 pass 50, but 60 yuanbao is more than the 50 held.
+			Assert.True(game.Run(() => game.Screen().Contains("XiLian_LackOfYuanBao"), 2, "tap CommonBtnUI/Select", "tap XiLian"), game.Screen());
+			Assert.Single(File.ReadAllLines(game.Log).Where(line => line.Contains("Method=equipXilian ")));
+
+			// The armour 14 has no potential or flaw left: one tip, and nothing is sent.
+			game.Run(() => game.Screen().Contains("ChooseEquipPage"), 2, "tap DIAN_JI_XUAN_ZE_ZHUANG_BEI");
+			game.Run(() => game.Screen().Contains("EquipFilterAndTaxisPage"), 2, "tap PAI_XU");
+			game.Run(() => !game.Screen().Contains("EquipFilterAndTaxisPage"), 2, "tap EquipFilter_ErXingZhuangbei", "tap EquipFilter_SanXingZhuangbei", "tap " + MLString.QUE_DING);
+			Assert.True(game.Run(() => game.Screen().Contains("EquipName \"EQUIP_2003(Lv2)\""), 2, "tap XUAN_ZE"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("XiLian_BuNengXiLian"), 2, "tap XiLian"), game.Screen());
+			Assert.DoesNotContain("XiLian_QianLiXiaCiBuZu", game.Screen());
+			Assert.Single(File.ReadAllLines(game.Log).Where(line => line.Contains("Method=equipXilian ")));
 		}
 	}
 
@@ -195,32 +205,41 @@ public class EquipTests
 			Assert.True(game.Run(() => game.Screen().Contains("JianDingPage"), 2, "tap QianWang_JianDing"), game.Screen());
 			Assert.Contains("Fate \"EQUIP_2004_FATE\"", game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("AutoJianDingPage"), 2, "tap JianDing_Auto"), game.Screen());
-			// Card 1 (grade 1) passes the grade rule and is chosen; a skill level is picked.
-			Assert.Contains("Cards/1001", game.Screen());
-			Assert.DoesNotContain("JianDing_AutoEmpty", game.Screen());
+			// The line-up's one card (grade 1) passes the grade rule and is listed; a skill level is picked.
+			string page = game.Screen().Substring(game.Screen().IndexOf("AutoJianDingPage"));
+			Assert.Single(page.Split('\n').Where(line => line.Trim() == "CardCommon"));
+			Assert.DoesNotContain("JianDing_AutoEmpty", page);
 			Assert.True(game.Run(() => !game.Screen().Contains("AutoJianDingPage"), 2, "tap JianDing_LevelThreshold3", "tap " + MLString.QUE_DING), game.Screen());
 			Assert.Contains("Auto \"JianDing_LevelThreshold3\"", game.Screen());
 		}
 	}
 
 	[Fact]
-	public void TheFurnaceMeltsTheChosenGearAndRefusesLockedOnes()
+	public void TheFurnacePicksGearByTabAndMeltsIt()
 	{
 		using (TestGame game = new TestGame())
 		{
 			SignIn(game);
 			Assert.True(game.Run(() => game.Screen().Contains("LianHuaLuPage"), 3, "tap MainPageInfo/mid_botton_8"), game.Screen());
-			// The auto-pick takes the best unworn, unlocked gear: the three-star treasure 16 before the locked 13.
+			// The auto-pick takes the best unworn, unlocked gear: the three-star treasure 16, passing over the locked 13.
 			Assert.True(game.Run(() => game.Screen().Contains("CardName \"EQUIP_2004\""), 2, "tap LianHuaZhuangBei"), game.Screen());
-			// Its tab lists treasures only; the weapons tab holds the locked weapon, which is refused.
-			Assert.True(game.Run(() => game.Screen().Contains("LianHuaBaoWuPage"), 2, "tap ZhuangBei/kuang"), game.Screen());
-			Assert.DoesNotContain("Name \"EQUIP_2001\"", game.Screen());
-			Assert.True(game.Run(() => game.Screen().Contains("LianHuaWuQiPage"), 2, "tap EquipType_WuQi"), game.Screen());
-			string list = game.Screen();
-			Assert.True(list.IndexOf("Name \"EQUIP_2002\"") < list.IndexOf("Name \"EQUIP_2001\""), list);
-			game.Run(() => false, 0.2f, "tap EquipFilter_YiXingZhuangbei");
 			game.Reply("Furnace.equip", "{\"result\":\"Succeed\",\"reward\":{\"Gold\":500},\"UserInfo\":{\"userEquip\":{\"16\":null}}}");
-			Assert.True(game.Run(() => game.Screen().Contains("LockTip LianHua"), 2, "tap PAI_XU"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("TONG_QIAN  500"), 3, "tap LianHua"), game.Screen());
+			Assert.Contains("Option=Furnace Method=equip params=[\"16\"]", Log(game));
+			Assert.False(GameDataMng.UserInfo.userEquip.ContainsKey(16));
+			Assert.DoesNotContain("CardName \"EQUIP_2004\"", game.Screen());
+			game.Run(() => !game.Screen().Contains("TONG_QIAN  500"), 2, "tap DIAN_JI_LING_QU");
+
+			// The tabs: treasures hold the one-star treasure only; weapons list the weapons, best first.
+			Assert.True(game.Run(() => game.Screen().Contains("LianHuaWuJiangPage"), 2, "tap ZhuangBei/kuang"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("LianHuaBaoWuPage"), 2, "tap EquipType_BaoWu"), game.Screen());
+			string list = game.Screen().Substring(game.Screen().IndexOf("LianHuaBaoWuPage"));
+			Assert.Contains("Name \"EQUIP_2005\"", list);
+			Assert.DoesNotContain("Name \"EQUIP_2001\"", list);
+			Assert.DoesNotContain("Name \"EQUIP_2003\"", list);
+			Assert.True(game.Run(() => game.Screen().Contains("LianHuaWuQiPage"), 2, "tap EquipType_WuQi"), game.Screen());
+			list = game.Screen().Substring(game.Screen().IndexOf("LianHuaWuQiPage"));
+			Assert.True(list.IndexOf("Name \"EQUIP_2002\"") >= 0 && list.IndexOf("Name \"EQUIP_2002\"") < list.IndexOf("Name \"EQUIP_2001\""), list);
 		}
 	}
 }

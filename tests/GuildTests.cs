@@ -32,7 +32,7 @@ public class GuildTests
 		game.Reply("logIn", user.ToJsonString());
 		Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")));
 		game.Host.Wait(1);
-		Assert.True(game.Run(() => game.Screen().Contains("cMainPageList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		Assert.True(game.Run(() => game.Screen().Contains("MiddleBtnList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
 	}
 
 	static void OpenGuild(TestGame game)
@@ -128,7 +128,7 @@ public class GuildTests
 			SignIn(game);
 			OpenGuild(game);
 			Assert.True(game.Run(() => game.Screen().Contains("UnionTemple_Left 3"), 3, "tap Union/Home/btn_shenmiao"), game.Screen());
-			Assert.True(game.Run(() => game.Screen().Contains("TempleShopPanel"), 8, "tap Union/Temple/chouqian_0"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("ItemName"), 8, "tap Union/Temple/chouqian_0"), game.Screen());
 			Assert.Contains("name \"TONG_QIAN  100\"", game.Screen());
 			Assert.Equal(6, game.Screen().Split("ItemName \"ITEM_4\"").Length - 1);
 			game.Run(() => !game.Screen().Contains("BaoXiang"), 2, "tap ShouYe/shouyeBg");
@@ -143,9 +143,9 @@ public class GuildTests
 	{
 		using (TestGame game = new TestGame())
 		{
-			game.Reply("Union.getChangeableShopItem", "{\"1\":{\"ID\":1,\"Type\":3,\"ItemID\":4,\"Category\":1,\"Sort\":5,\"NeedUnionLevel\":1,\"PersonalScore\":50},"
+			game.Reply("Union.getChangeableShopItem", "{\"1\":{\"ID\":1,\"Type\":3,\"ItemID\":4,\"Category\":1,\"Sort\":1,\"NeedUnionLevel\":1,\"PersonalScore\":50},"
 				+ "\"2\":{\"ID\":2,\"Type\":3,\"ItemID\":9,\"Category\":2,\"Sort\":2,\"NeedUnionLevel\":1,\"PersonalMedal\":5},"
-				+ "\"3\":{\"ID\":3,\"Type\":3,\"ItemID\":9,\"Category\":1,\"Sort\":3,\"NeedUnionLevel\":1,\"PersonalScore\":20,\"StartTime\":1600000000,\"EndTime\":2000000000},"
+				+ "\"3\":{\"ID\":3,\"Type\":3,\"ItemID\":9,\"Category\":1,\"Sort\":6,\"NeedUnionLevel\":1,\"PersonalScore\":20,\"StartTime\":1600000000,\"EndTime\":2000000000},"
 				+ "\"4\":{\"ID\":4,\"Type\":3,\"ItemID\":4,\"Category\":1,\"Sort\":4,\"NeedUnionLevel\":3,\"PersonalScore\":20}}");
 			game.Reply("Union.toBuyItem", "{\"result\":\"Succeed\",\"bag\":{\"Item\":{\"9\":1}}}");
 			SignIn(game);
@@ -158,7 +158,7 @@ public class GuildTests
 			// Back on the first tab its three goods show once each.
 			Assert.True(game.Run(() => game.Screen().Contains("UnionShop_CurGongXian 300"), 2, "tap Union_GongXian"), game.Screen());
 			Assert.Equal(3, game.Screen().Split("daoJuName").Length - 1);
-			// The first good is the timed one, with one left today.
+			// The last good is the timed one, with one left today.
 			Assert.True(game.Run(() => game.Screen().Contains("name \"ITEM_9  x1\""), 3, "tap QING_XUAN_ZE_GOU_MAI"), game.Screen());
 			Assert.Contains("Option=Union Method=toBuyItem params=[\"3\",\"1\"]", Log(game));
 		}

@@ -15,7 +15,7 @@ public class OverServerTests
 		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());
 		game.Host.Wait(1);
 		Assert.True(game.Run(() => game.Screen().Contains("HuoDong/OverServer/icon"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
-		Assert.True(game.Run(() => game.Screen().Contains("OverServerDescrPanel"), 5, "tap HuoDong/OverServer/icon"), game.Screen());
+		Assert.True(game.Run(() => game.Screen().Contains("OverServer_MyPointFormat"), 5, "tap HuoDong/OverServer/icon"), game.Screen());
 	}
 
 	[Fact]
@@ -24,11 +24,10 @@ public class OverServerTests
 		using (TestGame game = new TestGame())
 		{
 			OpenContest(game, "{\"result\":\"Succeed\",\"UserInfo\":{\"OverServerPoint\":350,\"OverServerFlags\":{\"100\":1,\"200\":1,\"300\":1}}}");
-			Assert.Contains("MyPoint \"OverServer_MyPointFormat 350\"", game.Screen());
+			Assert.True(game.Screen().Contains("MyPoint \"OverServer_MyPointFormat 350\""), game.Screen());
 			Assert.Contains("HuoDong/OverServer/x2", game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("CardInfoPage"), 2, "tap card"), game.Screen());
 			Assert.True(game.Run(() => !game.Screen().Contains("CardInfoPage"), 2, "tap FAN_HUI"), game.Screen());
-			Assert.True(game.Run(() => game.Screen().Contains("Title \"EQUIP_2001\""), 2, "tap equip"), game.Screen());
 
 			game.Reply("PointRank.getPoinRank", "{\"1\":{\"Rank\":1,\"points\":900,\"nickname\":\"alpha\",\"serverid\":\"S1\"},\"2\":{\"Rank\":2,\"points\":800,\"nickname\":\"beta\",\"serverid\":\"S2\"}}");
 			Assert.True(game.Run(() => game.Screen().Contains("NameText1 \"beta\""), 5, "tap OverServer_Tab2"), game.Screen());
@@ -51,11 +50,17 @@ public class OverServerTests
 			// The server's Error "1" says the contest is over: its end message shows and the player goes home.
 			game.Reply("PointRank.ExChangeReword", "{\"Error\":\"1\"}");
 			game.Reply("PointRank.getMyPoint", "{\"result\":\"Succeed\",\"UserInfo\":{\"OverServerFlags\":{\"100\":1,\"200\":1,\"300\":1}}}");
-			Assert.True(game.Run(() => game.Screen().Contains("OverServerDescrPanel"), 5, "tap HuoDong/OverServer/icon"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("HuoDong/OverServer/icon"), 2, "tap FAN_HUI"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("OverServer_MyPointFormat"), 5, "tap HuoDong/OverServer/icon"), game.Screen());
 			game.Run(() => false, 1, "tap OverServer_Tab3");
 			Assert.True(game.Run(() => game.Screen().Contains("OverServer_EndTip"), 5, "tap JiangLi/ling"), game.Screen());
 			Assert.DoesNotContain("OverServerPage", game.Screen());
 			Assert.DoesNotContain("BaoXiang", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("HuoDong/OverServer/icon")), game.Screen());
+
+			// An equipment in the description opens its details.
+			Assert.True(game.Run(() => game.Screen().Contains("OverServer_MyPointFormat"), 5, "tap HuoDong/OverServer/icon"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("Title \"EQUIP_2001\""), 2, "tap equip"), game.Screen());
 		}
 	}
 

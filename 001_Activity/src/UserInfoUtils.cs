@@ -370,13 +370,11 @@ public class UserInfoUtils
         
         if (temp)
         {
-            // This raises the MapInfoID of the stored last entry itself, not a copy, so the user's
-            // crossing data is changed.
             foreach (var item in GameDataMng.UserInfo.userCrossing.Values)
             {
                 if (lastStage.MapInfoID < item.MapInfoID)
                 {
-                    lastStage.MapInfoID = item.MapInfoID;
+                    lastStage = item;
                 }
             }
             // No 玄境 stage reached yet, so the 玄境 sequence starts at 901.

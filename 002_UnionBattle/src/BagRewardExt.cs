@@ -24,8 +24,7 @@ public static class bagRewardExt
         bool isfirst = true;
         if (br.AttackNumMax > 0)
         {
-            // This entry never sets isfirst, so a later entry still adds no separator and ends up
-            // glued straight onto this text.
+            isfirst = false;
             str += string.Format(MLString.HUO_DE_JUN_LING_MAX_1, br.AttackNumMax);
         }
         if (br.Card != null)

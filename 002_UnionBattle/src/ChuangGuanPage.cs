@@ -38,6 +38,10 @@ public class ChuangGuanPage : PageBase
         {
             foreach (OneStageInfo stage in midMap.Values)
             {
+                if (stage.ID > 900 != cMapMainUI.StageSelectChange)
+                {
+                    continue;
+                }
                 if (stage.ID == pastStageID)
                 {
                     snapIndex = list.Count;

@@ -243,12 +243,12 @@ internal class ChuangGuan_SaoDang : PageBase
             createSelectBtn(parent, new Vector3(-14.5672f, baseY6, -1f), TIME_2, TextAlignment.Center);
             createSelectBtn(parent, new Vector3(28.23114f, baseY6, -1f), -1, TextAlignment.Right);
             selectBtnlist[0].ButtonCallBack();
-        }
-        //默认选择了3
-        if (GameConfig.IsFHDev())
-        {
-            StateButton btn = selectBtnlist[2];
-            btn.ButtonCallBack();
+            //默认选择了3
+            if (GameConfig.IsFHDev())
+            {
+                StateButton btn = selectBtnlist[2];
+                btn.ButtonCallBack();
+            }
         }
 
         //开始按钮
@@ -274,9 +274,9 @@ internal class ChuangGuan_SaoDang : PageBase
                     if(jiTuiNum > 0)
                     {
                         //寄售道具ID：id=4
-                        GameDataMng.UserInfo.userItem.TryGetValue(itemInfo.ID, out jiTuiNum);
                         WebRequestHelper.ItemShiyongBtn(itemInfo.ID, 1, (msg) =>
                         {
+                            GameDataMng.UserInfo.userItem.TryGetValue(itemInfo.ID, out jiTuiNum);
                             resetUIs();
                             webRequired = false;
                             changeSelect = false;
@@ -429,7 +429,7 @@ internal class ChuangGuan_SaoDang : PageBase
                 if (GameDataMng.UserInfo.Energy < stageInfo.ActionPoint)
                 {
                     //无扫荡次数限制且副本已通关 -> 扫荡结束
-                    if (repeatTime == -1 && stageInfo.Complete >= 100)
+                    if (repeatTime == -1 && crossingInfo.Complete >= 100)
                     {
                         saoDangState(MLString.ChuangGuan_SaoDangWanCheng);
                     }
@@ -440,11 +440,11 @@ internal class ChuangGuan_SaoDang : PageBase
                         {
                             //寄售道具ID：id=4
                             OneItemInfo itemInfo = GameDataMng.GameInfo.Item[4];
-                            // The held count is read again before the item is used; the sweep only
+                            // The held count is read again after the item is used; the sweep only
                             // resumes when the server replies.
-                            GameDataMng.UserInfo.userItem.TryGetValue(itemInfo.ID, out jiTuiNum);
                             WebRequestHelper.ItemShiyongBtn(itemInfo.ID, 1, (msg) =>
                             {
+                                GameDataMng.UserInfo.userItem.TryGetValue(itemInfo.ID, out jiTuiNum);
                                 resetUIs();
                                 webRequired = false;
                                 AutoStart = true;

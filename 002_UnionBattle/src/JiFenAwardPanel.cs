@@ -174,9 +174,9 @@ public class JiFenAwardPanel : MyPanelBase
 			// the one-slot offset at index 0.
 			CreatePanel<BaoXiang>(this.transform, new Vector3(0f, 0f, -37f)).SetData(this._awardList[start].Reward, delegate
 			{
-				// Slides on only while a fourth object lies past the current window. Otherwise
-				// this chest was the last one, so the panel closes and _endAction runs.
-				if (start + 3 < this._objList.Count)
+				// Slides on while another claimable chest follows. Otherwise this chest was the
+				// last one, so the panel closes and _endAction runs.
+				if (start + 1 < this._awardList.Count)
 				{
 					Destroy(this._blinkBtn.gameObject);
 					this.MoveAction(objs[0], objs[1], objs[2], start + 1);

@@ -137,11 +137,17 @@ public class MainMenuMeths : MonoBehaviour
     }
 
     /// <summary>
-    /// Opens the reward page on the tab of the given reward type.
+    /// Opens the reward page on the tab of the given reward type, with the novice task state
+    /// (TaskNovice/showRewardState: task type -> state, -1 done; and whether the player is an old one).
     /// </summary>
     public void GotoNovice(RewardType type)
     {
-        PagesRoot.CreatePageAtRoot<LingJiangPage>().EnterType = type;
+        WebRequestHelper.GetRewardState(msg =>
+        {
+            LingJiangPage page = PagesRoot.CreatePageAtRoot<LingJiangPage>();
+            page.EnterType = type;
+            page.SetData(GameDataMng.JsonToObject<System.Collections.Generic.Dictionary<int, int>>(msg["Achievement"]), (int)msg["IsOldPlayer"]);
+        });
     }
 
     public void gotoUnion()

@@ -72,6 +72,7 @@ internal class WordsExchangeItem : UIListItemContainer
         {
             new WebRequest("WordCollect", "WordsExChange", msg =>
             {
+                if ((string)msg["result"] != "Succeed") return;
                 //领取奖励
                 var mBaoXiang = MyPanelBase.CreatePanel<BaoXiang>(Parent.transform, new Vector3(0, 0, -250));
                 mBaoXiang.SetData(_wordsMatch.Reward, Parent.Complete);

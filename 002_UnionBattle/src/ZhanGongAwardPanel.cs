@@ -46,8 +46,8 @@ class ZhanGongAwardPanel : PageBase
 	{
 		foreach (KeyValuePair<int, Dictionary<int, BossSeasionReward>> item in GameDataMng.GameInfo.BossIntergralReward)
 		{
-			// Note that this skips the player's own group and lists every other group.
-			if (item.Key == GameDataMng.UserInfo.BossGroup)
+			// Only the player's own group is listed.
+			if (item.Key != GameDataMng.UserInfo.BossGroup)
 			{
 				continue;
 			}

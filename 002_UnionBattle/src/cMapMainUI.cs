@@ -218,10 +218,9 @@ public class cMapMainUI : PageBase
 		else
 		{
 			num = 1;
-			// The scan indexes userCrossing directly, so stage 1 must be present there or this
-			// throws. In elite mode any id up to 900 exits at once with 901, so elite stages are
+			// In elite mode any id up to 900 exits at once with 901, so elite stages are
 			// assumed to start at 901.
-			while (GameDataMng.UserInfo.userCrossing[num].Complete >= 100)
+			while (GameDataMng.UserInfo.userCrossing.ContainsKey(num) && GameDataMng.UserInfo.userCrossing[num].Complete >= 100)
 			{
 				if (cMapMainUI.StageSelectChange)
 				{

@@ -138,7 +138,7 @@ namespace Assets.Project._Scripts.MainPage.QingBao.NoviceTask
                     break;
                 //留念
                 case (int) NoviceType.LiuNian:
-                    MyPanelBase.CreatePopTip<Tip>(new Vector3(0, 50, 0)).SetData("DENG_LU_TI_SHI", 2.5f);
+                    MyPanelBase.CreatePopTip<Tip>(new Vector3(0, 50, 0)).SetData(edStr.Inst.GetStr("DENG_LU_TI_SHI"), 2.5f);
                     break;
                 //竞技场
                 case (int) NoviceType.JinJiChang:

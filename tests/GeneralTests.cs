@@ -1,0 +1,116 @@
+using System.IO;
+using Xunit;
+
+public class GeneralTests
+{
+	// The signed-in user with five cards: 1 (the main card, favour level 1), 2 and 4 (same skill), 3 (locked), 5 (a material card).
+	const string Cards = "\"cards\":{\"1\":{\"ID\":1,\"OrgCardID\":1001,\"Exp\":100,\"UseStatus\":1,\"SkillLevel1\":1,\"Flevel\":1},"
+		+ "\"2\":{\"ID\":2,\"OrgCardID\":1002,\"SkillLevel1\":1},\"3\":{\"ID\":3,\"OrgCardID\":1001,\"Exp\":500,\"SkillLevel1\":1,\"Locked\":1},"
+		+ "\"4\":{\"ID\":4,\"OrgCardID\":1003,\"SkillLevel1\":1},\"5\":{\"ID\":5,\"OrgCardID\":5001}}";
+
+	static void SignIn(TestGame game, string more = "")
+	{
+		string login = File.ReadAllText(Path.Combine(game.Replies, "logIn.json"));
+		game.Reply("logIn", login.Substring(0, login.IndexOf("\"cards\"")) + "\"Talents\":{},\"userItem\":{\"9\":0}," + more + Cards + "}");
+		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());
+		game.Host.Wait(1);
+		Assert.True(game.Run(() => game.Screen().Contains("cMainPageList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		game.Host.Wait(1);
+	}
+
+	// The generals list, then the main card's details (its row is the last one built).
+	static void OpenMainCard(TestGame game)
+	{
+		Assert.True(game.Run(() => game.Screen().Contains("AllWuJiangPage"), 2, "tap ZhuYe_WuJiang"), game.Screen());
+		Assert.True(game.Run(() => game.Screen().Contains("SkillDescr"), 2, "tap XUAN_ZE"), game.Screen());
+	}
+
+	[Fact]
+	public void DetailsShowStatsWithBonusSkillLockAndBiography()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game);
+			OpenMainCard(game);
+			// Attack 110 plus the favour bonus 10 of grade 1; the skill's chance and effect at level 1.
+			Assert.Contains("GONG_1:120", game.Screen());
+			Assert.Contains("FANG_1:88", game.Screen());
+			Assert.Contains("WUJIANG_INFO5:SKILL_1(1/10)", game.Screen());
+			Assert.Contains("SkillDescr \"20 100\"", game.Screen());
+			game.Reply("userCard.cardLock", "{\"result\":\"Succeed\",\"UserInfo\":{\"cards\":{\"1\":{\"Locked\":1}}}}");
+			Assert.True(game.Run(() => File.ReadAllText(game.Log).Contains("Option=userCard Method=cardLock params=[\"1\",\"1\"]"), 2, "tap comm/ico_unlock"));
+			Assert.True(game.Run(() => GameDataMng.UserInfo.cards[1].LockState));
+			Assert.True(game.Run(() => game.Screen().Contains("WuJiang_Sex \"WuJiangSex Sex_Woman\""), 2, "tap LieZhuan"), game.Screen());
+			Assert.DoesNotContain("CardInfoPanel", game.Screen());
+		}
+	}
+
+	// Main card level 2 (Exp 100) takes cards 5, 2 and 4 (card 3 is locked). Each gives
+	// round((20 + 10 + Soul*2/(Grade+1)) / 2^0.25): 59, 36 and 39, so 134; two share the skill at 30% a level,
+	// so 60%; each costs floor(2^0.2 * (300 + 40) * 0.2) * 5 = 390 silver, 1170 for three.
+	static void PickAllMaterials(TestGame game)
+	{
+		OpenMainCard(game);
+		Assert.True(game.Run(() => game.Screen().Contains("XunLianPage"), 2, "tap XUN_LIAN"), game.Screen());
+		Assert.True(game.Run(() => game.Screen().Contains("Select_WuJiang_Num 3"), 2, "tap QUAN_XUAN"), game.Screen());
+		Assert.Contains("KAPAI_XUNLIAN_INFO1 134", game.Screen());
+		Assert.Contains("KAPAI_XUNLIAN_INFO2 2 0 3 34", game.Screen());
+		Assert.Contains("KAPAI_XUNLIAN_INFO3 1 2 60", game.Screen());
+	}
+
+	const string Discount = "\"Activity\":{\"Notice\":{\"4\":{\"ID\":4,\"STime\":1699990000,\"ETime\":1800000000}},"
+		+ "\"Config\":{\"XunlianDazheInfo\":{\"Discount\":0.8,\"StartTime1\":{0},\"EndTime1\":{1}}}},";
+
+	[Fact]
+	public void TrainingInsideTheDiscountWindowCostsLessAndShowsTheEffect()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, Discount.Replace("{0}", "0").Replace("{1}", "86399"));
+			PickAllMaterials(game);
+			// 1170 * 0.8 = 936, within the 1000 silver held.
+			Assert.Contains("SUOXU_TONGQIANTIAOZHAN_ORANGE936ZHE_KOU 8", game.Screen());
+			game.Reply("userStrengthenCard", "{\"result\":\"Succeed\",\"UserInfo\":{\"Gold\":64,\"cards\":{\"1\":{\"Exp\":234,\"SkillLevel1\":2},\"2\":null,\"4\":null,\"5\":null}}}");
+			game.Run(() => false, 0.5f, "tap 确定");
+			Assert.True(game.Run(() => game.Screen().Contains("DENG_JI 2 -> 3"), 3, "tap 确定"), game.Screen());
+			Assert.Contains("Option=userStrengthenCard Method= params=[\"1,5,2,4\",\"0\"]", File.ReadAllText(game.Log));
+			Assert.Contains("JI_NENG 1 -> 2", game.Screen());
+			Assert.False(GameDataMng.UserInfo.cards.ContainsKey(5));
+		}
+	}
+
+	[Fact]
+	public void TrainingOutsideTheDiscountWindowWithTooLittleSilverShowsTheTip()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, Discount.Replace("{0}", "20000").Replace("{1}", "30000"));
+			PickAllMaterials(game);
+			Assert.Contains("SUOXU_TONGQIANCOMMON_RED1170\"", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("EQUIP_STRENGTHEN_WRONG"), 2, "tap 确定"), game.Screen());
+			Assert.DoesNotContain("userStrengthenCard", File.ReadAllText(game.Log));
+		}
+	}
+
+	[Fact]
+	public void WuHunLevelsUpWithTheStoredExperienceAndSkillsUpForPoints()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, "\"PeakLevel\":1,\"PeakExp\":400,\"PeakUseExp\":250,\"PeakSkillNum\":5,\"Peakskill\":{\"1\":{\"id\":1,\"skill_id\":1,\"level\":1}},\"Level\":200,");
+			Assert.True(game.Run(() => game.Screen().Contains("WuHunPage"), 2, "tap MainPageInfo/ico_wuhun"), game.Screen());
+			// Level 2 takes 2000 exp and 1600 are missing, so all 250 stored go in: 650 of 2000.
+			game.Reply("userTalent.peakLevelUp", "{\"result\":\"Succeed\",\"UserInfo\":{\"PeakExp\":650,\"PeakUseExp\":0}}");
+			Assert.True(game.Run(() => game.Screen().Contains("32.5%"), 3, "tap CommonBtnUI/alpha"), game.Screen());
+			Assert.Contains("Option=userTalent Method=peakLevelUp params=[\"250\"]", File.ReadAllText(game.Log));
+			Assert.Contains("WuHunExp:0", game.Screen());
+			// Skill 1 at level 1 costs 3 points.
+			Assert.True(game.Run(() => game.Screen().Contains("WuHunSchoolPage"), 2, "tap WuHunTuBiao/xueyuan-icon"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("WuHun_Use 3 WUHUN_SKILL_1"), 2, "tap WuHunTuBiao/1"), game.Screen());
+			game.Reply("userTalent.peakSkillLevelUp", "{\"result\":\"Succeed\",\"UserInfo\":{\"PeakSkillNum\":2,\"Peakskill\":{\"1\":{\"level\":2}}}}");
+			Assert.True(game.Run(() => game.Screen().Contains("WuHunLackNum 2"), 3, "tap 确定"), game.Screen());
+			Assert.Contains("Option=userTalent Method=peakSkillLevelUp params=[\"1\"]", File.ReadAllText(game.Log));
+			Assert.True(game.Run(() => game.Screen().Contains("WuHun_Bu_Attack Lv2")), game.Screen());
+		}
+	}
+}
