@@ -63,6 +63,21 @@ public class GameHost
 	// Runs one command line; false on quit.
 	public bool Execute(string line)
 	{
+		try
+		{
+			return Run(line);
+		}
+		catch (Exception e)
+		{
+			// As in Unity, a script's exception during input is logged and the game goes on.
+			Debug.LogError(e);
+			RunFrame();
+			return true;
+		}
+	}
+
+	bool Run(string line)
+	{
 		string[] words = line.Trim().Split(new[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0)
 		{

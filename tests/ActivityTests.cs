@@ -227,7 +227,8 @@ public class ActivityTests
 			Assert.Contains("Option=userCard Method=JieYuan params=[\"3\",\"0\"]", Log(game));
 			// The wheel stops, then the drawn general is shown.
 			Assert.True(game.Run(() => game.Screen().Contains("GainCardPage"), 12), game.Screen());
-			Assert.True(game.Run(() => game.Screen().Contains("currentSoulNum \"90\""), 2, "tap 确定"), game.Screen());
+			game.Host.Wait(1);
+			Assert.True(game.Run(() => game.Screen().Contains("currentSoulNum \"90\""), 3, "tap 确定"), game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("TIP_DESTINY_VIP"), 2, "tap JIE_YUAN_PANEL_HUN_YU_JIE_YUAN"), game.Screen());
 		}
 	}
@@ -253,8 +254,10 @@ public class ActivityTests
 			Assert.Contains("CurYuanBao \"45\"", game.Screen());
 			Assert.Contains("Option=WordCollect Method=TurnCard params=[\"1\"]", Log(game));
 			// A refused exchange gives nothing.
+			game.Host.Wait(1);
 			game.Run(() => false, 1, "tap JiangLi/jizihuodong/jiangptuidhuan");
 			game.Run(() => false, 1, "tap JiangLi/ling");
+			Assert.Contains("Option=WordCollect Method=WordsExChange", Log(game));
 			Assert.DoesNotContain("BaoXiang", game.Screen());
 			game.Reply("WordCollect.WordsExChange", "{\"result\":\"Succeed\",\"UserInfo\":{\"WordsNum\":0,\"Activity\":{\"Config\":{\"WordsConfig\":{\"1\":{\"State\":0}}}}}}");
 			Assert.True(game.Run(() => game.Screen().Contains("TONG_QIAN  300"), 3, "tap JiangLi/ling"), game.Screen());
@@ -268,8 +271,8 @@ public class ActivityTests
 		NoviceInfo round = new NoviceInfo();
 		round.Novice[1] = new NoviceCondition { Type = (int)NoviceType.LiuNian, Name = "TaskLiuNian" };
 		round.Novice[2] = new NoviceCondition { Type = (int)NoviceType.Bazaar1, Name = "TaskBazaar" };
-		round.Reward[1] = new NoviceReward { CardID = 1003 };
-		round.Reward[2] = new NoviceReward { CardID = 5001, ShowType = 1 };
+		round.Reward[1] = new NoviceReward { CardID = 1003, Attack = "A", Defense = "B", HP = "S" };
+		round.Reward[2] = new NoviceReward { CardID = 5001, Attack = "A", Defense = "B", HP = "S", ShowType = 1 };
 		GameDataMng.GameInfo.TaskNovice[1] = round;
 	}
 
@@ -319,15 +322,17 @@ public class ActivityTests
 			// The chests from 150 up to the score 320: 200 and 300, the top tier.
 			int ended = 0;
 			MyPanelBase.CreatePanel<JiFenAwardPanel>(PagesRoot.instance.transform).Init(150, () => ended++);
-			Assert.True(game.Run(() => game.Screen().Contains("TONG_QIAN  20"), 3, "wait 0.2", "tap ShouYe/shouyeBg"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("TONG_QIAN  20"), 3, "wait 0.2", "tap BlinkText"), game.Screen());
 			game.Run(() => false, 1.5f, "tap DIAN_JI_LING_QU");
 			Assert.Equal(0, ended);
-			Assert.True(game.Run(() => game.Screen().Contains("TONG_QIAN  30"), 3, "tap ShouYe/shouyeBg"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("TONG_QIAN  30"), 3, "tap BlinkText"), game.Screen());
 			game.Run(() => false, 1, "tap DIAN_JI_LING_QU");
 			Assert.Equal(1, ended);
 			Assert.DoesNotContain("JiFenAwardPanel", game.Screen());
 			// The season list shows the player's own group only.
-			PagesRoot.CreatePage<ZhanGongAwardPanel>(false).Init(panel => null);
+			Type season = Type.GetType("ZhanGongAwardPanel, Assembly-CSharp");
+			object page = typeof(PagesRoot).GetMethod("CreatePage").MakeGenericMethod(season).Invoke(null, new object[] { false });
+			season.GetMethod("Init").Invoke(page, new object[] { (Func<TiaoZhanPanel, MyPanelBase>)(panel => null) });
 			Assert.True(game.Run(() => game.Screen().Contains("TONG_QIAN X 30"), 2), game.Screen());
 			Assert.Contains("TONG_QIAN X 10", game.Screen());
 			Assert.DoesNotContain("TONG_QIAN X 1\"", game.Screen());

@@ -14,6 +14,7 @@ public class CampaignTests
 	{
 		JsonObject login = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
 		login["BigBossSessionInfo"] = JsonNode.Parse("{\"Session\":1}");
+		login["userItem"] = new JsonObject();
 		foreach (var member in JsonNode.Parse(user).AsObject().ToList())
 		{
 			login[member.Key] = member.Value?.DeepClone();
@@ -54,7 +55,7 @@ public class CampaignTests
 
 	static void OpenMap(TestGame game)
 	{
-		Assert.True(game.Run(() => Has(game, "JIN_RU"), 3, "tap MainPageInfo/menu_renwu"), game.Screen());
+		Assert.True(game.Run(() => Has(game, "renwuName"), 3, "tap MainPageInfo/menu_renwu"), game.Screen());
 	}
 
 	// Taps a chapter twice: the marker moves to it, then the normal/elite choice opens.
@@ -95,6 +96,88 @@ public class CampaignTests
 			Assert.Equal(5, UserSetting.getCurUserSetting().GetInt("PastStageID", 0, GameDataMng.GameInfo.Version));
 			UIScrollList list = GameObject.Find("StageList").GetComponent<UIScrollList>();
 			Assert.Equal(1, list.SnappedItem.Index);
+		}
+	}
+	// Opens the map's chapter, then the sweep panel of its first normal stage.
+	static void OpenSweep(TestGame game)
+	{
+		OpenMap(game);
+		Assert.True(game.Run(() => Has(game, "StageListItemBoss"), 2, "tap JIN_RU"), game.Screen());
+		Assert.True(game.Run(() => Has(game, "ChuangGuan_SaoDangNCi 20"), 2, "tap ChuangGuan_SaoDang"), game.Screen());
+	}
+
+	// The panel's check boxes, in order: sell cards, sell equipment, use the stamina item.
+	static StateButton Box(int index)
+	{
+		Transform panel = GameObject.Find("jituiText").transform.parent;
+		return Enumerable.Range(0, panel.childCount).Select(i => panel.GetChild(i).GetComponent<StateButton>()).Where(b => b != null).ElementAt(index);
+	}
+
+	static void Logged(TestGame game, string line)
+	{
+		Assert.True(File.ReadAllText(game.Log).Contains(line), File.ReadAllText(game.Log));
+	}
+
+	static int Count(TestGame game, string request)
+	{
+		return File.ReadAllLines(game.Log).Count(l => l.Contains(request));
+	}
+
+	[Fact]
+	public void ASweepAddsUpEachRunUsesTheStaminaItemAndStopsWithoutStamina()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, "{\"Vip\":4,\"Energy\":5,\"userItem\":{\"4\":1},\"userCrossing\":" + Crossing(1, 2, 3) + "}");
+			game.Reply("userCrossing.userEnterCrossing", "{\"result\":\"Succeed\",\"Event\":\"EquipEvent\",\"Result\":{\"Exp\":10,\"Gold\":60},\"UserInfo\":{\"Energy\":0}}");
+			game.Reply("userCrossing.eventProcess", "{\"result\":\"Succeed\",\"data\":{\"TroveID\":\"2001\",\"TroveType\":\"3\",\"goldSell\":\"40\"}}");
+			game.Reply("userItem.useItem", "{\"result\":\"Succeed\",\"UserInfo\":{\"Energy\":5,\"userItem\":{\"4\":0}}}");
+			OpenSweep(game);
+			Box(1).ButtonCallBack();
+			Box(2).ButtonCallBack();
+			Assert.True(game.Run(() => Has(game, "ChuangGuan_SaoDang_ZhuangBei EQUIP_2001ChuangGuan_SaoDang_YiChuShou 40"), 4, "tap ChuangGuan_SaoDang"), game.Screen());
+			See(game, "Count \"ChuangGuan_SaoDangCount 1\"");
+			See(game, "Exp&Gold \"JING_YAN:10    YIN_LIANG_N 60\"");
+			// The next run meets a stranger: the stamina item is used first.
+			game.Reply("userCrossing.userEnterCrossing", "{\"result\":\"Succeed\",\"Event\":\"StrangerEvent\",\"EventResult\":{\"NickName\":\"stranger7\"},\"Result\":{\"Exp\":11,\"Gold\":70},\"UserInfo\":{\"Energy\":0}}");
+			game.Reply("userCrossing.eventProcess", "{\"result\":\"Succeed\",\"data\":{\"EnergyAdd\":\"3\"}}");
+			Assert.True(game.Run(() => Has(game, "ChuangGuan_SaoDang_MoShengRen stranger7 3"), 6), game.Screen());
+			See(game, "Count \"ChuangGuan_SaoDangCount 2\"");
+			// No stamina and no item left: the sweep stops with the game's message.
+			Assert.True(game.Run(() => Has(game, "State \"jiTui_Num\""), 4), game.Screen());
+			See(game, "Text \"ChuangGuan_SaoDang\"");
+			Assert.Equal(1, Count(game, "Method=useItem"));
+			Assert.Equal(2, Count(game, "Method=userEnterCrossing"));
+			Logged(game, "Method=eventProcess params=[\"3\",\"EquipEvent\",\"\",\"0\",\"1\"]");
+			Logged(game, "Method=eventProcess params=[\"3\",\"StrangerEvent\",\"Greeting\"]");
+		}
+	}
+
+	[Fact]
+	public void AStageFightChecksStaminaAndTheBossCountAndPlaysWhenASweepMeetsTheBoss()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, "{\"Energy\":3,\"userCrossing\":" + Crossing(1, 2).Replace("}}", "},") + "\"3\":{\"MapInfoID\":3,\"Complete\":100,\"BossDefeated\":0}}}");
+			OpenMap(game);
+			Assert.True(game.Run(() => Has(game, "ChuangGuan_ToLast"), 2, "tap JIN_RU"), game.Screen());
+			Assert.True(game.Run(() => Has(game, "\"Zhan\""), 2, "tap QU_XIAO"), game.Screen());
+			Assert.True(game.Run(() => Has(game, "EnergyLackTip"), 1, "tap Zhan"), game.Screen());
+			Assert.Equal(1, Count(game, "Method=getCrossingBossCount"));
+			Assert.True(game.Run(() => !Has(game, "EnergyLackTip"), 1, "tap " + MLString.QUE_DING), game.Screen());
+
+			GameDataMng.UserInfo.Energy = 50;
+			game.Reply("userCrossing.getCrossingBossCount", "{\"result\":\"Succeed\",\"BossCount\":\"0\"}");
+			Assert.True(game.Run(() => Has(game, "JinRi_TiaoZhan_Wan"), 2, "tap Zhan"), game.Screen());
+			Assert.Equal(0, Count(game, "Method=userEnterCrossing"));
+
+			// Stage 3 stands at its boss: its sweep panel offers the fight, which plays and ends on the result.
+			game.Reply("userCrossing.userEnterCrossing", "{\"result\":\"Succeed\",\"Fighting\":{\"Win\":1,\"attackCards\":{\"1\":{\"UseStatus\":1,\"Site\":1,\"ID\":1,\"CID\":1001,\"Level\":1,\"Attack\":100,\"Defense\":80,\"HP\":500}},\"defenseCards\":{\"1\":{\"UseStatus\":1,\"Site\":1,\"ID\":11,\"CID\":1002,\"Level\":1,\"Attack\":100,\"Defense\":80,\"HP\":300}},\"round\":{\"0\":{\"RoundNow\":1,\"AID\":1,\"CSID\":0,\"DCards\":{\"1\":{\"DID\":11,\"Harm\":300,\"Hp\":0}}}},\"reward\":{\"Gold\":true,\"AddGold\":80}}}");
+			Assert.True(game.Run(() => Has(game, "\"ZHI_XING\""), 2, "tap ChuangGuan_SaoDang"), game.Screen());
+			Assert.True(game.Run(() => Has(game, "BattleField"), 3, "tap ZHI_XING"), game.Screen());
+			Logged(game, "Option=userCrossing Method=userEnterCrossing params=[\"3\"]");
+			Assert.True(game.Run(() => Has(game, "Title \"Result\""), 10), game.Screen());
+			See(game, "getV \"FIGHTRESULT_GAINGOLD         80\"");
 		}
 	}
 }

@@ -104,7 +104,7 @@ public class ShopTests
 	{
 		using (TestGame game = new TestGame())
 		{
-			SignIn(game, "{\"userItem\":{\"37\":50}}");
+			SignIn(game, "{\"userItem\":{\"37\":50},\"MysticalShopCtime\":0}");
 			game.Reply("MysticalShop.getGoods", "{\"goods\":{\"0\":{\"id\":2,\"name\":\"CARD_1001\",\"item_type\":\"Card\",\"item_id\":1001,\"item_count\":1,\"cost\":30,\"had_buy\":1},"
 				+ "\"1\":{\"id\":1,\"name\":\"ITEM_4\",\"item_type\":\"Item\",\"item_id\":4,\"item_count\":2,\"cost\":10,\"had_buy\":0}},\"UserInfo\":{\"MysticalShopCtime\":3600}}");
 			game.Reply("MysticalShop.buyGood", "{\"result\":\"Succeed\",\"Reward\":{\"Item\":{\"4\":2}},\"UserInfo\":{\"userItem\":{\"37\":40,\"4\":2}}}");

@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// The stages of one chapter (big map) as a list: boss stages as StageListItemBoss rows, the others
-/// with their sweep (ChuangGuan_SaoDang). It opens on the saved stage (PastStageID).
+/// as StageListItem rows with their sweep (ChuangGuan_SaoDang). It opens on the saved stage (PastStageID).
 /// </summary>
 public class ChuangGuanPage : PageBase
 {
@@ -60,13 +60,8 @@ public class ChuangGuanPage : PageBase
             boss.setStageInfo(stage, this, false, false, win => UpdateSnappedItem(), null);
             return boss;
         }
-        UIListItemContainer row = ComUICtrl.CreateComponent<UIListItemContainer>(null, Vector3.zero);
-        ComUICtrl.CreatText(row.gameObject, new Vector3(-20, 0, -1), "Descr", stage.Descr, Color.white, FontSize.SML);
-        ComUICtrl.CreateTexButton(row.gameObject, new Vector3(45, 0, -1), () =>
-        {
-            UserSetting.getCurUserSetting().SetInt("PastStageID", stage.ID, GameDataMng.GameInfo.Version);
-            CreatePage<ChuangGuan_SaoDang>(false).stageInfo = stage;
-        }, MLString.ChuangGuan_SaoDang, "CommonBtnUI/button_H");
+        StageListItem row = ComUICtrl.CreateComponent<StageListItem>(null, Vector3.zero);
+        row.setStageInfo(stage, this, false, false);
         return row;
     }
 
