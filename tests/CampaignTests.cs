@@ -180,4 +180,20 @@ public class CampaignTests
 			See(game, "getV \"FIGHTRESULT_GAINGOLD         80\"");
 		}
 	}
+	[Fact]
+	public void TheAdvisorListsWhatCanBeDoneItsTipsAndThePlayersToFight()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, "{\"Level\":15,\"Activity\":{\"Notice\":{},\"Config\":{\"TaskAward\":{\"ID\":0,\"Num\":0}}},\"Union\":{\"ID\":0},\"userEquip\":{},\"buyGiftLess\":{}}");
+			game.Reply("userFighting.showFightingUser", "{\"result\":\"Succeed\"}");
+			Assert.True(game.Run(() => Has(game, "JunShiZhuYanPage"), 2, "tap MainPageInfo/ico_junshi"), game.Screen());
+			// Stamina 50 of 50 is enough for the campaign: its row carries the count.
+			Assert.True(game.Run(() => Has(game, "Text \"JUN_SHI_ZHU_YAN_1 50\""), 1), game.Screen());
+			Assert.True(game.Run(() => Has(game, "5.ZHU_YAN_ZHAN_LI_4"), 1, "tap JUN_SHI_JIN_NANG_0"), game.Screen());
+			Assert.True(game.Run(() => Has(game, "ZhanLi_TaoFa"), 1, "tap 5.ZHU_YAN_ZHAN_LI_4"), game.Screen());
+			Assert.True(game.Run(() => Has(game, "GeRenZhanPage"), 2, "tap ZhanLi_TaoFa"), game.Screen());
+			Logged(game, "Option=userFighting Method=showFightingUser");
+		}
+	}
 }

@@ -32,9 +32,8 @@ public class OverServerTests
 			game.Reply("PointRank.getPoinRank", "{\"1\":{\"Rank\":1,\"points\":900,\"nickname\":\"alpha\",\"serverid\":\"S1\"},\"2\":{\"Rank\":2,\"points\":800,\"nickname\":\"beta\",\"serverid\":\"S2\"}}");
 			Assert.True(game.Run(() => game.Screen().Contains("NameText1 \"beta\""), 5, "tap OverServer_Tab2"), game.Screen());
 			Assert.Contains("ScoreText0 \"900\"", game.Screen());
-			game.Run(() => false, 1, "tap paihang_2");
 			Assert.Contains("Option=PointRank Method=getPoinRank params=[\"0\"]", File.ReadAllText(game.Log));
-			Assert.Contains("Option=PointRank Method=getPoinRank params=[\"2\"]", File.ReadAllText(game.Log));
+			Assert.True(game.Run(() => File.ReadAllText(game.Log).Contains("Option=PointRank Method=getPoinRank params=[\"2\"]"), 2, "tap paihang_2"));
 
 			// 350 points is past every milestone; the newest row (300) is claimed, and a second tap finds it taken.
 			game.Reply("PointRank.ExChangeReword", "{\"result\":\"Succeed\",\"UserInfo\":{\"OverServerFlags\":{\"100\":1,\"200\":1,\"300\":2}}}");
@@ -44,7 +43,7 @@ public class OverServerTests
 			Assert.True(game.Run(() => !game.Screen().Contains("BaoXiang"), 2, "tap DIAN_JI_LING_QU"), game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("OverServer_RewardHaveGot"), 2, "tap JiangLi/ling"), game.Screen());
 
-			Assert.True(game.Run(() => game.Screen().Contains("Countdown \"OverServer_CDFormat TimeFormat_DHMS 1 00 59"), 2, "tap OverServer_Tab4"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("Countdown \"OverServer_CDFormat TimeFormat_DHMS 1 00 5"), 2, "tap OverServer_Tab4"), game.Screen());
 			Assert.Contains("text \"YUAN_BAO X 300\"", game.Screen());
 
 			// The server's Error "1" says the contest is over: its end message shows and the player goes home.

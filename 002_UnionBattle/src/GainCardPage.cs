@@ -16,7 +16,7 @@ public class GainCardPage : PageBase
 
     public override int BG_Top_Y { get { return MAIN_TOP; } }
 
-    public void AddOneCard(int cardId) { AddOrgCard(cardId); }
+    public void AddOneCard(int cardId) { AddOrgCard(GameDataMng.UserInfo.cards[cardId].OrgCardID); }
 
     public void AddOrgCard(int cardId)
     {

@@ -661,9 +661,8 @@ internal class JunShiZhuYanPage : PageBase
 			OneBossSeason data = GameDataMng.GameInfo.BossSeasonData;
 			int curTime = GameDataMng.UserInfo.CurrentTime;
 
-			// Here the level gate is a fixed 12 rather than OpenChibizhizhan. Outside the season
-			// window the link is grey and has no callback.
-			if (GameDataMng.UserInfo.Level > 12)
+			// Outside the season window the link is grey and has no callback.
+			if (GameDataMng.UserInfo.Level >= GameDataMng.GameInfo.OpenChibizhizhan)
 			{
 				if(curTime >= data.StartTime && curTime <= data.EndTime)
 				{

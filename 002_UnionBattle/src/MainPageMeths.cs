@@ -85,9 +85,7 @@ public class MainPageMeths : MyPanelBase
                 MainMenuMeths.Inst.SetBtnTiaozhan();
             }
         );
-        // This gray state uses a fixed 12. The click handler above checks OpenChibizhizhan
-        // instead, and the two can differ.
-        if (GameDataMng.UserInfo.Level < 12)
+        if (GameDataMng.UserInfo.Level < GameDataMng.GameInfo.OpenChibizhizhan)
         {
             tiaoZhanBtn.SetGray();
         }
