@@ -196,4 +196,54 @@ public class CampaignTests
 			Logged(game, "Option=userFighting Method=showFightingUser");
 		}
 	}
+
+	// Opens the card training from the strengthen screens.
+	static void OpenTraining(TestGame game)
+	{
+		Assert.True(game.Run(() => Has(game, "XunLianPage"), 3, "tap MainPageInfo/mid_botton_2"), game.Screen());
+		Assert.True(game.Run(() => Has(game, "XunLianSelect"), 2, "tap FAN_HUI"), game.Screen());
+		Assert.True(game.Run(() => Has(game, "LiLianPage"), 2, "tap LiLian"), game.Screen());
+	}
+
+	[Fact]
+	public void TrainingACardPaysTheChosenCostShowsGainsAndCapsAndRunsAutomaticallyUntilUsedUp()
+	{
+		using (TestGame game = new TestGame())
+		{
+			// Card 2, trained last time, stands at enemy level 2, which neither the items nor the yuanbao can pay.
+			SignIn(game, "{\"Level\":12,\"YuanBao\":25,\"userItem\":{\"49\":8},\"cards\":{\"1\":{\"ID\":1,\"OrgCardID\":1001,\"Exp\":100,\"UseStatus\":1},\"2\":{\"ID\":2,\"OrgCardID\":1002,\"UseStatus\":0,\"LiLianEnemyLevel\":2}}}", () =>
+			{
+				GameDataMng.GameInfo.LiLianConfig = new System.Collections.Generic.Dictionary<int, System.Collections.Generic.Dictionary<int, LiLianConfig>>
+				{
+					{ 0, new System.Collections.Generic.Dictionary<int, LiLianConfig> { { 1, new LiLianConfig { Cost = 3 } }, { 2, new LiLianConfig { Cost = 20 } } } },
+					{ 2, new System.Collections.Generic.Dictionary<int, LiLianConfig> { { 1, new LiLianConfig { Cost = 10 } }, { 2, new LiLianConfig { Cost = 100 } } } },
+				};
+				UserSetting.getCurUserSetting().SetInt(LiLianPage.PRE_LILIAN_CARD_TAG, 2);
+			});
+			OpenTraining(game);
+			See(game, "ItemCost \"LiLian_ItemCostFormat 10\"");
+			// Card 1 costs 3 items or 20 yuanbao: the item is offered first, and the yuanbao can be chosen.
+			Assert.True(game.Run(() => Has(game, "XUAN_ZE"), 2, "tap Select_WuJiang"), game.Screen());
+			Assert.True(game.Run(() => Has(game, "EquipName \"CARD_1001(Lv2)\""), 2, "tap XUAN_ZE"), game.Screen());
+			See(game, "ItemCost \"LiLian_ItemCostFormat 3\"");
+			game.Reply("userCard.LiLian", "{\"result\":\"Succeed\",\"AddAttrType\":2,\"UserInfo\":{\"YuanBao\":5,\"cards\":{\"1\":{\"LiLianExp\":50,\"LiLianHpAdd\":55}}}}");
+			Assert.True(game.Run(() => Has(game, "UseYuanbao"), 1, "tap CommonBtnUI/select_big", "tap LiLian"), game.Screen());
+			Assert.True(game.Run(() => Has(game, "AddAttrHp \"+55\""), 3, "tap " + MLString.QUE_DING), game.Screen());
+			Logged(game, "Option=userCard Method=LiLian params=[\"1\",\"2\"]");
+			See(game, "AddAttrHpMax \"LiLian_AddMax 55\"");
+			See(game, "XiLianExpValue \"50%\"");
+			See(game, "CurYuanBaoValue \"XiLian_DangQianYuanBao 5\"");
+
+			// Automatic training until the items are used up: 8, then 5, then 2 left, too few for one more.
+			Assert.True(game.Run(() => Has(game, "AutoLiLianSetPanel"), 1, "tap LiLian_AutoSetting"), game.Screen());
+			GameObject.Find("AutoLiLianSetPanel").GetComponentsInChildren<StateButton>()[2].ButtonCallBack();
+			game.Reply("userCard.LiLian", "{\"result\":\"Succeed\",\"AddAttrType\":0,\"UserInfo\":{\"userItem\":{\"49\":5}}}");
+			Assert.True(game.Run(() => Count(game, "params=[\"1\",\"1\"]") == 1, 2, "tap LiLian_AutoStart"), File.ReadAllText(game.Log));
+			See(game, "LiLian_AutoCanceled");
+			game.Reply("userCard.LiLian", "{\"result\":\"Succeed\",\"AddAttrType\":0,\"UserInfo\":{\"userItem\":{\"49\":2}}}");
+			Assert.True(game.Run(() => Has(game, "LiLian_AutoCompletedTip"), 6), game.Screen());
+			Assert.Equal(2, Count(game, "params=[\"1\",\"1\"]"));
+			See(game, "CurLiLianShi \"LiLian_CurItemFormat 2\"");
+		}
+	}
 }

@@ -113,4 +113,58 @@ public class GeneralTests
 			Assert.True(game.Run(() => game.Screen().Contains("WuHun_Bu_Attack Lv2")), game.Screen());
 		}
 	}
+
+	// Base tier: 100 s to its free pull, 10 ingots. Middle: free now. Top: an hour, 300 ingots, 240 in the all-day discount.
+	const string Recruit = "\"YuanBao\":730,\"MaxCardNum\":8,\"userItem\":{\"110\":2},\"PIntimacyCTime\":100,\"PYuanBao50CTime\":0,\"PYuanBao200CTime\":3600,"
+		+ "\"PYuanBao200Num\":1,\"FirstPump1\":1,\"FirstPump2\":1,\"FirstPump3\":1,"
+		+ "\"Activity\":{\"Notice\":{},\"Config\":{\"WanLiDiscount\":{\"startTime\":0,\"endTime\":86399,\"cost_1\":8,\"cost_2\":40,\"cost_3\":240}}},";
+
+	[Fact]
+	public void RecruitPullsOneAndInBulkAtTheDiscountAndStopsOnAFullRoster()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, Recruit);
+			Assert.True(game.Run(() => game.Screen().Contains("DiscountPrice \"240YUAN_BAO\""), 3, "tap MainPageInfo/menu_zhaomu"), game.Screen());
+			Assert.Contains("Price \"10YUAN_BAO\"", game.Screen());
+			Assert.Contains("FreeTime \"COMMON_GREENPER_DAY_FREE_CHANCE_1 1\"", game.Screen());
+			Assert.Contains("FreeTime \"COMMON_WHITE00:59:", game.Screen());
+			Assert.Contains("ImageNum/PinkNum/2", game.Screen());
+			// The middle tier's free pull: the gate shakes, then the general gained shows.
+			game.Reply("pumpingCard", "{\"result\":\"Succeed\",\"Card\":{\"1\":6},\"UserInfo\":{\"PYuanBao50CTime\":3600,\"cards\":{\"6\":{\"ID\":6,\"OrgCardID\":1003}}}}");
+			Assert.True(game.Run(() => game.Screen().Contains("ZHAOMU_TITLE2"), 2, "tap CHOUKA_METHOD_FREERECRUIT_TAG"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("ZhaoMuUI/men_2"), 3, "tap CHOUKA_METHOD_FREERECRUIT_TAG"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("HUO_DE_DAO_JU_1 CARD_1003 1"), 4), game.Screen());
+			Assert.Contains("Option=pumpingCard Method= params=[\"2\",\"1\",\"free\"]", File.ReadAllText(game.Log));
+			// Two top-tier pulls at the discounted 240 each.
+			Assert.True(game.Run(() => game.Screen().Contains("CHOUKA_METHOD_BUTTON_NAME3 2 480"), 3, "tap 确定", "wait 1", "tap CHOUKA_METHOD_BUTTON_NAME"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("ZHAO_MU_HUA_FEI_YUAN_BAO 480"), 2, "tap CHOUKA_METHOD_BUTTON_NAME3 2 480"), game.Screen());
+			game.Reply("pumpingCard", "{\"result\":\"Succeed\",\"Card\":{\"1\":7,\"2\":8},\"HuFu\":{\"1002\":3},\"UserInfo\":{\"YuanBao\":250,"
+				+ "\"cards\":{\"7\":{\"ID\":7,\"OrgCardID\":1003},\"8\":{\"ID\":8,\"OrgCardID\":1002}}}}");
+			Assert.True(game.Run(() => game.Screen().Contains("HUO_DE_DAO_JU_1 CARD_1002 1"), 5, "tap 确定"), game.Screen());
+			Assert.Contains("HUO_DE_DAO_JU_1 CARD_1002HU_FU 3", game.Screen());
+			Assert.Contains("HUO_DE_DAO_JU_1 CARD_1003 1", game.Screen());
+			Assert.Contains("Option=pumpingCard Method= params=[\"3\",\"2\"]", File.ReadAllText(game.Log));
+			// Eight generals fill the roster of eight.
+			Assert.True(game.Run(() => game.Screen().Contains("CHOUKA_METHOD_BUTTON_NAME2 240"), 3, "tap 确定", "wait 1", "tap CHOUKA_METHOD_BUTTON_NAME"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("ZHAO_MU_WU_JIANG_YI_MANG"), 2, "tap CHOUKA_METHOD_BUTTON_NAME2 240"), game.Screen());
+			Assert.Equal(3, File.ReadAllText(game.Log).Split("Option=pumpingCard").Length - 1);
+		}
+	}
+
+	[Fact]
+	public void SeedPickerLeavesOutMaterialCardsAndCardsBelowGradeFour()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, "\"Level\":30,\"DestinyAward\":1,\"Union\":{\"ID\":0},\"BigBossSessionInfo\":{\"Session\":1},"
+				+ "\"Activity\":{\"Notice\":{},\"Config\":{\"TaskAward\":{\"ID\":0,\"Num\":0}}},");
+			Assert.True(game.Run(() => game.Screen().Contains("HuoDongTabBtn"), 3, "tap MainPageInfo/ico_jiangli"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("DestinyPanel"), 2, "tap WujiangYuan"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("Select_YuanWujiang"), 2, "tap Select_WuJiang"), game.Screen());
+			// Of 1001 (grade 1, twice), 1002 (grade 2), 1003 (grade 4) and 5001 (a material card) only 1003 is offered.
+			Assert.Single(game.Screen().Split("WuJiangChooseItem"), s => s.Contains("Name \"CARD_"));
+			Assert.Contains("Name \"CARD_1003\"", game.Screen());
+		}
+	}
 }

@@ -81,7 +81,7 @@ public class MainMenuTests
 			{
 				SignIn(game, errors);
 				game.Run(() => game.Screen().Contains("ShopPanel"), 3, "tap MainPageInfo/menu_zhaomu", "tap ShangCheng_2");
-				// Item 9 has both prices; it is paid in gold (1000 each), so two of them are short of gold, not of yuanbao.
+				// Item 9 is priced in gold (1000 each), so two of them are short of gold, not of yuanbao.
 				Assert.True(game.Run(() => game.Screen().Contains("cQueRenPage"), 3, "tap GOU_MAI"), game.Screen());
 				Assert.Contains("ZongJiaValue \"1000 TONG_QIAN\"", game.Screen());
 				Assert.True(game.Run(() => game.Screen().Contains("contentText"), 3, "tap CommonBtnUI/bottonjia"), game.Screen());

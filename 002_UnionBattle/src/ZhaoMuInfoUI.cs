@@ -286,7 +286,7 @@ public class ZhaoMuInfoUI : MyPanelBase
         }, () =>
         {
             BaseCombineYuanBaoZhaoMu(GameDataMng.GameInfo.ZhaomuDesc["Title1"], BaseRecruitCon, BaseRecruit,
-                        _baseRecruitNum, _baseCost, baseCards);            
+                        _baseRecruitNum, getGoldRecruitCost(RecruitType.Base), baseCards);            
         }, 
         spritePath1,
         str1,
@@ -317,7 +317,7 @@ public class ZhaoMuInfoUI : MyPanelBase
         }, () =>
         {
             MidCombineYuanBaoZhaoMu(GameDataMng.GameInfo.ZhaomuDesc["Title2"], MidRecruitCon, MidRecruit,
-                        _midRecruitNum, _midCost, midCards, MLString.Shilianzhao1);
+                        _midRecruitNum, getGoldRecruitCost(RecruitType.Middle), midCards, MLString.Shilianzhao1);
         }, spritePath2, str2,
         GameDataMng.UserInfo.FirstPump2 == 0,
         RecruitType.Middle);
@@ -346,7 +346,7 @@ public class ZhaoMuInfoUI : MyPanelBase
         }, () =>
         {
             UpperCombineYuanBaoZhaoMu(GameDataMng.GameInfo.ZhaomuDesc["Title3"], UpperRecruitCon, UpperRecruit,
-                _upperRecruitNum, _upperCost, upperCards,MLString.Shilianzhao2);
+                _upperRecruitNum, getGoldRecruitCost(RecruitType.Upper), upperCards,MLString.Shilianzhao2);
         },
         spritePath3, str3,
         GameDataMng.UserInfo.FirstPump3 == 0,
@@ -583,6 +583,7 @@ public class ZhaoMuInfoUI : MyPanelBase
             return;
         }
         _houseType = 1;
+        _recruitNum = 1;
 
         int cost = getGoldRecruitCost(RecruitType.Base);
         // A free draw goes straight to the server. When the daily cap is used up, a paid draw
@@ -629,6 +630,7 @@ public class ZhaoMuInfoUI : MyPanelBase
             return;
         }
         _houseType = 2;
+        _recruitNum = 1;
         int cost = getGoldRecruitCost(RecruitType.Middle);
         if ((int) GameDataMng.UserInfo.PYuanBao50CTime <= 0)
         {
@@ -671,6 +673,7 @@ public class ZhaoMuInfoUI : MyPanelBase
             return;
         }
         _houseType = 3;
+        _recruitNum = 1;
 
         int cost = getGoldRecruitCost(RecruitType.Upper);
         if ((int) GameDataMng.UserInfo.PYuanBao200CTime <= 0)
@@ -720,9 +723,8 @@ public class ZhaoMuInfoUI : MyPanelBase
 
         ComUICtrl.CreateDialog(gameObject, string.Format(MLString.ZHAO_MU_HUA_FEI_YUAN_BAO, cost*num), MLString.QUE_DING, () =>
         {
-            // _recruitNum is set only when the bulk dialog is confirmed, and no single-recruit
-            // path resets it. RecruitCardCallBack and the canSkip flag both read it, so a later
-            // single recruit still carries the last bulk count.
+            // _recruitNum is set when the bulk dialog is confirmed; each single recruit sets it
+            // back to 1. RecruitCardCallBack and the canSkip flag both read it.
             _recruitNum = num;
             WebRequestHelper.LianxuZhaomu(num, type, RecruitCardCallBack);
         });
@@ -744,9 +746,8 @@ public class ZhaoMuInfoUI : MyPanelBase
     }
     private void RecruitCardCallBack(JsonData msg)
     {
-        // This reads the owned-card count cached in SetListInfo and the _recruitNum of the last
-        // bulk recruit, not the live values. A single recruit after a bulk one is checked against
-        // the bulk count.
+        // This reads the owned-card count cached in SetListInfo, not the live value, plus the
+        // count of this recruit.
         if (_beforeZhaoMuCardNum + _recruitNum > GameDataMng.UserInfo.MaxCardNum)
         {
             string strps = MLString.CARDGROUP_MAX;
@@ -758,8 +759,7 @@ public class ZhaoMuInfoUI : MyPanelBase
             var page = PageBase.getParentPage(gameObject).CreatePage<ZhaoMuAnimationUI>(true);
             page.recuritInfo = recuritInfo;
             page.houseType = _houseType;
-            // Skipping the animation is offered only for bulk draws, based on the stale
-            // _recruitNum.
+            // Skipping the animation is offered only for bulk draws.
             page.canSkip = _recruitNum > 1;
         }
     }
