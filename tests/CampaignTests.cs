@@ -222,28 +222,29 @@ public class CampaignTests
 			});
 			OpenTraining(game);
 			See(game, "ItemCost \"LiLian_ItemCostFormat 10\"");
-			// Card 1 costs 3 items or 20 yuanbao: the item is offered first, and the yuanbao can be chosen.
+			// Card 1 costs 3 items or 20 yuanbao: the item is chosen, and used without asking.
 			Assert.True(game.Run(() => Has(game, "XUAN_ZE"), 2, "tap Select_WuJiang"), game.Screen());
 			Assert.True(game.Run(() => Has(game, "EquipName \"CARD_1001(Lv2)\""), 2, "tap XUAN_ZE"), game.Screen());
 			See(game, "ItemCost \"LiLian_ItemCostFormat 3\"");
-			game.Reply("userCard.LiLian", "{\"result\":\"Succeed\",\"AddAttrType\":2,\"UserInfo\":{\"YuanBao\":5,\"cards\":{\"1\":{\"LiLianExp\":50,\"LiLianHpAdd\":55}}}}");
-			Assert.True(game.Run(() => Has(game, "UseYuanbao"), 1, "tap CommonBtnUI/select_big", "tap LiLian"), game.Screen());
-			Assert.True(game.Run(() => Has(game, "AddAttrHp \"+55\""), 3, "tap " + MLString.QUE_DING), game.Screen());
-			Logged(game, "Option=userCard Method=LiLian params=[\"1\",\"2\"]");
+			POINTER_INFO tap = new POINTER_INFO { evt = POINTER_INFO.INPUT_EVENT.TAP };
+			GameObject.Find("SelectBtnObj").GetComponentsInChildren<StateButton>()[0].OnInput(ref tap);
+			game.Reply("userCard.LiLian", "{\"result\":\"Succeed\",\"AddAttrType\":2,\"UserInfo\":{\"userItem\":{\"49\":5},\"cards\":{\"1\":{\"LiLianExp\":50,\"LiLianHpAdd\":55}}}}");
+			Assert.True(game.Run(() => Has(game, "AddAttrHp \"+55\""), 3, "tap LiLian"), game.Screen());
+			Logged(game, "Option=userCard Method=LiLian params=[\"1\",\"1\"]");
 			See(game, "AddAttrHpMax \"LiLian_AddMax 55\"");
 			See(game, "XiLianExpValue \"50%\"");
-			See(game, "CurYuanBaoValue \"XiLian_DangQianYuanBao 5\"");
+			See(game, "CurLiLianShi \"LiLian_CurItemFormat 5\"");
 
-			// Automatic training until the items are used up: 8, then 5, then 2 left, too few for one more.
+			// Automatic training until the items are used up: 5, then 2 left, too few for one more.
 			Assert.True(game.Run(() => Has(game, "AutoLiLianSetPanel"), 1, "tap LiLian_AutoSetting"), game.Screen());
 			GameObject.Find("AutoLiLianSetPanel").GetComponentsInChildren<StateButton>()[2].ButtonCallBack();
-			game.Reply("userCard.LiLian", "{\"result\":\"Succeed\",\"AddAttrType\":0,\"UserInfo\":{\"userItem\":{\"49\":5}}}");
-			Assert.True(game.Run(() => Count(game, "params=[\"1\",\"1\"]") == 1, 2, "tap LiLian_AutoStart"), File.ReadAllText(game.Log));
-			See(game, "LiLian_AutoCanceled");
 			game.Reply("userCard.LiLian", "{\"result\":\"Succeed\",\"AddAttrType\":0,\"UserInfo\":{\"userItem\":{\"49\":2}}}");
-			Assert.True(game.Run(() => Has(game, "LiLian_AutoCompletedTip"), 6), game.Screen());
+			Assert.True(game.Run(() => Has(game, "LiLian_AutoCompletedTip"), 6, "tap LiLian_AutoStart"), game.Screen());
 			Assert.Equal(2, Count(game, "params=[\"1\",\"1\"]"));
 			See(game, "CurLiLianShi \"LiLian_CurItemFormat 2\"");
+			// The yuanbao that is left is asked for before it is spent.
+			Assert.True(game.Run(() => Has(game, "UseYuanbao"), 1, "tap LiLian"), game.Screen());
+			Assert.True(game.Run(() => Count(game, "params=[\"1\",\"2\"]") == 1, 2, "tap " + MLString.QUE_DING), File.ReadAllText(game.Log));
 		}
 	}
 }

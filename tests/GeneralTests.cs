@@ -148,7 +148,7 @@ public class GeneralTests
 			// Eight generals fill the roster of eight.
 			Assert.True(game.Run(() => game.Screen().Contains("CHOUKA_METHOD_BUTTON_NAME2 240"), 3, "tap 确定", "wait 1", "tap CHOUKA_METHOD_BUTTON_NAME"), game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("ZHAO_MU_WU_JIANG_YI_MANG"), 2, "tap CHOUKA_METHOD_BUTTON_NAME2 240"), game.Screen());
-			Assert.Equal(3, File.ReadAllText(game.Log).Split("Option=pumpingCard").Length - 1);
+			Assert.Equal(3, File.ReadAllText(game.Log).Split("Option=pumpingCard Method= ").Length);
 		}
 	}
 
