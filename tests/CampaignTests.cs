@@ -247,4 +247,24 @@ public class CampaignTests
 			Assert.True(game.Run(() => Count(game, "params=[\"1\",\"2\"]") == 1, 2, "tap " + MLString.QUE_DING), File.ReadAllText(game.Log));
 		}
 	}
+
+	[Fact]
+	public void EnteringHomeGivesTheDailyBossRankRewardThenTheSeasonDialogAndShowsYesterdaysRank()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("award.getBossDayAward", "{\"result\":\"Succeed\",\"RewardID\":1,\"Rank\":5,\"Type\":0,\"UserInfo\":{\"BossDayAward\":1}}");
+			game.Reply("award.getBossSeasonAward", "{\"result\":\"Succeed\",\"Show\":\"1\",\"UserInfo\":{\"BossSeasonAward\":1}}");
+			game.Reply("BossSeasonRank.BossYesterdayRank", "{\"result\":\"Succeed\"}");
+			SignIn(game, "{\"BossDayAward\":0,\"BossSeasonAward\":0,\"DailyRank\":7}");
+			Assert.True(game.Run(() => Has(game, "contentText \"ZUO_RI_PAI_MING_CHA_KAN 5\""), 2), game.Screen());
+			Assert.True(game.Run(() => Has(game, "DailyRankPanel"), 2, "tap CHA_KAN_PAI_MING"), game.Screen());
+			Logged(game, "Option=BossSeasonRank Method=BossYesterdayRank");
+			game.Host.Wait(1);
+			// Back home, the daily reward is taken: the season dialog follows.
+			Assert.True(game.Run(() => Has(game, "contentText \"SAI_JI_PAI_MING_CHA_KAN 7\""), 3, "tap FAN_HUI"), game.Screen());
+			Assert.Equal(1, Count(game, "Method=getBossDayAward"));
+			Assert.Equal(1, Count(game, "Method=getBossSeasonAward"));
+		}
+	}
 }

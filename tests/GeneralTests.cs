@@ -123,6 +123,7 @@ public class GeneralTests
 	public void RecruitPullsOneAndInBulkAtTheDiscountAndStopsOnAFullRoster()
 	{
 		using (TestGame game = new TestGame())
+		try
 		{
 			SignIn(game, Recruit);
 			Assert.True(game.Run(() => game.Screen().Contains("DiscountPrice \"240YUAN_BAO\""), 3, "tap MainPageInfo/menu_zhaomu"), game.Screen());
@@ -149,6 +150,12 @@ public class GeneralTests
 			Assert.True(game.Run(() => game.Screen().Contains("CHOUKA_METHOD_BUTTON_NAME2 240"), 3, "tap 确定", "wait 1", "tap CHOUKA_METHOD_BUTTON_NAME"), game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("ZHAO_MU_WU_JIANG_YI_MANG"), 2, "tap CHOUKA_METHOD_BUTTON_NAME2 240"), game.Screen());
 			Assert.Equal(3, File.ReadAllText(game.Log).Split("Option=pumpingCard Method= ").Length);
+		}
+		finally
+		{
+			// The recruit timers are static and the next test's clock starts at zero again: end them at zero, as a new process has them.
+			float zero = -UnityEngine.Time.realtimeSinceStartup;
+			GameDataMng.UserInfo.PIntimacyCTime = GameDataMng.UserInfo.PYuanBao50CTime = GameDataMng.UserInfo.PYuanBao200CTime = zero;
 		}
 	}
 

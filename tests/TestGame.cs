@@ -42,11 +42,15 @@ public sealed class TestGame : IDisposable
 			settingsFile = Path.Combine(root, "settings.txt");
 			File.WriteAllText(settingsFile, settings);
 		}
+		UnityEngine.Host.Reset();
 		// A fresh start, as in a new process: the platform and sharing helpers and the remembered account are made anew.
 		typeof(PlatformFactory).GetField("platformHelper", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		typeof(SocialNetworkFactory).GetField("socialNetworkHelper", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		typeof(LoginHistory).GetField("inst", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		LoadingUIMeths.starLogin = false;
+		WebRequestManager.getInstance().reset();
+		BlockWebResult.BlockWebResultCnt = 0;
+		GameDataMng.reset();
 		Host = new GameHost(null, Path.Combine(root, "data"), settingsFile, "http://127.0.0.1:" + port + "/");
 		Host.Output = output;
 	}

@@ -62,10 +62,9 @@ public class BossRankPage : PageBase
 		MLString.LAO_BING_ZU + string.Format(MLString.LAO_BING_ZU_DENG_JI, GameDataMng.GameInfo.BossGroupLevel) };
 	private String[] fenZuRA = new string[]{string.Empty, MLString.PAI_MING_JIANG_LI, MLString.ZHAN_GONG_PAI_HANG};
 	/// <summary>
-	/// Indexed by indexRA (1 or 2), so slots 1 and 2 supply the title suffix and the other slots
-	/// are only padding.
+	/// Indexed by indexRA (1 or 2), so slots 1 and 2 supply the title suffix and slot 0 is padding.
 	/// </summary>
-	private string[] fenZuTitle = new[] { string.Empty, string.Empty, string.Empty, MLString.RANK, MLString.PHOTO_CONDITION_REWARD };
+	private string[] fenZuTitle = new[] { string.Empty, MLString.RANK, MLString.PHOTO_CONDITION_REWARD };
 
 	private Vector3 scale = new Vector3(1.2f, 1.2f, 1);
 

@@ -327,7 +327,7 @@ public class LiLianPage : PageBase
         yuanBaoBtn.transform.localScale = new Vector3(0.75f, 0.75f, 1);
 
         // The item is preferred when both are affordable. When neither is, both buttons are
-        // cleared and lose their callbacks, so no cost can be picked.
+        // cleared.
         if (CheckItemEnough())
         {
             ItemBtnSelected = true;
@@ -340,8 +340,6 @@ public class LiLianPage : PageBase
         {
             itemBtn.SetButtonState((int)CommonStateEnum.NORMAL);
             yuanBaoBtn.SetButtonState((int)CommonStateEnum.NORMAL);
-            itemBtn.ButtonCallBack = null;
-            yuanBaoBtn.ButtonCallBack = null;
         }
     }
 
@@ -880,8 +878,6 @@ public class LiLianPage : PageBase
             {
                 itemBtn.SetButtonState((int)CommonStateEnum.NORMAL);
                 yuanBaoBtn.SetButtonState((int)CommonStateEnum.NORMAL);
-                itemBtn.ButtonCallBack = null;
-                yuanBaoBtn.ButtonCallBack = null;
             }
             _selectmode = true;
         }

@@ -23,6 +23,7 @@ public class UnionBossCallPanel : PageBase
 	private SpriteText prepareTime;
 	private float time_countdown=60;
 	bool BeforeTimeWar = false;
+	bool infoRequested = false;
 	#endregion
 
 	public override void Start()
@@ -179,10 +180,11 @@ public class UnionBossCallPanel : PageBase
 	{
 		base.Update();
 		BossBattleBtn.Text=string.Format(MLString.UnionBossBattle,unionbossinfo.Countdown);
-		// Each frame with a zero countdown sends another attack-info request, and nothing here
-		// stops the repeat before the panel switches.
+		// A zero countdown sends the attack-info request once; its reply switches the panel.
 		if (unionbossinfo.Countdown==0)
 		{
+			if (infoRequested) return;
+			infoRequested = true;
 			WebRequestHelper.UnionBossGetAttackInfo(msg =>
 		      {
 		        UnionBossPage.Inst.SwitchPanel(UnionBossPage.PanelType.Battle, msg);

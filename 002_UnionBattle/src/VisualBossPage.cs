@@ -24,7 +24,7 @@ public class VisualBossPage : PageBase
 
     SpriteText YLD_PageTip;
 
-    UnionBossHelpPanel helpPanel;
+    VisualBossHelpPanel helpPanel;
 
     public override int BG_Top_Y
     {
@@ -156,7 +156,7 @@ public class VisualBossPage : PageBase
                 TopTipChange(MLString.VisualBossLabel, () => SwitchPanel(PanelType.Prepare));
                 break;
             case PanelType.Rule:
-                MyPanelBase.CreatePanel<VisualBossHelpPanel>(CreateRootObj().transform, Vector3.zero);
+                helpPanel = MyPanelBase.CreatePanel<VisualBossHelpPanel>(CreateRootObj().transform, Vector3.zero);
                 TopTipChange(MLString.VisualBossText, MainMenuMeths.Inst.SetBtnMainNeiZheng);
                 break;
             default:
