@@ -338,4 +338,35 @@ public class ActivityTests
 			Assert.DoesNotContain("TONG_QIAN X 1\"", game.Screen());
 		}
 	}
+
+	[Fact]
+	public void TheHubsRequestAndTopUpTabsShowTheirData()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, user =>
+			{
+				user["Activity"]["Notice"] = JsonNode.Parse("{\"55\":{\"ID\":55,\"Title\":\"C\",\"Descr\":\"C\",\"Show\":1,\"STime\":0,\"ETime\":2000000000,\"Time\":\"T\",\"Iknow\":0}}");
+				user["Activity"]["Config"]["LeijiChongzhi"] = JsonNode.Parse("{\"ID\":2,\"YuanBao\":700,\"CanLing\":1,\"Config\":{\"1\":{\"YuanBao\":500,\"IsReceived\":1,\"Reward\":{\"Gold\":41}},\"2\":{\"YuanBao\":1000,\"IsReceived\":0,\"Reward\":{\"Gold\":42}}}}");
+				user["Activity"]["Config"]["DanbiChongzhi"] = JsonNode.Parse("{\"ID\":34,\"YuanBao\":{},\"CanLing\":0,\"Config\":{\"1\":{\"YuanBao\":300,\"IsReceived\":0,\"Reward\":{\"Gold\":51}}}}");
+			});
+			game.Reply("TaskNovice.showJiangli", "{\"result\":\"Succeed\",\"data\":{\"1\":{\"Level\":10,\"YuanBao\":61,\"IsReceived\":0}}}");
+			game.Reply("TaskNovice.showCaishen", "{\"result\":\"Succeed\",\"data\":{\"Reward\":0,\"LessNum\":3,\"Message\":{\"1\":\"Msg71\"}}}");
+			game.Reply("TaskNovice.showMizhao", "{\"result\":\"Succeed\",\"data\":{\"Time\":100,\"IsChongZhi\":0,\"LevelRewardConfig\":{\"20\":{\"Reward\":{\"Gold\":81},\"IsReceived\":0}}}}");
+			game.Reply("ProtectAct.WoLongQianDao", "{\"result\":\"Succeed\",\"data\":{\"AlProtected\":91,\"AlDay\":0,\"TotalDay\":0,\"SpyState\":0}}");
+			OpenHub(game);
+			string[,] tabs = { { "JiangLi_0", "JiangLi_LingJiang_Item 10 61", "showJiangli" }, { "JiangLi_7", "Msg71", "showCaishen" }, { "JiangLi_3", "HUO_DE_TONG_QIAN_1 81", "showMizhao" },
+				{ "BH_Title", "BH_YiBaoHu 91", "WoLongQianDao" }, { "JiangLi_6", "1000 HUO_DE_TONG_QIAN_1 42", null }, { "JiangLi_8", "300 HUO_DE_TONG_QIAN_1 51", null } };
+			for (int i = 0; i < tabs.GetLength(0); i++)
+			{
+				string tab = tabs[i, 0], data = tabs[i, 1];
+				Tabs().Find(t => t.TexStateButton.spriteText.st.Text == tab).TexStateButton.ButtonCallBack();
+				Assert.True(game.Run(() => game.Screen().Contains(data), 3), tab + game.Screen());
+				if (tabs[i, 2] != null)
+				{
+					Assert.Contains("Method=" + tabs[i, 2], Log(game));
+				}
+			}
+		}
+	}
 }

@@ -65,7 +65,8 @@ public class BillingTests
 		{
 			SignIn(game);
 			Assert.True(game.Run(() => game.Screen().Contains("GOU_MAI"), 2, "tap MainPageInfo/ico_chongzhi"), game.Screen());
-			game.Host.Execute("tap GOU_MAI");
+			// Tapped with no frame after it, so the order is the last request and its reply can't have come yet.
+			UIManager.Tap("GOU_MAI");
 			WebRequestBase order = SNSCardApp.instance.LastWebReqest;
 			// The order's reply leads to the verification request; the test takes it out and answers it paid itself.
 			Assert.True(game.Run(() => SNSCardApp.instance.LastWebReqest != order));

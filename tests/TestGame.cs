@@ -36,6 +36,12 @@ public sealed class TestGame : IDisposable
 			RedirectStandardOutput = true,
 		});
 		server.StandardOutput.ReadLine();
+		// One request before the game starts, so that the first of the game's is not slowed by either side's start-up.
+		UnityEngine.WWW warmUp = new UnityEngine.WWW("http://127.0.0.1:" + port + "/index.php", new UnityEngine.WWWForm());
+		while (!warmUp.isDone)
+		{
+			Thread.Sleep(10);
+		}
 		string settingsFile = null;
 		if (settings != null)
 		{

@@ -17,4 +17,8 @@ public class DanBiChongZhiInfo
     /// 玩家当日单笔的领取；
     /// </summary>
     public int CanLing;
+    /// <summary>
+    /// 档位配置
+    /// </summary>
+    public Dictionary<int, DanBiChongZhiConfig> Config;
 }

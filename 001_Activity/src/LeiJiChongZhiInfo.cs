@@ -15,4 +15,8 @@ public class LeiJiChongZhiInfo
     /// 玩家当日单笔的领取
     /// </summary>
     public int CanLing;
+    /// <summary>
+    /// 档位配置
+    /// </summary>
+    public System.Collections.Generic.Dictionary<int, LeiJiChongZhiConfig> Config;
 }
