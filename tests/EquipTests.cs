@@ -60,6 +60,7 @@ public class EquipTests
 			game.Reply("userEquip.equipLock", "{\"result\":\"Succeed\",\"UserInfo\":{\"userEquip\":{\"15\":{\"Locked\":0}}}}");
 			Assert.True(game.Run(() => !GameDataMng.UserInfo.userEquip[15].LockState, 3, "tap comm/ico_unlock"));
 			Assert.Contains("Option=userEquip Method=equipLock params=[\"15\",\"0\"]", Log(game));
+			Assert.True(game.Run(() => !game.Screen().Contains("EquipInfoUI"), 2, "tap FAN_HUI"), game.Screen());
 		}
 	}
 
@@ -126,6 +127,9 @@ public class EquipTests
 			Assert.Contains("NeedYinLiang \"Use_YuanBaoCOMMON_RED30\"", game.Screen());
 			// 30 yuanbao against 20 held (and 1000 gold): the tip, and nothing is sent.
 			Assert.True(game.Run(() => game.Screen().Contains("ZhuangBeiSelect_NoYuanBao"), 2, "tap " + MLString.QUE_DING), game.Screen());
+			// The last spare's button picks the worn 11: refused with a tip, and no spare is left chosen.
+			Assert.True(game.Run(() => game.Screen().Contains("KA_ZHU_BU_NENG_CUI_LIAN"), 2, "tap CommonBtnUI/select_big"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("ZhuangBei_Select"), 2, "tap " + MLString.QUE_DING), game.Screen());
 			Assert.DoesNotContain("Option=userComposeEquip", Log(game));
 		}
 		using (TestGame game = new TestGame())

@@ -37,7 +37,7 @@ class EquipInfoUI : PageBase
     public override void Start()
     {
         base.Start();
-        CreateTitle2(gameObject,-200,_equipInfo.Name);
+        CreateTitle2(gameObject,-200,_equipInfo.Name, string.Empty, null, MLString.FAN_HUI, DestroySelf);
         ShowCard();
         ShowLevel();
         ShowAttr();
