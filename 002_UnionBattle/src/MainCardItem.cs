@@ -65,7 +65,7 @@ public class MainCardItem : UIListItemContainer
             Goblin goblin = Goblin.Create(transform, "EquipSlot", pos, gbd_comm.CommonEquip);
             goblin.transform.localScale = new Vector3(0.6176f, 0.6176f, 1f);
             goblin.SetCellColor(Color.clear, 3);
-            goblin.SetCellTexture(string.Format("EquipBG/type_{0}_{1}", equipInfo.Type, EquipCommon.SelectBGLevel(equipInfo.Grade)), 0, 0, 0.5f);
+            goblin.SetCellTexture(string.Format("EquipBG/type_{0}_{1}", equipInfo.Type, EquipBase.SelectBGLevel(equipInfo.Grade)), 0, 0, 0.5f);
             goblin.SetCellTexture("Equips/" + equipInfo.Image, 1, 0, 0.5f);
             goblin.SetCellTexture("CommonBg/lv_kuang_128_" + equipInfo.Grade, 2, 0, 0.5f);
             GoblinButton.Create(goblin, ToCardGroup);

@@ -277,7 +277,7 @@ class ShouChongPage : PageBase
     {
         GameObject equipObj = ComUICtrl.CreateObj(parent, pos, "EquipObj", false);
 
-        EquipCommon eb = MyPanelBase.CreatePanel<EquipCommon>(equipObj.transform, Vector3.zero);
+        EquipBase eb = MyPanelBase.CreatePanel<EquipBase>(equipObj.transform, Vector3.zero);
         eb.Init(GameInfoHelp.GetOneEquipInfo(equipInfo));
         eb.transform.localScale = new Vector3(0.7353f, 0.7353f, 1f);
 
