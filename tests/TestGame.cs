@@ -76,7 +76,16 @@ public sealed class TestGame : IDisposable
 	{
 		foreach (string command in commands)
 		{
-			Host.Execute(command);
+			// A control may come only with a reply, so a tap or a typing that finds nothing is tried again each frame.
+			for (float t = 0; ; t += GameHost.FrameTime)
+			{
+				int before = output.GetStringBuilder().Length;
+				Host.Execute(command);
+				if (t >= seconds || !output.GetStringBuilder().ToString(before, output.GetStringBuilder().Length - before).Contains("nothing named"))
+				{
+					break;
+				}
+			}
 		}
 		for (float t = 0; t < seconds; t += GameHost.FrameTime)
 		{
