@@ -18,11 +18,11 @@ public class EquipCommon : MonoBehaviour
     public Goblin CardGoblin { get { return m_CardGoblin; } }
 
     /// <summary>
-    /// The level of the "EquipBG/type_{type}_{level}" background for a grade.
+    /// The level of the "EquipBG/type_{type}_{level}" background for a grade, as EquipBase picks it.
     /// </summary>
     public static int SelectBGLevel(int grade)
     {
-        return grade;
+        return EquipBase.SelectBGLevel(grade);
     }
 
     void Awake()
