@@ -10,7 +10,6 @@ public class ActivityTests
 	{
 		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
 		user["Level"] = 30;
-		user["Activity"] = JsonNode.Parse("{\"Notice\":{},\"Config\":{\"TaskAward\":{\"ID\":0,\"Num\":0}}}");
 		user["Union"] = JsonNode.Parse("{\"ID\":0}");
 		user["BigBossSessionInfo"] = JsonNode.Parse("{\"Session\":1}");
 		if (edit != null)
@@ -194,7 +193,6 @@ public class ActivityTests
 			Assert.True(game.Run(() => game.Screen().Contains("VipPage"), 3, "tap MainPageInfo/menu_zhaomu", "tap _VIP"), game.Screen());
 			Assert.Contains("ProgressValue \"50/100\"", game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("VipWelfarePage"), 3, "tap DailyWelfare"), game.Screen());
-			GameDataMng.GameInfo.VipRewardConfig[1] = new bagReward { Gold = 70 };
 			game.Host.Wait(0.5f);
 			Assert.True(game.Run(() => game.Screen().Contains("TONG_QIAN  70"), 3, "tap LING_QU"), game.Said() + game.Screen());
 			game.Run(() => false, 0.5f, "tap DIAN_JI_LING_QU");
@@ -214,8 +212,6 @@ public class ActivityTests
 				user["userItem"] = JsonNode.Parse("{\"37\":100,\"48\":1}");
 				user["cards"]["3"] = JsonNode.Parse("{\"ID\":3,\"OrgCardID\":1003,\"Exp\":0,\"UseStatus\":0}");
 			});
-			GameDataMng.GameInfo.JieYuanConfig[1003] = 1002;
-			GameDataMng.GameInfo.JieYuanCost[4] = 10;
 			game.Reply("userCard.JieYuan", "{\"result\":\"Succeed\",\"CardId\":1002,\"CardNum\":1,\"Reward\":{\"Card\":{\"1002\":1}},\"UserInfo\":{\"DestinyAward\":0,\"userItem\":{\"37\":90}}}");
 			OpenHub(game);
 			Assert.True(game.Run(() => game.Screen().Contains("DestinyPanel"), 2, "tap WujiangYuan"), game.Screen());
@@ -266,23 +262,12 @@ public class ActivityTests
 		}
 	}
 
-	static void NoviceRound()
-	{
-		NoviceInfo round = new NoviceInfo();
-		round.Novice[1] = new NoviceCondition { Type = (int)NoviceType.LiuNian, Name = "TaskLiuNian" };
-		round.Novice[2] = new NoviceCondition { Type = (int)NoviceType.Bazaar1, Name = "TaskBazaar" };
-		round.Reward[1] = new NoviceReward { CardID = 1003, Attack = "A", Defense = "B", HP = "S" };
-		round.Reward[2] = new NoviceReward { CardID = 5001, Attack = "A", Defense = "B", HP = "S", ShowType = 1 };
-		GameDataMng.GameInfo.TaskNovice[1] = round;
-	}
-
 	[Fact]
 	public void NoviceRewardsPickTheFreeGeneralAndRouteTheTasks()
 	{
 		using (TestGame game = new TestGame())
 		{
 			SignIn(game, user => { user["TaskNovice"] = 1; user["NoviceRound"] = 1; });
-			NoviceRound();
 			game.Reply("TaskNovice.showRewardState", "{\"result\":\"Succeed\",\"Achievement\":{\"9\":0},\"IsOldPlayer\":0}");
 			game.Reply("TaskNovice.awardTaskNovice", "{\"result\":\"Succeed\",\"CardID\":\"1003\"}");
 			OpenHub(game);
@@ -295,7 +280,6 @@ public class ActivityTests
 		using (TestGame game = new TestGame())
 		{
 			SignIn(game, user => { user["TaskNovice"] = 0; user["NoviceRound"] = 1; });
-			NoviceRound();
 			game.Reply("TaskNovice.showRewardState", "{\"result\":\"Succeed\",\"Achievement\":{\"9\":0},\"IsOldPlayer\":0}");
 			OpenHub(game);
 			Assert.True(game.Run(() => game.Screen().Contains("NoviceConditionPage"), 2, "tap JiangLi_1"), game.Screen());
@@ -310,15 +294,6 @@ public class ActivityTests
 		using (TestGame game = new TestGame())
 		{
 			SignIn(game, user => { user["BossGroup"] = 2; user["BossIntergral"] = 320; });
-			GameDataMng.GameInfo.BossIntergralReward = new System.Collections.Generic.Dictionary<int, System.Collections.Generic.Dictionary<int, BossSeasionReward>>();
-			GameDataMng.GameInfo.BossIntergralRewardShow = new System.Collections.Generic.Dictionary<int, int>();
-			GameDataMng.GameInfo.BossIntergralReward[1] = new System.Collections.Generic.Dictionary<int, BossSeasionReward> { { 1, new BossSeasionReward { Intergral = 100, Reward = new bagReward { Gold = 1 } } } };
-			GameDataMng.GameInfo.BossIntergralReward[2] = new System.Collections.Generic.Dictionary<int, BossSeasionReward>();
-			for (int i = 1; i <= 3; i++)
-			{
-				GameDataMng.GameInfo.BossIntergralReward[2][i] = new BossSeasionReward { Intergral = 100 * i, Reward = new bagReward { Gold = 10 * i } };
-				GameDataMng.GameInfo.BossIntergralRewardShow[i] = 100 * i;
-			}
 			// The chests from 150 up to the score 320: 200 and 300, the top tier.
 			int ended = 0;
 			MyPanelBase.CreatePanel<JiFenAwardPanel>(PagesRoot.instance.transform).Init(150, () => ended++);

@@ -8,13 +8,11 @@ using Xunit;
 // The campaign: the chapter map, a stage's fight, the sweep, the advisor, card training and the home boss-rank rewards.
 public class CampaignTests
 {
-	// Signs in with the given members laid over the shared signed-in user; before that, chapter 2 (stages 4 and 5, unlock level 3)
-	// and the elite stage 901 are added to the game data.
+	// Signs in with the given members laid over the shared signed-in user.
 	static void SignIn(TestGame game, string user, Action signedIn = null)
 	{
 		JsonObject login = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
 		login["BigBossSessionInfo"] = JsonNode.Parse("{\"Session\":1}");
-		login["userItem"] = new JsonObject();
 		foreach (var member in JsonNode.Parse(user).AsObject().ToList())
 		{
 			login[member.Key] = member.Value?.DeepClone();
@@ -23,14 +21,6 @@ public class CampaignTests
 		game.Reply("ActionWorldBoss.getActionNum", "{\"BossAction\":0,\"PlayerAction\":0,\"HaveBoss\":0}");
 		game.Reply("userCrossing.getCrossingBossCount", "{\"result\":\"Succeed\",\"BossCount\":\"3\"}");
 		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());
-		GameInfo info = GameDataMng.GameInfo;
-		info.BigCrossing[2] = new BigCrossing { Name = "BIGMAP_2", UnlockLevel = 3 };
-		foreach (int id in new[] { 4, 5, 901 })
-		{
-			info.MapInfoList[id] = new OneStageInfo { ID = id, BigMapID = id == 901 ? 1 : 2, MapID = id == 901 ? 1 : 2, StageID = id % 900, Descr = "STAGE_" + id, ActionPoint = 5, Empirical = 10, GoldMin = 50, GoldMax = 80 };
-		}
-		info.MapInfoList[5].IsBossStage = 1002;
-		GameDataMng.updateGameInfo();
 		Assert.True(game.Run(() => game.Screen().Contains("cMainPageList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
 		signedIn?.Invoke();
 		game.Host.Wait(1);
@@ -106,13 +96,6 @@ public class CampaignTests
 		Assert.True(game.Run(() => Has(game, "ChuangGuan_SaoDangNCi 20"), 2, "tap ChuangGuan_SaoDang"), game.Screen());
 	}
 
-	// The panel's check boxes, in order: sell cards, sell equipment, use the stamina item.
-	static StateButton Box(int index)
-	{
-		Transform panel = GameObject.Find("jituiText").transform.parent;
-		return Enumerable.Range(0, panel.childCount).Select(i => panel.GetChild(i).GetComponent<StateButton>()).Where(b => b != null).ElementAt(index);
-	}
-
 	static void Logged(TestGame game, string line)
 	{
 		Assert.True(File.ReadAllText(game.Log).Contains(line), File.ReadAllText(game.Log));
@@ -133,8 +116,8 @@ public class CampaignTests
 			game.Reply("userCrossing.eventProcess", "{\"result\":\"Succeed\",\"data\":{\"TroveID\":\"2001\",\"TroveType\":\"3\",\"goldSell\":\"40\"}}");
 			game.Reply("userItem.useItem", "{\"result\":\"Succeed\",\"UserInfo\":{\"Energy\":5,\"userItem\":{\"4\":0}}}");
 			OpenSweep(game);
-			Box(1).ButtonCallBack();
-			Box(2).ButtonCallBack();
+			// Each box is tapped by the label beside it: sell equipment, use the stamina item, five runs.
+			game.Run(() => false, 0.2f, "tap ChuangGuan_EquipAutoSale", "tap jiTui_Use", "tap ChuangGuan_SaoDangNCi 5");
 			Assert.True(game.Run(() => Has(game, "ChuangGuan_SaoDang_ZhuangBei EQUIP_2001ChuangGuan_SaoDang_YiChuShou 40"), 4, "tap ChuangGuan_SaoDang"), game.Screen());
 			See(game, "Count \"ChuangGuan_SaoDangCount 1\"");
 			See(game, "Exp&Gold \"JING_YAN:10    YIN_LIANG_N 60\"");
@@ -237,7 +220,7 @@ public class CampaignTests
 
 			// Automatic training until the items are used up: 5, then 2 left, too few for one more.
 			Assert.True(game.Run(() => Has(game, "AutoLiLianSetPanel"), 1, "tap LiLian_AutoSetting"), game.Screen());
-			GameObject.Find("AutoLiLianSetPanel").GetComponentsInChildren<StateButton>()[2].ButtonCallBack();
+			game.Run(() => false, 0.2f, "tap LiLian_ItemUsedUp");
 			game.Reply("userCard.LiLian", "{\"result\":\"Succeed\",\"AddAttrType\":0,\"UserInfo\":{\"userItem\":{\"49\":2}}}");
 			Assert.True(game.Run(() => Has(game, "LiLian_AutoCompletedTip"), 6, "tap LiLian_AutoStart"), game.Screen());
 			Assert.Equal(2, Count(game, "params=[\"1\",\"1\"]"));

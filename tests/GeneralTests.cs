@@ -21,7 +21,7 @@ public class GeneralTests
 	// The generals list, then the main card's details (its row is the last one built).
 	static void OpenMainCard(TestGame game)
 	{
-		Assert.True(game.Run(() => game.Screen().Contains("AllWuJiangPage"), 2, "tap ZhuYe_WuJiang"), game.Screen());
+		Assert.True(game.Run(() => game.Screen().Contains("AllWuJiangPage"), 2, "tap ZhuYe_WuJiang  5 10"), game.Screen());
 		Assert.True(game.Run(() => game.Screen().Contains("SkillDescr"), 2, "tap XUAN_ZE"), game.Screen());
 	}
 

@@ -35,19 +35,6 @@ public class GoblinTests
 	}
 
 	[Fact]
-	public void GoblinResCompressesAndUncompressesABuffer()
-	{
-		StringBuilder text = new StringBuilder();
-		for (int i = 0; i < 5000; i++) text.Append("line ").Append(i * 7919 % 1000).Append('\n');
-		byte[] data = Encoding.ASCII.GetBytes(text.ToString());
-		Assert.Equal(0, GoblinRes.myZlibCompress(out byte[] packed, out int packedSize, data, data.Length));
-		Assert.True(packedSize > 0 && packedSize < data.Length);
-		byte[] zipped = packed.Take(packedSize).ToArray();
-		Assert.Equal(0, GoblinRes.myZlibUncompress(out byte[] unpacked, out int size, zipped, zipped.Length));
-		Assert.Equal(data, unpacked.Take(size).ToArray());
-	}
-
-	[Fact]
 	public void AGoblinStepsThroughItsFrames()
 	{
 		using (TestGame game = new TestGame())

@@ -11,11 +11,9 @@ public class MainMenuTests
 		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
 		user["Level"] = 30;
 		user["Guide"] = JsonNode.Parse("{\"0\":1,\"1000\":1}");
-		user["Activity"] = JsonNode.Parse("{\"Notice\":{},\"Config\":{\"TaskAward\":{\"ID\":0,\"Num\":0}}}");
 		user["Union"] = JsonNode.Parse("{\"ID\":0}");
 		user["BigBossSessionInfo"] = JsonNode.Parse("{\"Session\":1}");
 		user["userItem"] = JsonNode.Parse("{\"4\":3}");
-		user["userCrossing"] = JsonNode.Parse("{\"1\":{\"ID\":1,\"MapInfoID\":1,\"Complete\":0}}");
 		foreach (string name in new[] { "userEquip", "userCardShred", "EquipScrap", "buyGiftLess" })
 		{
 			user[name] = new JsonObject();

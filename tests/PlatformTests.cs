@@ -60,4 +60,74 @@ public class PlatformTests
 			Assert.DoesNotContain("cMainPageList", game.Screen());
 		}
 	}
+
+	const string FengHua = "com.lorberen.cardcore.BuildSetting.GetTargetMarket=30\ncom.lorberen.ifeng.IfengHelper.IfengLogin=\n"
+		+ "com.lorberen.ifeng.IfengHelper.IfengIsBind=true\ncom.lorberen.ifeng.IfengHelper.IfengPay=\n";
+
+	// Signs in on FengHua as a level-30 player.
+	static void SignInFengHua(TestGame game)
+	{
+		string login = File.ReadAllText(Path.Combine(game.Replies, "logIn.json"));
+		game.Reply("logIn.ifengLogIn", login.Replace("\"Level\":1,", "\"Level\":30,"));
+		Assert.True(game.Run(() => game.Screen().Contains("menu_richang"), 5, "send PlatformListener OnLogin ticket77"), game.Screen());
+	}
+
+	[Fact]
+	public void OnFengHuaTheMenuBarComesWithTheMainPageAndGoesOnLoggingOut()
+	{
+		using (new Market(GameConfig.kAndroidFH))
+		using (TestGame game = new TestGame(FengHua))
+		{
+			Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")), game.Screen());
+			Assert.DoesNotContain("menu_richang", game.Screen());
+			SignInFengHua(game);
+			Assert.True(game.Run(() => game.Screen().Contains("SHI_FOU_DENG_CHU"), 3, "tap MainPageInfo/ico_xitong", "tap DENG_CHU"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths"), 3, "tap " + MLString.QUE_DING), game.Screen());
+			Assert.DoesNotContain("menu_richang", game.Screen());
+		}
+	}
+
+	[Fact]
+	public void AnAmigoSignInSendsTheTokenAndARefusalShowsTheFailureTip()
+	{
+		using (new Market(GameConfig.kAndroidFHAmigo))
+		using (TestGame game = new TestGame("com.lorberen.cardcore.BuildSetting.GetTargetMarket=73\ncom.lorberen.platform.platHelper.InitSDK=\n"))
+		{
+			Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")), game.Screen());
+			game.Reply("logIn.AmigoLogin", "{\"result\":\"Failed\"}");
+			Assert.True(game.Run(() => game.Screen().Contains(MLString.FH_LogIn_Failure_Tip), 5, "send PlatformListener OnLogin amigo9"), game.Screen());
+			game.Reply("logIn.AmigoLogin", File.ReadAllText(Path.Combine(game.Replies, "logIn.json")));
+			Assert.True(game.Run(() => game.Screen().Contains("cMainPageList"), 5, "send PlatformListener OnLogin amigo9"), game.Said() + game.Screen());
+			Assert.Contains("Method=AmigoLogin params=[\"\",\"\",\"1\",\"\",\"amigo9\",\"Amigo\"", File.ReadAllText(game.Log));
+		}
+	}
+
+	[Fact]
+	public void OnFengHuaTheRechargeRowsAreItsStoresProductsAndARowPaysForItsOwn()
+	{
+		TextWriter stderr = Console.Error;
+		StringWriter said = new StringWriter();
+		try
+		{
+			using (new Market(GameConfig.kAndroidFH))
+			using (TestGame game = new TestGame(FengHua))
+			{
+				Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")), game.Screen());
+				SignInFengHua(game);
+				game.Reply("RecordOrder", "{\"result\":{\"status\":0,\"order\":\"ord0002\"}}");
+				Assert.True(game.Run(() => game.Screen().Contains("renMinBi \"10\""), 3, "tap MainPageInfo/ico_chongzhi"), game.Screen());
+				Assert.Contains("yuanBao \"100\"", game.Screen());
+				Assert.Equal(7, UnityEngine.GameObject.Find("RechargePanel").GetComponentsInChildren<ChongZhiItem>(true).Length);
+				Console.SetError(said);
+				// The last row in view is the fifth product, 200 for 2000.
+				Assert.True(game.Run(() => said.ToString().Contains("price: 200"), 3, "tap GOU_MAI"), said.ToString());
+				Assert.Contains("name: " + MLString.CHONG_ZHI2000_YUAN_BAO, said.ToString());
+				Assert.Contains("Option=RecordOrder Method= params=[\"P100005\"]", File.ReadAllText(game.Log));
+			}
+		}
+		finally
+		{
+			Console.SetError(stderr);
+		}
+	}
 }

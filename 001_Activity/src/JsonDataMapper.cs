@@ -97,7 +97,9 @@ public static class JsonDataMapper
 			{
 				// A writable property (OneEquipInfo.Site, CardID, ...) is set through its setter, as ReadValue does.
 				PropertyInfo prop = type.GetProperty((string)entry.Key, BindingFlags.Public | BindingFlags.Instance);
-				if (prop != null && prop.GetSetMethod() != null)
+				object now = prop != null && prop.GetGetMethod() != null && !prop.PropertyType.IsValueType ? prop.GetValue(obj, null) : null;
+				if (value != null && value.IsObject && now != null) Fill(now, value);
+				else if (prop != null && prop.GetSetMethod() != null)
 					prop.SetValue(obj, ReadValue(prop.PropertyType, value), null);
 				continue;
 			}

@@ -12,13 +12,15 @@ public class BaoHuPanel : MyPanelBase
     public SpriteText TabTip;
     public Action ExtraAction;
     private GameObject _root;
+    // The last reply's guard reward, which the tab's badge counts.
+    private static bagReward _reward;
 
     /// <summary>
     /// The badge count of its tab: -1 hides the tab, 0 shows it with nothing to take.
     /// </summary>
     public static int CheckClickNum()
     {
-        return 0;
+        return _reward == null ? 0 : 1;
     }
 
     public override void Start()
@@ -38,6 +40,11 @@ public class BaoHuPanel : MyPanelBase
             return;
         }
         BaoHuInfo info = GameDataMng.JsonToObject<BaoHuInfo>(msg["data"]);
+        _reward = info.Reward;
+        if (ExtraAction != null)
+        {
+            ExtraAction();
+        }
         if (_root != null)
         {
             Destroy(_root);

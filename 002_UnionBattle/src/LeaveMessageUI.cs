@@ -26,8 +26,7 @@ public class LeaveMessageUI : MyPanelBase
     public void SetOrgInfo_KeFu()
     {
         title = MLString.LIAN_XI_KE_FU;
-        send = text => new WebRequest("User", "leaveMessage", msg => ComUICtrl.CreatePopTip(MLString.FA_SONG),
-            WebRequest.BuildParam("Message", text));
+        send = text => WebRequestHelper.LevaveMsgToServer("User", "leaveMessage", text, string.Empty, msg => ComUICtrl.CreatePopTip(MLString.FA_SONG));
     }
 
     public void SetOrgInfo_UnionSign(int unionID, string sign, Action<JsonData> callback)

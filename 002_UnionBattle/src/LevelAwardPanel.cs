@@ -10,13 +10,26 @@ public class LevelAwardPanel : MyPanelBase
 {
     public Action ExtraAction;
     private GameObject _root;
+    // The last reply's levels, which the tab's badge counts.
+    private static Dictionary<int, MianFeiYuanBaoInfo> _last;
 
     /// <summary>
     /// The badge count of its tab: -1 hides the tab, 0 shows it with nothing to take.
     /// </summary>
     public static int CheckClickNum()
     {
-        return 0;
+        int num = 0;
+        if (_last != null)
+        {
+            foreach (MianFeiYuanBaoInfo info in _last.Values)
+            {
+                if (info.IsReceived == 0 && GameDataMng.UserInfo.Level >= info.Level)
+                {
+                    num++;
+                }
+            }
+        }
+        return num;
     }
 
     public override void Start()
@@ -26,7 +39,12 @@ public class LevelAwardPanel : MyPanelBase
         {
             if ((string)msg["result"] == "Succeed")
             {
-                Show(GameDataMng.JsonToObject<Dictionary<int, MianFeiYuanBaoInfo>>(msg["data"]));
+                _last = GameDataMng.JsonToObject<Dictionary<int, MianFeiYuanBaoInfo>>(msg["data"]);
+                Show(_last);
+                if (ExtraAction != null)
+                {
+                    ExtraAction();
+                }
             }
         });
     }

@@ -38,7 +38,13 @@ public class MainMenuMeths : MonoBehaviour
     void Awake()
     {
         transform.localPosition = new Vector3(0, 0, -300);
-        IsInGame = true;
+    }
+
+    /// <summary>
+    /// The player bar and the main bar, made when the game is entered.
+    /// </summary>
+    void CreateMenuBars()
+    {
         GameObject playerInfo = new GameObject("PlayerInfo");
         playerInfo.transform.parent = transform;
         playerInfo.AddComponent<cMainPlayerInfo>();
@@ -58,7 +64,11 @@ public class MainMenuMeths : MonoBehaviour
     /// </summary>
     public static void InitEditGroup()
     {
-        IsInGame = Inst != null;
+        IsInGame = true;
+        if (Inst.zhuYeBtnArr == null)
+        {
+            Inst.CreateMenuBars();
+        }
     }
 
     /// <summary>

@@ -245,7 +245,7 @@ public class MainPageMeths : MyPanelBase
             //开启换名页
             if (GameDataMng.UserInfo.userItem.ContainsKey(14))
             {
-                ChangeNamePage changeNamePage = PagesRoot.CreatePage<ChangeNamePage>();
+                ChangeUnionNamePage changeNamePage = PagesRoot.CreatePage<ChangeUnionNamePage>();
                 changeNamePage.IsSingle = true;
                 changeNamePage.EndAction = () =>
                 {

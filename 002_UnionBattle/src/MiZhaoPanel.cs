@@ -11,14 +11,35 @@ public class MiZhaoPanel : MyPanelBase
     public SpriteText MiZhaoTimer;
     public Action ExtraAction;
     private GameObject _root;
-    private MiZhaoConfig _config;
+    private static MiZhaoConfig _config;
 
     /// <summary>
     /// The badge count of its tab: -1 hides the tab, 0 shows it with nothing to take.
     /// </summary>
     public static int CheckClickNum()
     {
-        return 0;
+        if (_config == null)
+        {
+            return 0;
+        }
+        return CanTake(_config.LevelRewardConfig, "1") + (_config.IsChongZhi == 1 ? CanTake(_config.ChongZhiRewardConfig, "2") : 0);
+    }
+
+    // The gifts of a type that can be taken now: not yet taken, and a level gift's level reached.
+    private static int CanTake(Dictionary<int, MiZhaoInfo> gifts, string type)
+    {
+        int num = 0;
+        if (gifts != null)
+        {
+            foreach (KeyValuePair<int, MiZhaoInfo> gift in gifts)
+            {
+                if (gift.Value.IsReceived == 0 && (type == "2" || GameDataMng.UserInfo.Level >= gift.Key))
+                {
+                    num++;
+                }
+            }
+        }
+        return num;
     }
 
     public override void Start()
@@ -30,6 +51,10 @@ public class MiZhaoPanel : MyPanelBase
             {
                 _config = GameDataMng.JsonToObject<MiZhaoConfig>(msg["data"]);
                 Show();
+                if (ExtraAction != null)
+                {
+                    ExtraAction();
+                }
             }
         });
     }

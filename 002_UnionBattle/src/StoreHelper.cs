@@ -120,6 +120,9 @@ public class StoreHelper
 
     Dictionary<string, StoreItemInfo> dict = new Dictionary<string, StoreItemInfo>();
 
+    // The products that Init registered, in their order; the top-up panel lists them.
+    public Dictionary<string, StoreItemInfo> Items { get { return dict; } }
+
     // key = Store.EProduct.xxx
     protected void addItemInfo(Store.EProduct product, string pid, int price, int yuanbao, string name)
     {

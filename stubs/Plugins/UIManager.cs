@@ -52,7 +52,7 @@ public class UIManager : MonoBehaviour
 	}
 
 	// The control a matching object stands for: its own, else one of its children (a text with its buttons
-	// laid over it), else the nearest one above it.
+	// laid over it), else the nearest one above it, else the nearest control beside it (a label next to its box).
 	static Component ControlFor(Component match)
 	{
 		Component c = ControlOn(match.gameObject);
@@ -60,7 +60,15 @@ public class UIManager : MonoBehaviour
 		foreach (Component k in match.GetComponentsInChildren<Component>()) if (IsControl(k)) return k;
 		for (Transform t = match.transform.parent; t != null; t = t.parent)
 			if ((c = ControlOn(t.gameObject)) != null) return c;
-		return null;
+		if (match.transform.parent == null) return null;
+		float best = float.MaxValue;
+		foreach (Transform t in match.transform.parent)
+		{
+			Component k = t == match.transform ? null : ControlOn(t.gameObject);
+			float d = k == null ? best : Vector3.Distance(k.transform.position, match.transform.position);
+			if (d < best) { best = d; c = k; }
+		}
+		return c;
 	}
 
 	static IEnumerable<Component> ActiveComponents()

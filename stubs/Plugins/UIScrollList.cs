@@ -181,8 +181,10 @@ public class UIScrollList : MonoBehaviour
 		if (!items.Remove(item)) return;
 		if (snappedItem == item) snappedItem = null;
 		bool proxy = proxies.Remove(item);
-		// A proxy's pooled node goes with it when the list destroys its items.
+		// A proxy's pooled node goes with it when the list destroys its items, and is switched off
+		// when no row left in the list shows through it.
 		if (proxy && destroy && item.gameObject != null) Destroy(item.gameObject);
+		if (proxy && !destroy && item.gameObject != null && !items.Exists(i => i.gameObject == item.gameObject)) item.gameObject.SetActive(false);
 		if (!proxy && item.gameObject != null)
 		{
 			if (destroy) Destroy(item.gameObject);
