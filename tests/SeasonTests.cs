@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Xunit;
+
+// The boss season: the challenge page, yesterday's rank and the conquest list.
+public class SeasonTests
+{
+	// One round in which card 1 beats the boss; the fight brings 100 score.
+	const string Fight = "{\"result\":\"Succeed\",\"Win\":1,\"attackCards\":{\"1\":{\"UseStatus\":1,\"Site\":1,\"ID\":1,\"CID\":1001,\"Level\":1,\"Attack\":100,\"Defense\":80,\"HP\":500}},"
+		+ "\"defenseCards\":{\"1\":{\"UseStatus\":1,\"Site\":1,\"ID\":11,\"CID\":1002,\"Level\":3,\"Attack\":100,\"Defense\":80,\"HP\":300}},"
+		+ "\"round\":{\"0\":{\"RoundNow\":1,\"AID\":1,\"CSID\":0,\"DCards\":{\"1\":{\"DID\":11,\"Harm\":300,\"Hp\":0}}}},\"intergral\":100";
+
+	// Signs in at level 20 in an open boss season, with the given members laid over the shared signed-in user.
+	static void SignIn(TestGame game, string user = "{}")
+	{
+		JsonObject login = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
+		login["Level"] = 20;
+		login["BossGroup"] = 1;
+		foreach (var member in JsonNode.Parse(user).AsObject().ToList())
+		{
+			login[member.Key] = member.Value?.DeepClone();
+		}
+		game.Reply("logIn", login.ToJsonString());
+		game.Reply("ActionWorldBoss.getActionNum", "{\"BossAction\":0,\"PlayerAction\":0,\"HaveBoss\":0}");
+		Assert.True(game.Run(() => Has(game, "Deng_Lu")), game.Screen());
+		GameDataMng.GameInfo.BossSeasonData = new OneBossSeason { Name = "SEASON_1", CardID = 1002, BossSeasonType = 1, StartTime = 0, EndTime = 2000000000 };
+		GameDataMng.GameInfo.BossIntergralReward = new Dictionary<int, Dictionary<int, BossSeasionReward>> { { 1, new Dictionary<int, BossSeasionReward>() } };
+		GameDataMng.GameInfo.BossIntergralRewardShow = new Dictionary<int, int>();
+		for (int i = 1; i <= 2; i++)
+		{
+			GameDataMng.GameInfo.BossIntergralReward[1][i] = new BossSeasionReward { Intergral = 100 * i, Reward = new bagReward { Gold = 10 * i } };
+			GameDataMng.GameInfo.BossIntergralRewardShow[i] = 100 * i;
+		}
+		Assert.True(game.Run(() => Has(game, "MiddleBtnList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		game.Host.Wait(1);
+	}
+
+	static bool Has(TestGame game, string text)
+	{
+		return game.Screen().Contains(text);
+	}
+
+	static void See(TestGame game, string text, float seconds = 3, params string[] commands)
+	{
+		if (commands.Length > 0)
+		{
+			game.Host.Wait(0.1f);
+		}
+		Assert.True(game.Run(() => Has(game, text), seconds, commands), game.Screen());
+	}
+
+	static void Logged(TestGame game, string line)
+	{
+		Assert.True(File.ReadAllText(game.Log).Contains(line), File.ReadAllText(game.Log));
+	}
+
+	static int Count(TestGame game, string request)
+	{
+		return File.ReadAllLines(game.Log).Count(l => l.Contains(request));
+	}
+
+	[Fact]
+	public void TheSeasonPageAttacksSummonsWithdrawsAndShowsTheRewards()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, "{\"BossIntergral\":50,\"BossRank\":4,\"AttackNum\":3,\"bossData\":{\"treasureId\":7,\"name\":\"BOSS_1\",\"level\":5,\"hpFull\":5000,\"hpLeft\":5000,\"friendHelp\":{\"20002\":1}},"
+				+ "\"Activity\":{\"Notice\":{},\"Config\":{\"TaskAward\":{\"ID\":0,\"Num\":0},\"ZhanyiBossTime\":{\"ContinueTime\":60}}}}");
+			See(game, "TiaoZhanPage", 3, "tap MainPageInfo/tianti_bg");
+			See(game, "SeasonName \"SEASON_1\"");
+			See(game, "Intergral \"JI_FEN 50\"");
+			See(game, "Rank \"RankFormat 4\"");
+			See(game, "JingYingBoss \"JingYingBoss_Come ");
+			See(game, "BossHp \"DENG_JI5 BOSS_1 5000/5000\"");
+			// One attack: the fight plays, its result shows, then the score rewards it reached; one is claimed.
+			game.Reply("BossAttack.bossKill", Fight + ",\"IntergralReward\":100,\"UserInfo\":{\"BossIntergral\":150,\"AttackNum\":2}}");
+			See(game, "BattlePage", 3, "tap " + MLString.GONG_JI);
+			Logged(game, "Option=BossAttack Method=bossKill params=[]");
+			See(game, "FightResultMeths", 8);
+			See(game, "HUO_DE_JI_FEN         100");
+			See(game, "Award_1 \"100JI_FEN\"", 3, "tap " + MLString.QUE_DING);
+			See(game, "Intergral \"JI_FEN 150\"");
+			See(game, "TONG_QIAN  10", 3, "tap BlinkText");
+			game.Run(() => !Has(game, "JiFenAwardPanel"), 2, "tap DIAN_JI_LING_QU");
+			Assert.DoesNotContain("JiFenAwardPanel", game.Screen());
+			// Several attacks, then one with a friend's help.
+			game.Reply("BossAttack.myAttack", Fight + ",\"UserInfo\":{\"AttackNum\":1}}");
+			See(game, "BattlePage", 3, "tap " + MLString.PVP_LianJi);
+			Logged(game, "Option=BossAttack Method=myAttack params=[\"2\"]");
+			See(game, "TiaoZhanPage", 10, "tap " + MLString.TIAO_GUO, "wait 0.5", "tap " + MLString.QUE_DING);
+			game.Reply("BossAttack.friendAttack", Fight + ",\"UserInfo\":{\"AttackNum\":0}}");
+			See(game, "BattlePage", 3, "tap " + MLString.HAO_YOU + " 20002");
+			Logged(game, "Option=BossAttack Method=friendAttack params=[\"20002\"]");
+			See(game, "TiaoZhanPage", 10, "tap " + MLString.TIAO_GUO, "wait 0.5", "tap " + MLString.QUE_DING);
+			// With no attacks left the game says so and sends nothing.
+			See(game, "Tip \"BossChallengeTimesOver\"", 2, "tap " + MLString.GONG_JI);
+			Assert.Equal(1, Count(game, "Method=bossKill"));
+			// Withdrawing, and summoning the boss, which is announced first.
+			game.Reply("BossAttack.abandonChallenge", "{\"result\":\"Succeed\",\"UserInfo\":{\"bossData\":{\"hpLeft\":4000}}}");
+			See(game, "BossHp \"DENG_JI5 BOSS_1 4000/5000\"", 3, "tap " + MLString.CHE);
+			Logged(game, "Option=BossAttack Method=abandonChallenge");
+			game.Reply("userTreasure._userTreasure", "{\"result\":\"Succeed\",\"UserInfo\":{\"bossData\":{\"hpLeft\":5000}}}");
+			See(game, "TiaoZhanTishiPage", 3, "tap " + MLString.BossChallenge);
+			Logged(game, "Option=userTreasure Method=_userTreasure params=[\"SynTreasure\",\"7\"]");
+			See(game, "hp \"TIAOZHAN_ZONGXUELIANG5000\"");
+			game.Run(() => !Has(game, "TiaoZhanTishiPage"), 3);
+			// The score rewards and the merit rewards, whose back returns home.
+			See(game, "JiFenAwardPanel", 2, "tap TiaoZhan/libao");
+			game.Run(() => !Has(game, "JiFenAwardPanel"), 2, "tap BlinkText", "wait 0.3", "tap DIAN_JI_LING_QU");
+			See(game, "text \"TONG_QIAN X 20\"", 2, "tap TiaoZhan/zi_zhangongjiangli");
+			See(game, "SeasonName", 2, "tap " + MLString.FAN_HUI);
+			Assert.DoesNotContain("ZhanGongAwardPanel", game.Screen());
+		}
+	}
+}
