@@ -115,4 +115,23 @@ public class SeasonTests
 			Assert.DoesNotContain("ZhanGongAwardPanel", game.Screen());
 		}
 	}
+
+	[Fact]
+	public void YesterdaysRankShowsTheRowsOfTheReplyWithTheOwnPlace()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("award.getBossDayAward", "{\"result\":\"Succeed\",\"RewardID\":1,\"Rank\":2,\"UserInfo\":{\"BossDayAward\":1}}");
+			game.Reply("BossSeasonRank.BossYesterdayRank", "{\"result\":\"Succeed\",\"RankList\":{\"1\":{\"ID\":20001,\"NickName\":\"player20001\",\"Level\":30,\"Rank\":1,\"Intergral\":900,\"MainCardID\":1002},"
+				+ "\"2\":{\"ID\":10001,\"NickName\":\"player10001\",\"Level\":20,\"Rank\":2,\"Intergral\":400,\"MainCardID\":1001}}}");
+			SignIn(game, "{\"BossDayAward\":0}");
+			See(game, "DailyRankPanel", 3, "tap CHA_KAN_PAI_MING");
+			Logged(game, "Option=BossSeasonRank Method=BossYesterdayRank");
+			See(game, "MyRank \"WODE_PAIMING 2\"");
+			See(game, "NickName \"player20001\"");
+			See(game, "Intergral \"JI_FEN 900\"");
+			See(game, "Rank \"RANK2 2\"");
+			Assert.Contains("comm/1", game.Screen());
+		}
+	}
 }

@@ -1,5 +1,7 @@
+using UnityEngine;
+
 /// <summary>
-/// Yesterday's daily ranking; its back button runs the action given to Init.
+/// Yesterday's daily ranking: the player's own place and the rows of the reply; its back button runs the action given to Init.
 /// </summary>
 public class DailyRankPanel : PageBase
 {
@@ -18,5 +20,46 @@ public class DailyRankPanel : PageBase
     {
         base.Start();
         ComUICtrl.CreateTitle2(gameObject, -200, MLString.MeiRiZhanBao, string.Empty, null, MLString.FAN_HUI, () => { if (back != null) back(); });
+        // The player's own place is the rank of the row that is the player's; with none, "nothing".
+        string myRank = MLString.NOTHING;
+        if (info != null && info.RankList != null)
+        {
+            foreach (var item in info.RankList)
+            {
+                if (item.Value.ID == GameDataMng.UserInfo.ID)
+                {
+                    myRank = item.Value.Rank.ToString();
+                }
+            }
+        }
+        ComUICtrl.CreatText(gameObject, new Vector3(0, 70, -1), "MyRank", MLString.WODE_PAIMING + " " + myRank, Color.white, FontSize.SML);
+        UIScrollList scrollList = CreateScrollList(60f, BG_Botton_Y / UIManager.ScreenPos2LocalPos, "list", 135, true, 1.2f);
+        if (info == null || info.RankList == null)
+        {
+            return;
+        }
+        // Rows in the reply's order; ranks 1 to 3 also get a medal, as on the season rank page.
+        foreach (var item in info.RankList)
+        {
+            BossRankListItem b = ComUICtrl.CreateComponent<BossRankListItem>(transform, Vector3.zero);
+            b.setItemInfo(item.Value);
+            int rank = item.Value.Rank;
+            Vector3 v3 = new Vector3(-56, -2.3f, 0);
+            switch (rank)
+            {
+            case 1:
+                Goblin.CreateSimple(b.transform, v3, "comm/1");
+                break;
+            case 2:
+                Goblin.CreateSimple(b.transform, v3, "comm/2");
+                break;
+            case 3:
+                Goblin.CreateSimple(b.transform, v3, "comm/3");
+                break;
+            default:
+                break;
+            }
+            scrollList.AddItem(b);
+        }
     }
 }
