@@ -134,4 +134,32 @@ public class SeasonTests
 			Assert.Contains("comm/1", game.Screen());
 		}
 	}
+
+	[Fact]
+	public void TheConquestListsTheRivalsAndAttacksOne()
+	{
+		using (TestGame game = new TestGame())
+		{
+			JsonObject rivals = new JsonObject();
+			for (int i = 1; i <= 3; i++)
+			{
+				rivals[i.ToString()] = JsonNode.Parse("{\"ID\":2000" + i + ",\"NickName\":\"player2000" + i + "\",\"Level\":" + (20 + i) + ",\"MainCardID\":1002}");
+			}
+			game.Reply("userFighting.showFightingUser", "{\"result\":\"Succeed\",\"UserList\":" + rivals.ToJsonString() + "}");
+			game.Reply("userFighting", Fight + ",\"reward\":{\"Gold\":true,\"AddGold\":80}}");
+			SignIn(game);
+			See(game, "GeRenZhanPage", 3, "tap MainPageInfo/menu_gongcheng");
+			Logged(game, "Option=userFighting Method=showFightingUser params=[\"pingLuan\"]");
+			See(game, "TaoFa/map_kuang");
+			See(game, "NickName \"player20001\"");
+			See(game, "Level \"DENG_JI3 22\"");
+			See(game, "NickName \"player20003\"");
+			// The last one made is the third rival's.
+			See(game, "FightResultMeths", 10, "tap " + MLString.GONG_JI);
+			Logged(game, "Option=userFighting Method= params=[\"20003\",\"pingLuan\",\"3\"]");
+			See(game, "FIGHTRESULT_GAINGOLD         80");
+			See(game, "GeRenZhanPage", 3, "tap " + MLString.QUE_DING);
+			Assert.DoesNotContain("FightResultMeths", game.Screen());
+		}
+	}
 }
