@@ -117,6 +117,21 @@ public class SeasonTests
 	}
 
 	[Fact]
+	public void APvpSeasonAttacksWithPvpKill()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("BossAttack.PVPKill", Fight + "}");
+			SignIn(game, "{\"AttackNum\":1,\"Activity\":{\"Notice\":{},\"Config\":{\"TaskAward\":{\"ID\":0,\"Num\":0},\"ZhanyiPVPTime\":{\"1\":{\"MaxShowTime\":2}}}}}");
+			GameDataMng.GameInfo.BossSeasonData.BossSeasonType = (int)SeasonType.Pvp;
+			See(game, "ZhanyiPVP \"PVP_ActivityComing\"", 3, "tap MainPageInfo/tianti_bg");
+			See(game, "BattlePage", 3, "tap " + MLString.PVP_GongJi);
+			Logged(game, "Option=BossAttack Method=PVPKill params=[]");
+			Assert.Equal(0, Count(game, "Method=bossKill"));
+		}
+	}
+
+	[Fact]
 	public void YesterdaysRankShowsTheRowsOfTheReplyWithTheOwnPlace()
 	{
 		using (TestGame game = new TestGame())
