@@ -34,7 +34,7 @@ public class BattleTests
 	static void StartBossFight(TestGame game, string fighting, System.Action signedIn = null)
 	{
 		string login = Path.Combine(game.Replies, "logIn.json");
-		File.WriteAllText(login, "{\"userCrossing\":{\"1\":{\"MapInfoID\":1,\"Complete\":100,\"BossDefeated\":1},\"2\":{\"MapInfoID\":2}}," + File.ReadAllText(login).TrimStart().Substring(1));
+		File.WriteAllText(login, "{\"userCrossing\":{\"1\":{\"MapInfoID\":1,\"Complete\":100,\"BossDefeated\":1},\"2\":{\"MapInfoID\":2}}," + File.ReadAllText(login).TrimStart().Substring(1).Replace("\"userCrossing\":{\"1\":{\"ID\":1,\"MapInfoID\":1,\"Complete\":0}},", ""));
 		game.Reply("userCrossing.getCrossingBossCount", "{\"result\":\"Succeed\",\"BossCount\":\"3\"}");
 		game.Reply("userCrossing.userEnterCrossing", "{\"result\":\"Succeed\",\"Fighting\":" + fighting + "}");
 		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());

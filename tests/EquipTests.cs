@@ -20,7 +20,7 @@ public class EquipTests
 			+ "\"17\":{\"ID\":17,\"EquipID\":2005,\"Level\":8},"
 			+ "\"18\":{\"ID\":18,\"EquipID\":2001,\"Level\":2}},"
 			+ "\"userItem\":{\"50\":20,\"51\":3},\"CuiLianCost\":{\"0\":30,\"1\":60},";
-		File.WriteAllText(login, File.ReadAllText(login).Replace("\"userEquip\":{},", equips)
+		File.WriteAllText(login, File.ReadAllText(login).Replace("\"userItem\":{},", "").Replace("\"userEquip\":{},", equips)
 			.Replace("\"Level\":1,", "\"Level\":12,").Replace("\"YuanBao\":50,", "\"YuanBao\":" + yuanBao + ","));
 		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());
 		Assert.True(game.Run(() => game.Screen().Contains(until), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
@@ -140,6 +140,10 @@ public class EquipTests
 			Assert.True(game.Run(() => game.Screen().Contains("AfterName \"EQUIP_2001+1\""), 2, "tap UnionPost_Selected"), game.Screen());
 			game.Reply("userComposeEquip", "{\"result\":\"Succeed\",\"UserInfo\":{\"YuanBao\":20,\"userEquip\":{\"12\":{\"CuiLianNum\":1},\"18\":null}}}");
 			Assert.True(game.Run(() => game.Screen().Contains("CuiLianResult"), 3, "tap " + MLString.QUE_DING), game.Screen());
+			// The item before, then after: its card moves onto the effect's plane with the new level.
+			Assert.True(game.Run(() => game.Screen().Contains("Name \"EQUIP_2001+1\""), 4), game.Screen());
+			Assert.Contains("Name \"EQUIP_2001\"", game.Screen());
+			Assert.Contains("CardNameValue \"EQUIP_2001+1\"", game.Screen());
 			Assert.Contains("Option=userComposeEquip Method= params=[\"12\",\"18\"]", Log(game));
 			Assert.Equal(1, GameDataMng.UserInfo.userEquip[12].CuiLianNum);
 			Assert.False(GameDataMng.UserInfo.userEquip.ContainsKey(18));

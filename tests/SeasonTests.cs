@@ -26,14 +26,6 @@ public class SeasonTests
 		game.Reply("logIn", login.ToJsonString());
 		game.Reply("ActionWorldBoss.getActionNum", "{\"BossAction\":0,\"PlayerAction\":0,\"HaveBoss\":0}");
 		Assert.True(game.Run(() => Has(game, "Deng_Lu")), game.Screen());
-		GameDataMng.GameInfo.BossSeasonData = new OneBossSeason { Name = "SEASON_1", CardID = 1002, BossSeasonType = 1, StartTime = 0, EndTime = 2000000000 };
-		GameDataMng.GameInfo.BossIntergralReward = new Dictionary<int, Dictionary<int, BossSeasionReward>> { { 1, new Dictionary<int, BossSeasionReward>() } };
-		GameDataMng.GameInfo.BossIntergralRewardShow = new Dictionary<int, int>();
-		for (int i = 1; i <= 2; i++)
-		{
-			GameDataMng.GameInfo.BossIntergralReward[1][i] = new BossSeasionReward { Intergral = 100 * i, Reward = new bagReward { Gold = 10 * i } };
-			GameDataMng.GameInfo.BossIntergralRewardShow[i] = 100 * i;
-		}
 		Assert.True(game.Run(() => Has(game, "MiddleBtnList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
 		game.Host.Wait(1);
 	}
@@ -70,7 +62,7 @@ public class SeasonTests
 			SignIn(game, "{\"BossIntergral\":50,\"BossRank\":4,\"AttackNum\":3,\"bossData\":{\"treasureId\":7,\"name\":\"BOSS_1\",\"level\":5,\"hpFull\":5000,\"hpLeft\":5000,\"friendHelp\":{\"20002\":1}},"
 				+ "\"Activity\":{\"Notice\":{},\"Config\":{\"TaskAward\":{\"ID\":0,\"Num\":0},\"ZhanyiBossTime\":{\"ContinueTime\":60}}}}");
 			See(game, "TiaoZhanPage", 3, "tap MainPageInfo/tianti_bg");
-			See(game, "SeasonName \"SEASON_1\"");
+			See(game, "SeasonName \"BOSSSEASON_1\"");
 			See(game, "Intergral \"JI_FEN 50\"");
 			See(game, "Rank \"RankFormat 4\"");
 			See(game, "JingYingBoss \"JingYingBoss_Come ");
