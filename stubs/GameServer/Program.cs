@@ -3,7 +3,8 @@
 // Listens on 127.0.0.1 only. Each form's fields are Base64 of UTF-8 (GameEncrypt). The reply to
 // Option O and Method M is the file DIR/O.M.json (DIR/O.json when M is empty), sent as it is; with
 // no such file it answers {"msgType":"error","error":"NoReplyFile",...}, the game's error reply.
-// Option AppStore (the purchase check) always answers unpaid.
+// Option AppStore (the purchase check) always answers unpaid. A request for another path than index.php
+// gets the file of that name in DIR as it is (an update file that a reply names) and is logged File=name.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -44,16 +45,18 @@ public static class Program
 			{
 				body = reader.ReadToEnd();
 			}
+			string file = Path.GetFileName(context.Request.Url.AbsolutePath);
+			bool fetch = file != "index.php" && File.Exists(Path.Combine(replies, file));
 			Dictionary<string, string> form = Decode(body);
 			string option = form.GetValueOrDefault("Option", string.Empty);
 			string method = form.GetValueOrDefault("Method", string.Empty);
-			string line = "Option=" + option + " Method=" + method + " params=" + form.GetValueOrDefault("params", string.Empty);
+			string line = fetch ? "File=" + file : "Option=" + option + " Method=" + method + " params=" + form.GetValueOrDefault("params", string.Empty);
 			Console.WriteLine(line);
 			if (logFile != null)
 			{
 				File.AppendAllText(logFile, line + Environment.NewLine);
 			}
-			byte[] reply = Encoding.UTF8.GetBytes(Reply(replies, option, method));
+			byte[] reply = fetch ? File.ReadAllBytes(Path.Combine(replies, file)) : Encoding.UTF8.GetBytes(Reply(replies, option, method));
 			context.Response.ContentType = "application/json; charset=utf-8";
 			context.Response.ContentLength64 = reply.Length;
 			context.Response.OutputStream.Write(reply, 0, reply.Length);

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's WWW and WWWForm: a real HTTP POST of the form's fields (urlencoded),
-// made with System.Net.Http on a background task.
+// or a GET when there is no form, made with System.Net.Http on a background task.
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -25,6 +25,7 @@ namespace UnityEngine
 		readonly Task<byte[]> task;
 		string failure;
 
+		public WWW(string url) : this(url, (byte[])null) { }
 		public WWW(string url, WWWForm form) : this(url, form.data) { }
 		public WWW(string url, byte[] postData)
 		{
@@ -33,9 +34,9 @@ namespace UnityEngine
 			{
 				try
 				{
-					ByteArrayContent content = new ByteArrayContent(postData);
+					ByteArrayContent content = new ByteArrayContent(postData ?? new byte[0]);
 					content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/x-www-form-urlencoded");
-					HttpResponseMessage r = await client.PostAsync(url, content);
+					HttpResponseMessage r = postData == null ? await client.GetAsync(url) : await client.PostAsync(url, content);
 					byte[] b = await r.Content.ReadAsByteArrayAsync();
 					if (!r.IsSuccessStatusCode) failure = (int)r.StatusCode + " " + r.ReasonPhrase;
 					return b;
@@ -47,6 +48,7 @@ namespace UnityEngine
 		public string url { get; private set; }
 		public bool isDone { get { return task.IsCompleted; } }
 		public string text { get { return isDone ? Encoding.UTF8.GetString(task.Result) : ""; } }
+		public byte[] bytes { get { return isDone ? task.Result : new byte[0]; } }
 		public string error { get { return isDone ? failure : null; } }
 	}
 }
