@@ -11,16 +11,17 @@ public class GoblinTests
 	[Fact]
 	public void LpkManagerFindsAndReadsFilesFromAPackFolder()
 	{
-		string pack = Path.Combine(Path.GetTempPath(), "pack-" + Guid.NewGuid().ToString("N"));
+		// The start opens the pack in the Player's data folder on its way to the login page.
+		TestGame game = new TestGame();
+		string pack = Path.Combine(LPK_Manager.ExtDataLocalPath, "ExtData");
 		Directory.CreateDirectory(Path.Combine(pack, "cfg"));
 		Directory.CreateDirectory(Path.Combine(pack, "tex"));
 		File.WriteAllText(Path.Combine(pack, "cfg", "a.txt"), "pack data");
 		// A texture entry: usrData0 = 64 wide, 32 high, format 3 (ARGB32), then its pixels.
 		File.WriteAllBytes(Path.Combine(pack, "tex", "t"), BitConverter.GetBytes(3u << 24 | 32u << 12 | 64u).Concat(new byte[64 * 32 * 4]).ToArray());
-		LPK_Manager.ExtDataFullPath = pack;
-		LPK_Manager.InitExtData("");
 		try
 		{
+			Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")), game.Screen());
 			Assert.Equal("pack data", Encoding.UTF8.GetString(LPK_Manager.TryLoadCommFile("cfg/a.txt")));
 			Assert.Null(LPK_Manager.TryLoadCommFile("cfg/none.txt"));
 			int id = GoblinRes.Inst.CreateTexture("tex/t");
@@ -31,6 +32,7 @@ public class GoblinTests
 		finally
 		{
 			LPK_Manager.ReleaseExtData();
+			game.Dispose();
 		}
 	}
 

@@ -1,3 +1,8 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.IO.Compression;
+using LitJson;
 using UnityEngine;
 
 // The update / server page. Holds the server the player is on; requests send its part.
@@ -14,10 +19,88 @@ public class ExtDataUp : PageBase
 	public override string BG_Name { get { return "CommonBg/LoadingUIBG"; } }
 	public override bool BG_Black { get { return false; } }
 
-	// Loads the game data that the login sends the version of, then leads on to the login page.
+	// Asks the game's version and brings the data pack, where there is one, up to it; then loads the game data
+	// that the login sends the version of, and leads on to the login page.
 	public override void Start()
 	{
 		base.Start();
+		LPK_Manager.ExtDataFullPath = LPK_Manager.ExtDataLocalPath + "ExtData";
+		// The pack is a folder; with none there is nothing to bring up to the game's version.
+		if (!Directory.Exists(LPK_Manager.ExtDataFullPath))
+		{
+			EnterLogin();
+			return;
+		}
+		WebRequest request = WebRequestHelper.getServerVersion(SerializeGameData.getPlatformName(), LoadingUIMeths.GetDeviceId2(), string.Empty, OnServerVersion);
+		request.mErrorCallback = EnterLogin;
+		request.TimeoutCallback = EnterLogin;
+	}
+
+	// The reply holds the version of the game's data; a pack behind it asks for the update's address.
+	void OnServerVersion(JsonData reply)
+	{
+		if (!reply.ContainsKey("DataVersion"))
+		{
+			EnterLogin();
+			return;
+		}
+		GameConfig.DataVersion = (int)reply["DataVersion"];
+		if (LPK_Manager.CheckExtData(GameConfig.DataVersion) >= 0)
+		{
+			EnterLogin();
+			return;
+		}
+		WebRequestHelper.GetRevisionUrl(GameConfig.DataVersion, OnRevisionUrl);
+		SNSCardApp.instance.LastWebReqest.mErrorCallback = EnterLogin;
+		SNSCardApp.instance.LastWebReqest.TimeoutCallback = EnterLogin;
+	}
+
+	// The reply's "url" names the update file on the game's server.
+	void OnRevisionUrl(JsonData reply)
+	{
+		if (!reply.ContainsKey("url"))
+		{
+			EnterLogin();
+			return;
+		}
+		StartCoroutine(FetchUpdate((string)reply["url"]));
+	}
+
+	// The update is a zip of the files that change in the pack folder; they are laid over the pack.
+	IEnumerator FetchUpdate(string url)
+	{
+		WWW www = new WWW(ServerURL.instance.Url + url);
+		while (!www.isDone)
+		{
+			yield return null;
+		}
+		if (string.IsNullOrEmpty(www.error))
+		{
+			string delta = LPK_Manager.ExtDataLocalPath + "ExtDataDelta";
+			try
+			{
+				using (ZipArchive zip = new ZipArchive(new MemoryStream(www.bytes)))
+				{
+					zip.ExtractToDirectory(delta, true);
+				}
+				if (LPK_Manager.MergeExtData(delta) < 0)
+				{
+					Debug.LogWarning("Failed to merge ExtData update " + url);
+				}
+				Directory.Delete(delta, true);
+			}
+			catch (Exception e)
+			{
+				Debug.LogWarning("Failed to lay in ExtData update " + url + ": " + e.Message);
+			}
+		}
+		EnterLogin();
+	}
+
+	// Opens the pack as it is, loads the game data and leads on to the login page.
+	void EnterLogin()
+	{
+		LPK_Manager.InitExtData(GameConfig.LangSubfix);
 		if (GameDataMng.GameInfo == null)
 		{
 			GameDataMng.InitGameInfo();
