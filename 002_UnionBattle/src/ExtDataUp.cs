@@ -1,7 +1,5 @@
-using System;
 using System.Collections;
 using System.IO;
-using System.IO.Compression;
 using LitJson;
 using UnityEngine;
 
@@ -66,7 +64,7 @@ public class ExtDataUp : PageBase
 		StartCoroutine(FetchUpdate((string)reply["url"]));
 	}
 
-	// The update is a zip of the files that change in the pack folder; they are laid over the pack.
+	// The update is the delta pack of the files that change; it is laid over the pack.
 	IEnumerator FetchUpdate(string url)
 	{
 		WWW www = new WWW(ServerURL.instance.Url + url);
@@ -76,23 +74,13 @@ public class ExtDataUp : PageBase
 		}
 		if (string.IsNullOrEmpty(www.error))
 		{
-			string delta = LPK_Manager.ExtDataLocalPath + "ExtDataDelta";
-			try
+			string delta = LPK_Manager.ExtDataLocalPath + "ExtData.delta";
+			File.WriteAllBytes(delta, www.bytes);
+			if (LPK_Manager.MergeExtData(delta) < 0)
 			{
-				using (ZipArchive zip = new ZipArchive(new MemoryStream(www.bytes)))
-				{
-					zip.ExtractToDirectory(delta, true);
-				}
-				if (LPK_Manager.MergeExtData(delta) < 0)
-				{
-					Debug.LogWarning("Failed to merge ExtData update " + url);
-				}
-				Directory.Delete(delta, true);
+				Debug.LogWarning("Failed to merge ExtData update " + url);
 			}
-			catch (Exception e)
-			{
-				Debug.LogWarning("Failed to lay in ExtData update " + url + ": " + e.Message);
-			}
+			File.Delete(delta);
 		}
 		EnterLogin();
 	}

@@ -1,5 +1,5 @@
 /* Stand-in for the native plug-in etFontPlugin (data packs and zlib) that LPK_Manager and GoblinRes import.
- * A pack is a folder of files. A texture entry is a file whose first 4 bytes (little endian) are its usrData0
+ * A pack is a folder of files; an update (delta) is a folder or a tar archive of the files to lay over it. A texture entry is a file whose first 4 bytes (little endian) are its usrData0
  * (width bits 0-11, height bits 12-23, format bits 24-31), followed by its pixel data. The etZlib* calls hand
  * on to the machine's zlib. Nothing is drawn: committing a texture only reads its pixel data. */
 #include <dirent.h>
@@ -109,10 +109,51 @@ static int merge_dir(const char *dst, const char *src)
     return rc;
 }
 
+/* Makes the folders above a file's path. */
+static int make_dirs(char *path)
+{
+    for (char *p = strchr(path + 1, '/'); p; p = strchr(p + 1, '/')) {
+        *p = 0;
+        int rc = mkdir(path, 0755) != 0 && errno != EEXIST ? -1 : 0;
+        *p = '/';
+        if (rc < 0) return -1;
+    }
+    return 0;
+}
+
+/* A delta that is one file is a tar archive: each regular file in it is written over the pack. */
+static int merge_tar(const char *dst, const char *tarPath)
+{
+    unsigned char h[512];
+    char buf[65536];
+    int rc = 0;
+    FILE *in = fopen(tarPath, "rb");
+    if (!in) return -1;
+    while (rc == 0 && fread(h, 1, sizeof h, in) == sizeof h && h[0] != 0) {
+        char name[101], t[4096];
+        long size = strtol((char *)h + 124, NULL, 8), pad = (512 - size % 512) % 512;
+        snprintf(name, sizeof name, "%.100s", (char *)h);
+        char *n = strncmp(name, "./", 2) == 0 ? name + 2 : name;
+        if ((h[156] == '0' || h[156] == 0) && *n) {
+            FILE *out = NULL;
+            if (pack_file(dst, n, t, sizeof t) < 0 || make_dirs(t) < 0 || !(out = fopen(t, "wb"))) rc = -1;
+            for (long left = size; rc == 0 && left > 0;) {
+                size_t k = fread(buf, 1, left < (long)sizeof buf ? (size_t)left : sizeof buf, in);
+                if (k == 0 || fwrite(buf, 1, k, out) != k) rc = -1;
+                left -= (long)k;
+            }
+            if (out && fclose(out) != 0) rc = -1;
+        } else if (fseek(in, size, SEEK_CUR) != 0) rc = -1;
+        if (rc == 0 && fseek(in, pad, SEEK_CUR) != 0) rc = -1;
+    }
+    fclose(in);
+    return rc;
+}
+
 EXPORT int LPK_MergeExtData(const char *extDataPath, const char *deltaPak)
 {
     if (!extDataPath || !deltaPak) return -1;
-    return merge_dir(extDataPath, deltaPak);
+    return file_size(deltaPak) >= 0 ? merge_tar(extDataPath, deltaPak) : merge_dir(extDataPath, deltaPak);
 }
 
 EXPORT int LPK_RelaseExtData(void)
