@@ -5,8 +5,8 @@ using Xunit;
 
 public class GuildTests
 {
-	// Signs in as a level-20 member (chief, PLevel 1) of guild 7; edit changes the guild member first.
-	static void SignIn(TestGame game, Action<JsonObject> edit = null)
+	// Signs in as a level-20 member (chief, PLevel 1) of guild 7, or of no guild; edit changes the guild member first.
+	static void SignIn(TestGame game, Action<JsonObject> edit = null, bool inGuild = true)
 	{
 		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
 		user["Level"] = 20;
@@ -28,7 +28,10 @@ public class GuildTests
 		JsonObject union = JsonNode.Parse("{\"ID\":7,\"Name\":\"GUILD_7\",\"Level\":2,\"Exp\":2500,\"ChairmanName\":\"player10001\",\"Notice\":\"NOTICE_7\","
 			+ "\"MemberNum\":12,\"Rank\":3,\"AutoAdmit\":1,\"ReMissionTimes\":2}").AsObject();
 		union["UnionMember"] = member;
-		user["Union"] = union;
+		if (inGuild)
+		{
+			user["Union"] = union;
+		}
 		game.Reply("logIn", user.ToJsonString());
 		Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")));
 		game.Host.Wait(1);
@@ -202,6 +205,30 @@ public class GuildTests
 			Assert.True(game.Run(() => game.Screen().Contains("UnionDailyReward_BeKicked"), 3, "tap LING_QU"), game.Screen());
 			Assert.Contains("UnionDailyReward_Apply", game.Screen());
 			Assert.Equal(0, GameDataMng.UserInfo.Union.ID);
+		}
+	}
+
+	[Fact]
+	public void WithNoGuildAPlayerFindsViewsAndAppliesToOne()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.unionList", "{\"result\":\"Succeed\",\"UnionList\":{\"1\":{\"ID\":7,\"Name\":\"GUILD_7\",\"Level\":2,\"MemberNum\":12},"
+				+ "\"2\":{\"ID\":8,\"Name\":\"GUILD_8\",\"Level\":1,\"MemberNum\":3}}}");
+			game.Reply("Union.unionPanel", "{\"result\":\"Succeed\",\"Union\":{\"ID\":8,\"Name\":\"GUILD_8\",\"Level\":1,\"ChairmanName\":\"boss8\",\"Notice\":\"NOTICE_8\",\"MemberNum\":3}}");
+			game.Reply("Union.unionApply", "{\"result\":\"Succeed\",\"ErrorType\":\"1\"}");
+			SignIn(game, inGuild: false);
+			Assert.True(game.Run(() => game.Screen().Contains("GUILD_8"), 3, "tap MainPageInfo/mid_botton_7"), game.Screen());
+			Assert.Contains("Option=Union Method=unionList params=[\"\",\"0\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("NOTICE_8"), 3, "tap View_8"), game.Screen());
+			Assert.Contains("Method=unionPanel params=[\"8\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("UnionApply_Full"), 3, "tap Union_ApplyUnion"), game.Screen());
+			Assert.Contains("Method=unionApply params=[\"8\"]", Log(game));
+			game.Reply("Union.unionApply", "{\"result\":\"Succeed\"}");
+			Assert.True(game.Run(() => game.Screen().Contains("UnionApply_Success"), 3, "tap Apply_7"), game.Screen());
+			game.Reply("Union.unionList", "{\"result\":\"Succeed\",\"UnionList\":{\"1\":{\"ID\":8,\"Name\":\"GUILD_8\",\"Level\":1}}}");
+			Assert.True(game.Run(() => !game.Screen().Contains("GUILD_7"), 3, "tap FAN_HUI", "type FindKey GUILD_8", "tap UnionFind"), game.Screen());
+			Assert.Contains("Method=unionList params=[\"GUILD_8\",\"0\"]", Log(game));
 		}
 	}
 }
