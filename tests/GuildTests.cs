@@ -231,4 +231,24 @@ public class GuildTests
 			Assert.Contains("Method=unionList params=[\"GUILD_8\",\"0\"]", Log(game));
 		}
 	}
+
+	[Fact]
+	public void WithNoGuildAPlayerCreatesOneAndReachesItsHub()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.unionList", "{\"result\":\"Succeed\"}");
+			game.Reply("Union.unionCreate", "{\"result\":\"Succeed\",\"ErrorType\":\"1\"}");
+			SignIn(game, inGuild: false);
+			Assert.True(game.Run(() => game.Screen().Contains("UnionFind_EmptyTip"), 3, "tap MainPageInfo/mid_botton_7"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("UnionCreate_Empty"), 3, "tap UnionCreate", "tap UnionCreate_YinLiang"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("UnionCreate_Repeat"), 3, "type UnionName NEWGUILD", "type UnionSign SIGN", "tap UnionCreate_YinLiang"), game.Screen());
+			Assert.Contains("Option=Union Method=unionCreate params=[\"2\",\"NEWGUILD\",\"SIGN\"]", Log(game));
+			game.Reply("Union.unionCreate", "{\"result\":\"Succeed\",\"UserInfo\":{\"YuanBao\":0,\"Union\":{\"ID\":9,\"Name\":\"NEWGUILD\",\"Level\":1,"
+				+ "\"ChairmanName\":\"player10001\",\"MemberNum\":1,\"UnionMember\":{\"ID\":10001,\"UnionID\":9,\"PLevel\":1}}}}");
+			Assert.True(game.Run(() => game.Screen().Contains("Title \"UnionInfo_Level3 NEWGUILD 1\""), 3, "tap UnionCreate_YuanBao"), game.Screen());
+			Assert.Contains("Method=unionCreate params=[\"1\",\"NEWGUILD\",\"SIGN\"]", Log(game));
+			Assert.Contains("UnionHomePage", game.Screen());
+		}
+	}
 }

@@ -2,4 +2,5 @@
 public enum PayType
 {
 	YuanBao,
+	YinLiang,
 }
