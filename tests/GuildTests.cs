@@ -251,4 +251,40 @@ public class GuildTests
 			Assert.Contains("UnionHomePage", game.Screen());
 		}
 	}
+
+	const string Members = "{\"result\":\"Succeed\",\"UnionMember\":{\"1\":{\"ID\":10001,\"NickName\":\"player10001\",\"PLevel\":1,\"MainCard\":1001},"
+		+ "\"2\":{\"ID\":10002,\"NickName\":\"player10002\",\"PLevel\":20,\"MainCard\":1001},\"3\":{\"ID\":10003,\"NickName\":\"player10003\",\"PLevel\":20,\"MainCard\":1002}}}";
+
+	[Fact]
+	public void MembersAreListedTheLeaderKicksOneAndAMemberQuits()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.unionShowMember", Members);
+			game.Reply("Union.unionKick", "{\"result\":\"Succeed\"}");
+			SignIn(game);
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("Name \"player10003\""), 3, "tap Union/Home/btn_chengyuan"), game.Screen());
+			Assert.Contains("Option=Union Method=unionShowMember params=[\"7\"]", Log(game));
+			// The leader may kick the two others and dissolve the guild, not quit it.
+			Assert.Equal(2, game.Screen().Split("Text \"Union_Banish\"").Length - 1);
+			Assert.Contains("Union_Dissolve", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("UnionBanish_Admit"), 3, "tap Union_Banish"), game.Screen());
+			Assert.True(game.Run(() => Log(game).Split("unionShowMember").Length == 3, 3, "tap " + MLString.QUE_DING), Log(game));
+			Assert.Contains("Method=unionKick params=[\"7\",\"10003\"]", Log(game));
+		}
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.unionShowMember", Members);
+			game.Reply("Union.unionQuit", "{\"result\":\"Succeed\"}");
+			game.Reply("Union.unionList", "{\"result\":\"Succeed\"}");
+			SignIn(game, member => member["PLevel"] = 20);
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("Union_Quit"), 3, "tap Union/Home/btn_chengyuan"), game.Screen());
+			Assert.DoesNotContain("Union_Banish", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("UnionFind_EmptyTip"), 3, "tap Union_Quit", "tap " + MLString.QUE_DING), game.Screen());
+			Assert.Contains("Method=unionQuit params=[\"7\",\"10001\"]", Log(game));
+			Assert.Equal(0, GameDataMng.UserInfo.Union.ID);
+		}
+	}
 }
