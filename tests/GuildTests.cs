@@ -287,4 +287,31 @@ public class GuildTests
 			Assert.Equal(0, GameDataMng.UserInfo.Union.ID);
 		}
 	}
+
+	[Fact]
+	public void TheLeaderAppointsAMemberToAPostAndHandsTheLeadToTheVice()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.unionShowMember", Members.Replace("player10002\",\"PLevel\":20", "player10002\",\"PLevel\":2"));
+			game.Reply("Union.unionPositionAssign", "{\"result\":\"Succeed\"}");
+			game.Reply("Union.unionDemise", "{\"result\":\"Succeed\"}");
+			SignIn(game);
+			// The posts below the chief: vice (2) and adviser (3).
+			GameDataMng.GameInfo.UnionConfig.UnionPosition[2] = new UnionPositionInfo { Effect1 = "VICE", Effect2 = "" };
+			GameDataMng.GameInfo.UnionConfig.UnionPosition[3] = new UnionPositionInfo { Effect1 = "ADVISER", Effect2 = "" };
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("UnionPost_Appointed"), 3, "tap Union/Home/btn_quanxian"), game.Screen());
+			Assert.Contains("Name \"player10002\"", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("Select_10003"), 3, "tap UnionPost_Appointed"), game.Screen());
+			Assert.Contains("UnionAppoint_Tip", game.Screen());
+			Assert.DoesNotContain("Select_10001", game.Screen());
+			Assert.True(game.Run(() => Log(game).Split("unionShowMember").Length == 3, 3, "tap Select_10003"), Log(game));
+			Assert.Contains("Method=unionPositionAssign params=[\"7\",\"10003\",\"3\",\"0\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("UnionDemiss_Tip"), 3, "tap UnionPost_Demiss"), game.Screen());
+			Assert.True(game.Run(() => Log(game).Contains("Method=unionDemise params=[\"7\",\"10002\"]"), 3, "tap " + MLString.QUE_DING), Log(game));
+			GameDataMng.GameInfo.UnionConfig.UnionPosition.Remove(2);
+			GameDataMng.GameInfo.UnionConfig.UnionPosition.Remove(3);
+		}
+	}
 }
