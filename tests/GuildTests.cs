@@ -314,4 +314,23 @@ public class GuildTests
 			GameDataMng.GameInfo.UnionConfig.UnionPosition.Remove(3);
 		}
 	}
+
+	[Fact]
+	public void ApplicantsAreAdmittedOrRefused()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.unionApplyList", "{\"result\":\"Succeed\",\"Rank\":\"3\",\"PlayerInfo\":{\"20001\":{\"ID\":20001,\"NickName\":\"player20001\"},"
+				+ "\"20002\":{\"ID\":20002,\"NickName\":\"player20002\"}}}");
+			game.Reply("Union.unionApplyProcess", "{\"result\":\"Succeed\"}");
+			SignIn(game);
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("Name \"player20002\""), 3, "tap Union/Home/tishi_bg"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("UnionAdmit_Success"), 3, "tap Admit_20001"), game.Screen());
+			Assert.Contains("Method=unionApplyProcess params=[\"7\",\"1\",\"20001\"]", Log(game));
+			Assert.DoesNotContain("player20001", game.Screen());
+			Assert.True(game.Run(() => !game.Screen().Contains("player20002"), 3, "tap Refuse_20002"), game.Screen());
+			Assert.Contains("Method=unionApplyProcess params=[\"7\",\"2\",\"20002\"]", Log(game));
+		}
+	}
 }
