@@ -333,4 +333,22 @@ public class GuildTests
 			Assert.Contains("Method=unionApplyProcess params=[\"7\",\"2\",\"20002\"]", Log(game));
 		}
 	}
+
+	[Fact]
+	public void TheRankListsGuildsInOrder()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.unionRank", "{\"result\":\"Succeed\",\"UnionRank\":{\"1\":{\"ID\":8,\"Name\":\"GUILD_8\",\"Level\":3,\"ChairmanName\":\"boss8\",\"Exp\":2800,\"Rank\":2},"
+				+ "\"2\":{\"ID\":6,\"Name\":\"GUILD_6\",\"Level\":4,\"ChairmanName\":\"boss6\",\"Exp\":3500,\"Rank\":1}}}");
+			SignIn(game);
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("UnionRank_NameGUILD_8"), 3, "tap Union/Home/btn_paiming"), game.Screen());
+			Assert.Contains("Option=Union Method=unionRank params=[\"7\",\"all\"]", Log(game));
+			string screen = game.Screen();
+			Assert.True(screen.IndexOf("UnionRank_NameGUILD_6") < screen.IndexOf("UnionRank_NameGUILD_8"), screen);
+			Assert.Contains("Score \"UnionRank_Score3500\"", screen);
+			Assert.Contains("Mine \"UnionRank_Mine3\"", screen);
+		}
+	}
 }
