@@ -351,4 +351,42 @@ public class GuildTests
 			Assert.Contains("Mine \"UnionRank_Mine3\"", screen);
 		}
 	}
+
+	[Fact]
+	public void TransportShowsItsStateStartsFinishesRobsACarAndOpensItsRank()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("UnionYunLiang.yunLiangStage", "{\"result\":\"Succeed\",\"UserInfo\":{\"Union\":{\"TransStage\":2,\"YunLiang\":3,\"UnionZiZhong\":150}}}");
+			game.Reply("UnionYunLiang.yunliangStart", "{\"result\":\"Succeed\",\"UserInfo\":{\"Union\":{\"YunLiang\":2}}}");
+			game.Reply("UnionYunLiang.yunliangFinish", "{\"result\":\"Succeed\",\"UserInfo\":{\"Union\":{\"UnionZiZhong\":180}},\"Reward\":{\"Gold\":300}}");
+			game.Reply("UnionYunLiang.chooseUnion", "{\"result\":\"Succeed\",\"Unions\":{\"1\":{\"ID\":8,\"Name\":\"GUILD_8\"}}}");
+			game.Reply("UnionYunLiang.userYLInfo", "{\"result\":\"Succeed\",\"Car\":{\"ID\":20001,\"NickName\":\"driver1\",\"Level\":12}}");
+			game.Reply("UnionYunLiang.yunliangQiangDuo", "{\"result\":\"Succeed\",\"Win\":1,\"ZiZhong\":30,\"attackCards\":{\"1\":{\"UseStatus\":1,\"Site\":1,\"ID\":1,\"CID\":1001,\"Level\":1,\"Attack\":100,\"Defense\":80,\"HP\":500}},"
+				+ "\"defenseCards\":{\"1\":{\"UseStatus\":1,\"Site\":1,\"ID\":11,\"CID\":1002,\"Level\":1,\"Attack\":10,\"Defense\":8,\"HP\":50}},"
+				+ "\"round\":{\"0\":{\"RoundNow\":1,\"AID\":1,\"CSID\":0,\"DCards\":{\"1\":{\"DID\":11,\"Harm\":300,\"Hp\":0}}}}}");
+			SignIn(game);
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("ZiZhong \"UnionTransport_ZiZhong_Common 150\""), 3, "tap Union/Home/btn_yunliang"), game.Screen());
+			Assert.Contains("Option=UnionYunLiang Method=yunLiangStage params=[\"7\",\"0\"]", Log(game));
+			Assert.Contains("Stage \"UnionTransport_Rank_Senior\"", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("YunLiang \"Union_YunLiang2\""), 3, "tap UnionTransport_YaYun_Start"), game.Screen());
+			Assert.Contains("Method=yunliangStart params=[\"1\",\"0\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("name \"TONG_QIAN  300\""), 5, "tap UnionTransport_LingJinag"), game.Screen());
+			Assert.Contains("UnionTransport_ZiZhong_Common 180", game.Screen());
+			game.Run(() => !game.Screen().Contains("BaoXiang"), 2, "tap ShouYe/shouyeBg");
+
+			Assert.True(game.Run(() => game.Screen().Contains("Union_8"), 3, "tap Union_YunLiang_QiangDuo"), game.Screen());
+			game.Reply("UnionYunLiang.yunLiangStage", "{\"result\":\"Succeed\",\"Cars\":{\"1\":{\"ID\":20001,\"NickName\":\"driver1\"}}}");
+			Assert.True(game.Run(() => game.Screen().Contains("Car_20001"), 3, "tap Union_8"), game.Screen());
+			Assert.Contains("Method=yunLiangStage params=[\"8\",\"0\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("DENG_JI3 12"), 3, "tap Car_20001"), game.Screen());
+			Assert.Contains("Method=userYLInfo params=[\"20001\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("BattlePage"), 3, "tap Union_YunLiang_QiangDuo"), game.Screen());
+			Assert.Contains("Method=yunliangQiangDuo params=[\"20001\",\"1\",\"0\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("UnionBattle_GetZiZhong 30"), 5, "tap " + MLString.TIAO_GUO), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("UnionTransportPage"), 3, "tap " + MLString.QUE_DING), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("TransRankPanel"), 3, "tap UnionRank"), game.Screen());
+		}
+	}
 }
