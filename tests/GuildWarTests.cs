@@ -7,12 +7,12 @@ public class GuildWarTests
 {
 	// Signs in as a level-15 member of a level-3 guild with two war cities, the second applied for
 	// and held by another guild, and opens the guild home.
-	static void SignInToGuild(TestGame game, string warStage)
+	static void SignInToGuild(TestGame game, string warStage, string firstCity = "{\"ID\":1,\"ApplyNum\":2}")
 	{
 		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
 		user["Level"] = 15;
 		user["Union"] = JsonNode.Parse("{\"ID\":501,\"Name\":\"GuildA\",\"Level\":3,\"Group\":1,\"Bomb\":2,\"TransStage\":1,\"UnionZiZhong\":150,"
-			+ "\"Citys\":{\"1\":{\"ID\":1,\"ApplyNum\":2},\"2\":{\"ID\":2,\"UnionID\":777,\"UnionName\":\"Enemy\",\"MyUnionRank\":1,\"ApplyNum\":3}}}");
+			+ "\"Citys\":{\"1\":" + firstCity + ",\"2\":{\"ID\":2,\"UnionID\":777,\"UnionName\":\"Enemy\",\"MyUnionRank\":1,\"ApplyNum\":3}}}");
 		game.Reply("logIn", user.ToJsonString());
 		game.Reply("UnionWar.WarStage", warStage);
 		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")));
@@ -197,6 +197,23 @@ public class GuildWarTests
 			Assert.Contains("Reward1 \"UnionTransport_Rank_RewardFormat 50\"", game.Screen());
 			Assert.True(Until(game, "Reward1 \"UnionTransport_Rank_RewardFormat 90\"", 3, "tap TiaoZhan/jiantou"), game.Screen());
 			Assert.Contains("Option=UnionYunLiang Method=getRank params=[\"2\"]", Log(game));
+		}
+	}
+
+	[Fact]
+	public void ACityWithARewardShowsItsArrowAndTheRewardIsCollected()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("UnionWar.getCityReward", "{\"result\":\"Succeed\",\"Reward\":{\"Gold\":500}}");
+			SignInToGuild(game, Apply, "{\"ID\":1,\"UnionID\":501,\"UnionName\":\"GuildA\",\"BattleRewardFlag\":1}");
+			Assert.True(Until(game, "rightText \"UnionBattle_Review\"", 3, "tap Union/Home/btn_zhanzheng"), game.Screen());
+			// Only the city held by the guild with its reward waiting has the arrow.
+			Assert.Equal(1, game.Screen().Split("ArrowObj").Length - 1);
+			Assert.True(Until(game, "LING_QU", 3, "tap city_1"), game.Screen());
+			Assert.True(Until(game, "name \"TONG_QIAN  500\"", 5, "tap LING_QU"), game.Screen());
+			Assert.Contains("Option=UnionWar Method=getCityReward params=[\"1\"]", Log(game));
+			Assert.DoesNotContain("ArrowObj", game.Screen());
 		}
 	}
 }

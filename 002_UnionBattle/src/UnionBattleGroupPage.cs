@@ -128,10 +128,12 @@ internal class UnionBattleGroupPage : UnionPageBase
             {
                 conqueredNameText.Text = cityInfo.UnionName[0].ToString();
             }
+            // A city whose reward waits shows the spinning glow, which its details can collect.
+            GameObject arrow = CreateArrow(cityBase.gameObject, cityInfo);
             // The lambda captures the per-iteration cityInfo, so each button opens its own city.
             GoblinButton.Create(cityBase, delegate
                 {
-                    ShowCithInfo(cityInfo, null);
+                    ShowCithInfo(cityInfo, arrow);
                     SetBottomInfo(cityInfo);
                 });
             // auto show last applied unionCity info, else the first city
@@ -242,7 +244,8 @@ internal class UnionBattleGroupPage : UnionPageBase
 
     /// <summary>
     /// Each call builds a fresh overlay and repoints the detail fields at it; closing destroys only
-    /// that overlay, and the arrow argument is not used.
+    /// that overlay. With the city's arrow still there, the overlay collects its reward, which
+    /// removes the arrow.
     /// </summary>
     void ShowCithInfo(UnionCityInfo unionCityInfo, GameObject arrow)
     {
@@ -272,6 +275,23 @@ internal class UnionBattleGroupPage : UnionPageBase
         }
         ComUICtrl.CreatText(right.gameObject, new Vector3(outputTitlePos, 0.15f, -1f), "OutputTitle", MLString.UnionBattle_Output, Color.white, FontSize.TITLE, SpriteText.Anchor_Pos.Middle_Left);
         textOutput = ComUICtrl.CreatText(right.gameObject, new Vector3(outputValuePos, 0.15f, -1f), "Output", string.Empty, Color.white, FontSize.TITLE, SpriteText.Anchor_Pos.Middle_Right);
+        if (arrow != null)
+        {
+            TexButton getReward = null;
+            getReward = ComUICtrl.CreateTexButton(gb.gameObject, new Vector3(16, -21f, -1f), delegate
+                {
+                    WebRequestHelper.GetCityReward(delegate(JsonData msg)
+                        {
+                            unionCityInfo.BattleRewardFlag = 0;
+                            Destroy(arrow);
+                            Destroy(getReward.gameObject);
+                            if (msg.ContainsKey("Reward"))
+                            {
+                                MyPanelBase.CreatePanel<BaoXiang>(infoObj.transform, new Vector3(0f, 0f, -37f)).SetData(GameDataMng.JsonToObject<bagReward>(msg["Reward"]));
+                            }
+                        }, unionCityInfo.ID);
+                }, MLString.LING_QU, "CommonBtnUI/button_H");
+        }
         SetInfo(unionCityInfo);
     }
 
