@@ -216,4 +216,28 @@ public class GuildWarTests
 			Assert.DoesNotContain("ArrowObj", game.Screen());
 		}
 	}
+
+	[Fact]
+	public void AnOpponentIsAttackedAndTheWarFightShowsItsPoints()
+	{
+		using (TestGame game = new TestGame())
+		{
+			const string war = "\"Round\":1,\"MaxRound\":3,\"EnemyID\":601,\"MyUnionName\":\"GuildA\",\"EnemyUnionName\":\"RivalOne\",\"EnemyVictoryPoint\":200,";
+			SignInToGuild(game, "{\"stage\":\"warin\",\"countdown\":600," + war + "\"MyVictoryPoint\":300}");
+			game.Reply("UnionWar.EnemyMember", "{\"20001\":{\"Name\":\"foe1\",\"VictoryPoint\":15}}");
+			game.Reply("UnionWar.Attack", "{\"result\":\"Succeed\",\"Win\":1,\"VictoryPoint\":12,\"UserInfo\":{\"Union\":{\"WarStreak\":2}},"
+				+ "\"attackCards\":{\"1\":{\"UseStatus\":1,\"Site\":1,\"ID\":1,\"CID\":1001,\"Level\":1,\"Attack\":100,\"Defense\":80,\"HP\":500}},"
+				+ "\"defenseCards\":{\"1\":{\"UseStatus\":1,\"Site\":1,\"ID\":11,\"CID\":1002,\"Level\":1,\"Attack\":10,\"Defense\":8,\"HP\":50}},"
+				+ "\"round\":{\"0\":{\"RoundNow\":1,\"AID\":1,\"CSID\":0,\"DCards\":{\"1\":{\"DID\":11,\"Harm\":300,\"Hp\":0}}}}}");
+			game.Reply("UnionWar.MainUnionWar", "{" + war + "\"MyVictoryPoint\":312}");
+			Assert.True(Until(game, "MyPercent \"300\"", 3, "tap Union/Home/btn_zhanzheng"), game.Screen());
+			Assert.True(Until(game, "Opponent \"foe1  15\"", 3, "tap UnionBattle_Fight"), game.Screen());
+			Assert.True(Until(game, "BattlePage", 3, "tap Attack_20001"), game.Screen());
+			Assert.Contains("Option=UnionWar Method=Attack params=[\"20001\"]", Log(game));
+			Assert.True(Until(game, "UnionBattle_GetVP 12", 5, "tap " + MLString.TIAO_GUO), game.Screen());
+			Assert.Contains("PVP_LianSheng_Add 2", game.Screen());
+			Assert.True(Until(game, "MyPercent \"312\"", 3, "tap " + MLString.QUE_DING), game.Screen());
+			Assert.Contains("Option=UnionWar Method=MainUnionWar params=[\"601\"]", Log(game));
+		}
+	}
 }
