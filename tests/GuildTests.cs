@@ -5,8 +5,8 @@ using Xunit;
 
 public class GuildTests
 {
-	// Signs in as a level-20 member (chief, PLevel 1) of guild 7; edit changes the guild member first.
-	static void SignIn(TestGame game, Action<JsonObject> edit = null)
+	// Signs in as a level-20 member (chief, PLevel 1) of guild 7, or of no guild; edit changes the guild member first.
+	static void SignIn(TestGame game, Action<JsonObject> edit = null, bool inGuild = true)
 	{
 		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
 		user["Level"] = 20;
@@ -28,7 +28,10 @@ public class GuildTests
 		JsonObject union = JsonNode.Parse("{\"ID\":7,\"Name\":\"GUILD_7\",\"Level\":2,\"Exp\":2500,\"ChairmanName\":\"player10001\",\"Notice\":\"NOTICE_7\","
 			+ "\"MemberNum\":12,\"Rank\":3,\"AutoAdmit\":1,\"ReMissionTimes\":2}").AsObject();
 		union["UnionMember"] = member;
-		user["Union"] = union;
+		if (inGuild)
+		{
+			user["Union"] = union;
+		}
 		game.Reply("logIn", user.ToJsonString());
 		Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")));
 		game.Host.Wait(1);
@@ -202,6 +205,188 @@ public class GuildTests
 			Assert.True(game.Run(() => game.Screen().Contains("UnionDailyReward_BeKicked"), 3, "tap LING_QU"), game.Screen());
 			Assert.Contains("UnionDailyReward_Apply", game.Screen());
 			Assert.Equal(0, GameDataMng.UserInfo.Union.ID);
+		}
+	}
+
+	[Fact]
+	public void WithNoGuildAPlayerFindsViewsAndAppliesToOne()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.unionList", "{\"result\":\"Succeed\",\"UnionList\":{\"1\":{\"ID\":7,\"Name\":\"GUILD_7\",\"Level\":2,\"MemberNum\":12},"
+				+ "\"2\":{\"ID\":8,\"Name\":\"GUILD_8\",\"Level\":1,\"MemberNum\":3}}}");
+			game.Reply("Union.unionPanel", "{\"result\":\"Succeed\",\"Union\":{\"ID\":8,\"Name\":\"GUILD_8\",\"Level\":1,\"ChairmanName\":\"boss8\",\"Notice\":\"NOTICE_8\",\"MemberNum\":3}}");
+			game.Reply("Union.unionApply", "{\"result\":\"Succeed\",\"ErrorType\":\"1\"}");
+			SignIn(game, inGuild: false);
+			Assert.True(game.Run(() => game.Screen().Contains("GUILD_8"), 3, "tap MainPageInfo/mid_botton_7"), game.Screen());
+			Assert.Contains("Option=Union Method=unionList params=[\"\",\"0\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("NOTICE_8"), 3, "tap View_8"), game.Screen());
+			Assert.Contains("Method=unionPanel params=[\"8\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("UnionApply_Full"), 3, "tap Union_ApplyUnion"), game.Screen());
+			Assert.Contains("Method=unionApply params=[\"8\"]", Log(game));
+			game.Reply("Union.unionApply", "{\"result\":\"Succeed\"}");
+			Assert.True(game.Run(() => game.Screen().Contains("UnionApply_Success"), 3, "tap Apply_7"), game.Screen());
+			game.Reply("Union.unionList", "{\"result\":\"Succeed\",\"UnionList\":{\"1\":{\"ID\":8,\"Name\":\"GUILD_8\",\"Level\":1}}}");
+			Assert.True(game.Run(() => !game.Screen().Contains("GUILD_7"), 3, "tap FAN_HUI", "type FindKey GUILD_8", "tap UnionFind"), game.Screen());
+			Assert.Contains("Method=unionList params=[\"GUILD_8\",\"0\"]", Log(game));
+		}
+	}
+
+	[Fact]
+	public void WithNoGuildAPlayerCreatesOneAndReachesItsHub()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.unionList", "{\"result\":\"Succeed\"}");
+			game.Reply("Union.unionCreate", "{\"result\":\"Succeed\",\"ErrorType\":\"1\"}");
+			SignIn(game, inGuild: false);
+			Assert.True(game.Run(() => game.Screen().Contains("UnionFind_EmptyTip"), 3, "tap MainPageInfo/mid_botton_7"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("UnionCreate_Empty"), 3, "tap UnionCreate", "tap UnionCreate_YinLiang"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("UnionCreate_Repeat"), 3, "type UnionName NEWGUILD", "type UnionSign SIGN", "tap UnionCreate_YinLiang"), game.Screen());
+			Assert.Contains("Option=Union Method=unionCreate params=[\"2\",\"NEWGUILD\",\"SIGN\"]", Log(game));
+			game.Reply("Union.unionCreate", "{\"result\":\"Succeed\",\"UserInfo\":{\"YuanBao\":0,\"Union\":{\"ID\":9,\"Name\":\"NEWGUILD\",\"Level\":1,"
+				+ "\"ChairmanName\":\"player10001\",\"MemberNum\":1,\"UnionMember\":{\"ID\":10001,\"UnionID\":9,\"PLevel\":1}}}}");
+			Assert.True(game.Run(() => game.Screen().Contains("Title \"UnionInfo_Level3 NEWGUILD 1\""), 3, "tap UnionCreate_YuanBao"), game.Screen());
+			Assert.Contains("Method=unionCreate params=[\"1\",\"NEWGUILD\",\"SIGN\"]", Log(game));
+			Assert.Contains("UnionHomePage", game.Screen());
+		}
+	}
+
+	const string Members = "{\"result\":\"Succeed\",\"UnionMember\":{\"1\":{\"ID\":10001,\"NickName\":\"player10001\",\"PLevel\":1,\"MainCard\":1001},"
+		+ "\"2\":{\"ID\":10002,\"NickName\":\"player10002\",\"PLevel\":20,\"MainCard\":1001},\"3\":{\"ID\":10003,\"NickName\":\"player10003\",\"PLevel\":20,\"MainCard\":1002}}}";
+
+	[Fact]
+	public void MembersAreListedTheLeaderKicksOneAndAMemberQuits()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.unionShowMember", Members);
+			game.Reply("Union.unionKick", "{\"result\":\"Succeed\"}");
+			SignIn(game);
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("Name \"player10003\""), 3, "tap Union/Home/btn_chengyuan"), game.Screen());
+			Assert.Contains("Option=Union Method=unionShowMember params=[\"7\"]", Log(game));
+			// The leader may kick the two others and dissolve the guild, not quit it.
+			Assert.Equal(2, game.Screen().Split("Text \"Union_Banish\"").Length - 1);
+			Assert.Contains("Union_Dissolve", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("UnionBanish_Admit"), 3, "tap Union_Banish"), game.Screen());
+			Assert.True(game.Run(() => Log(game).Split("unionShowMember").Length == 3, 3, "tap " + MLString.QUE_DING), Log(game));
+			Assert.Contains("Method=unionKick params=[\"7\",\"10003\"]", Log(game));
+		}
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.unionShowMember", Members);
+			game.Reply("Union.unionQuit", "{\"result\":\"Succeed\"}");
+			game.Reply("Union.unionList", "{\"result\":\"Succeed\"}");
+			SignIn(game, member => member["PLevel"] = 20);
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("Union_Quit"), 3, "tap Union/Home/btn_chengyuan"), game.Screen());
+			Assert.DoesNotContain("Union_Banish", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("UnionFind_EmptyTip"), 3, "tap Union_Quit", "tap " + MLString.QUE_DING), game.Screen());
+			Assert.Contains("Method=unionQuit params=[\"7\",\"10001\"]", Log(game));
+			Assert.Equal(0, GameDataMng.UserInfo.Union.ID);
+		}
+	}
+
+	[Fact]
+	public void TheLeaderAppointsAMemberToAPostAndHandsTheLeadToTheVice()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.unionShowMember", Members.Replace("player10002\",\"PLevel\":20", "player10002\",\"PLevel\":2"));
+			game.Reply("Union.unionPositionAssign", "{\"result\":\"Succeed\"}");
+			game.Reply("Union.unionDemise", "{\"result\":\"Succeed\"}");
+			SignIn(game);
+			// The posts below the chief: vice (2) and adviser (3).
+			GameDataMng.GameInfo.UnionConfig.UnionPosition[2] = new UnionPositionInfo { Effect1 = "VICE", Effect2 = "" };
+			GameDataMng.GameInfo.UnionConfig.UnionPosition[3] = new UnionPositionInfo { Effect1 = "ADVISER", Effect2 = "" };
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("UnionPost_Appointed"), 3, "tap Union/Home/btn_quanxian"), game.Screen());
+			Assert.Contains("Name \"player10002\"", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("Select_10003"), 3, "tap UnionPost_Appointed"), game.Screen());
+			Assert.Contains("UnionAppoint_Tip", game.Screen());
+			Assert.DoesNotContain("Select_10001", game.Screen());
+			Assert.True(game.Run(() => Log(game).Split("unionShowMember").Length == 3, 3, "tap Select_10003"), Log(game));
+			Assert.Contains("Method=unionPositionAssign params=[\"7\",\"10003\",\"3\",\"0\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("UnionDemiss_Tip"), 3, "tap UnionPost_Demiss"), game.Screen());
+			Assert.True(game.Run(() => Log(game).Contains("Method=unionDemise params=[\"7\",\"10002\"]"), 3, "tap " + MLString.QUE_DING), Log(game));
+			GameDataMng.GameInfo.UnionConfig.UnionPosition.Remove(2);
+			GameDataMng.GameInfo.UnionConfig.UnionPosition.Remove(3);
+		}
+	}
+
+	[Fact]
+	public void ApplicantsAreAdmittedOrRefused()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.unionApplyList", "{\"result\":\"Succeed\",\"Rank\":\"3\",\"PlayerInfo\":{\"20001\":{\"ID\":20001,\"NickName\":\"player20001\"},"
+				+ "\"20002\":{\"ID\":20002,\"NickName\":\"player20002\"}}}");
+			game.Reply("Union.unionApplyProcess", "{\"result\":\"Succeed\"}");
+			SignIn(game);
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("Name \"player20002\""), 3, "tap Union/Home/tishi_bg"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("UnionAdmit_Success"), 3, "tap Admit_20001"), game.Screen());
+			Assert.Contains("Method=unionApplyProcess params=[\"7\",\"1\",\"20001\"]", Log(game));
+			Assert.DoesNotContain("player20001", game.Screen());
+			Assert.True(game.Run(() => !game.Screen().Contains("player20002"), 3, "tap Refuse_20002"), game.Screen());
+			Assert.Contains("Method=unionApplyProcess params=[\"7\",\"2\",\"20002\"]", Log(game));
+		}
+	}
+
+	[Fact]
+	public void TheRankListsGuildsInOrder()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Union.unionRank", "{\"result\":\"Succeed\",\"UnionRank\":{\"1\":{\"ID\":8,\"Name\":\"GUILD_8\",\"Level\":3,\"ChairmanName\":\"boss8\",\"Exp\":2800,\"Rank\":2},"
+				+ "\"2\":{\"ID\":6,\"Name\":\"GUILD_6\",\"Level\":4,\"ChairmanName\":\"boss6\",\"Exp\":3500,\"Rank\":1}}}");
+			SignIn(game);
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("UnionRank_NameGUILD_8"), 3, "tap Union/Home/btn_paiming"), game.Screen());
+			Assert.Contains("Option=Union Method=unionRank params=[\"7\",\"all\"]", Log(game));
+			string screen = game.Screen();
+			Assert.True(screen.IndexOf("UnionRank_NameGUILD_6") < screen.IndexOf("UnionRank_NameGUILD_8"), screen);
+			Assert.Contains("Score \"UnionRank_Score3500\"", screen);
+			Assert.Contains("Mine \"UnionRank_Mine3\"", screen);
+		}
+	}
+
+	[Fact]
+	public void TransportShowsItsStateStartsFinishesRobsACarAndOpensItsRank()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("UnionYunLiang.yunLiangStage", "{\"result\":\"Succeed\",\"UserInfo\":{\"Union\":{\"TransStage\":2,\"YunLiang\":3,\"UnionZiZhong\":150}}}");
+			game.Reply("UnionYunLiang.yunliangStart", "{\"result\":\"Succeed\",\"UserInfo\":{\"Union\":{\"YunLiang\":2}}}");
+			game.Reply("UnionYunLiang.yunliangFinish", "{\"result\":\"Succeed\",\"UserInfo\":{\"Union\":{\"UnionZiZhong\":180}},\"Reward\":{\"Gold\":300}}");
+			game.Reply("UnionYunLiang.chooseUnion", "{\"result\":\"Succeed\",\"Unions\":{\"1\":{\"ID\":8,\"Name\":\"GUILD_8\"}}}");
+			game.Reply("UnionYunLiang.userYLInfo", "{\"result\":\"Succeed\",\"Car\":{\"ID\":20001,\"NickName\":\"driver1\",\"Level\":12}}");
+			game.Reply("UnionYunLiang.yunliangQiangDuo", "{\"result\":\"Succeed\",\"Win\":1,\"ZiZhong\":30,\"attackCards\":{\"1\":{\"UseStatus\":1,\"Site\":1,\"ID\":1,\"CID\":1001,\"Level\":1,\"Attack\":100,\"Defense\":80,\"HP\":500}},"
+				+ "\"defenseCards\":{\"1\":{\"UseStatus\":1,\"Site\":1,\"ID\":11,\"CID\":1002,\"Level\":1,\"Attack\":10,\"Defense\":8,\"HP\":50}},"
+				+ "\"round\":{\"0\":{\"RoundNow\":1,\"AID\":1,\"CSID\":0,\"DCards\":{\"1\":{\"DID\":11,\"Harm\":300,\"Hp\":0}}}}}");
+			SignIn(game);
+			OpenGuild(game);
+			Assert.True(game.Run(() => game.Screen().Contains("ZiZhong \"UnionTransport_ZiZhong_Common 150\""), 3, "tap Union/Home/btn_yunliang"), game.Screen());
+			Assert.Contains("Option=UnionYunLiang Method=yunLiangStage params=[\"7\",\"0\"]", Log(game));
+			Assert.Contains("Stage \"UnionTransport_Rank_Senior\"", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("YunLiang \"Union_YunLiang2\""), 3, "tap UnionTransport_YaYun_Start"), game.Screen());
+			Assert.Contains("Method=yunliangStart params=[\"1\",\"0\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("name \"TONG_QIAN  300\""), 5, "tap UnionTransport_LingJinag"), game.Screen());
+			Assert.Contains("UnionTransport_ZiZhong_Common 180", game.Screen());
+			game.Run(() => !game.Screen().Contains("BaoXiang"), 2, "tap ShouYe/shouyeBg");
+
+			Assert.True(game.Run(() => game.Screen().Contains("Union_8"), 3, "tap Union_YunLiang_QiangDuo"), game.Screen());
+			game.Reply("UnionYunLiang.yunLiangStage", "{\"result\":\"Succeed\",\"Cars\":{\"1\":{\"ID\":20001,\"NickName\":\"driver1\"}}}");
+			Assert.True(game.Run(() => game.Screen().Contains("Car_20001"), 3, "tap Union_8"), game.Screen());
+			Assert.Contains("Method=yunLiangStage params=[\"8\",\"0\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("DENG_JI3 12"), 3, "tap Car_20001"), game.Screen());
+			Assert.Contains("Method=userYLInfo params=[\"20001\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("BattlePage"), 3, "tap Union_YunLiang_QiangDuo"), game.Screen());
+			Assert.Contains("Method=yunliangQiangDuo params=[\"20001\",\"1\",\"0\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("UnionBattle_GetZiZhong 30"), 5, "tap " + MLString.TIAO_GUO), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("UnionTransportPage"), 3, "tap " + MLString.QUE_DING), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("TransRankPanel"), 3, "tap UnionRank"), game.Screen());
 		}
 	}
 }
