@@ -61,6 +61,10 @@ public class GuildTests
 			string screen = game.Screen();
 			Assert.Contains("Title \"UnionInfo_Level3 GUILD_7 2\"", screen);
 			Assert.Contains("exp \"2500/2000\"", screen);
+			// The chairman, the player's contribution and medals.
+			Assert.Contains("ChairText \"UnionChief COMMON_YELLOW player10001\"", screen);
+			Assert.Contains("COMMON_WHITE300\"", screen);
+			Assert.Contains("COMMON_WHITE40\"", screen);
 			Assert.Contains("Info \"12/25\"", screen);
 			Assert.Contains("UnionGongGao NOTICE_7", screen);
 			Assert.Contains("Union/Home/btn_shenmiao", screen);
@@ -120,7 +124,9 @@ public class GuildTests
 	{
 		using (TestGame game = new TestGame())
 		{
-			game.Reply("Union.templeWield", "{\"result\":\"Succeed\",\"BaseScore\":10,\"AddScore\":2,\"buffLevel\":2,\"Medal\":5,\"Reward\":{\"Gold\":100}}");
+			// The reply lays only the prayers left on the member.
+			game.Reply("Union.templeWield", "{\"result\":\"Succeed\",\"BaseScore\":10,\"AddScore\":2,\"buffLevel\":2,\"Medal\":5,\"Reward\":{\"Gold\":100},"
+				+ "\"UserInfo\":{\"Union\":{\"UnionMember\":{\"PrayerLeft\":2}}}}");
 			JsonObject goods = new JsonObject();
 			for (int i = 0; i < 6; i++)
 			{
@@ -138,6 +144,13 @@ public class GuildTests
 			Assert.True(game.Run(() => game.Screen().Contains("QUE_REN_GOU_MAI"), 2, "tap GoblinBtn"), game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("name \"ITEM_4  x1\""), 3, "tap QUE_REN"), game.Screen());
 			Assert.Contains("Option=TempleShop Method=Purchase", Log(game));
+			// Back in the hub the rest of the member stays: the post's badge and the assistant, then the prayer's cost.
+			Assert.True(game.Run(() => game.Screen().Contains("MiddleBtnList"), 3, "tap MainPageInfo/menu_zhuye"), game.Screen());
+			OpenGuild(game);
+			Assert.Contains("junxian_1", game.Screen());
+			Assert.Contains("Union/Home/btn_xiaomishu", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("UnionTemple_Left 2"), 3, "tap Union/Home/btn_shenmiao"), game.Screen());
+			Assert.Contains("YuanBaoNeed \"100\"", game.Screen());
 		}
 	}
 
@@ -155,7 +168,8 @@ public class GuildTests
 			OpenGuild(game);
 			Assert.True(game.Run(() => game.Screen().Contains("daoJuName"), 3, "tap Union/Home/btn_junku"), game.Screen());
 			Assert.Contains("UnionShop_CurGongXian 300", game.Screen());
-			Assert.Contains("UnionShop_LevelLimit", game.Screen());
+			Assert.Contains("UnionShop_LevelLimit 3", game.Screen());
+			Assert.Contains("UnionPrice_GongXian 50", game.Screen());
 			game.Host.Execute("tap Union_WeekLimit");
 			Assert.Contains("UnionShop_CurXunZhang 40", game.Screen());
 			// Back on the first tab its three goods show once each.
@@ -297,9 +311,6 @@ public class GuildTests
 			game.Reply("Union.unionPositionAssign", "{\"result\":\"Succeed\"}");
 			game.Reply("Union.unionDemise", "{\"result\":\"Succeed\"}");
 			SignIn(game);
-			// The posts below the chief: vice (2) and adviser (3).
-			GameDataMng.GameInfo.UnionConfig.UnionPosition[2] = new UnionPositionInfo { Effect1 = "VICE", Effect2 = "" };
-			GameDataMng.GameInfo.UnionConfig.UnionPosition[3] = new UnionPositionInfo { Effect1 = "ADVISER", Effect2 = "" };
 			OpenGuild(game);
 			Assert.True(game.Run(() => game.Screen().Contains("UnionPost_Appointed"), 3, "tap Union/Home/btn_quanxian"), game.Screen());
 			Assert.Contains("Name \"player10002\"", game.Screen());
@@ -310,8 +321,6 @@ public class GuildTests
 			Assert.Contains("Method=unionPositionAssign params=[\"7\",\"10003\",\"3\",\"0\"]", Log(game));
 			Assert.True(game.Run(() => game.Screen().Contains("UnionDemiss_Tip"), 3, "tap UnionPost_Demiss"), game.Screen());
 			Assert.True(game.Run(() => Log(game).Contains("Method=unionDemise params=[\"7\",\"10002\"]"), 3, "tap " + MLString.QUE_DING), Log(game));
-			GameDataMng.GameInfo.UnionConfig.UnionPosition.Remove(2);
-			GameDataMng.GameInfo.UnionConfig.UnionPosition.Remove(3);
 		}
 	}
 
