@@ -108,6 +108,31 @@ public class ActivityTests
 	}
 
 	[Fact]
+	public void TheLevelRewardTabBadgesWhatItsLastListOffersAndAClaimTakesTheBadge()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game);
+			game.Reply("TaskNovice.showJiangli", "{\"result\":\"Succeed\",\"data\":{\"1\":{\"Level\":10,\"YuanBao\":20,\"IsReceived\":0},\"2\":{\"Level\":40,\"YuanBao\":50,\"IsReceived\":0}}}");
+			game.Reply("TaskNovice.awardJiangli", "{\"result\":\"Succeed\"}");
+			Func<HuoDongTabBtn> tab = () => Tabs().Find(t => t.TexStateButton.spriteText.st.Text == "JiangLi_0");
+			Func<bool> badged = () => tab().GetComponentInChildren<NumberSprite>() != null;
+			OpenHub(game);
+			tab().TexStateButton.ButtonCallBack();
+			Assert.True(game.Run(() => game.Screen().Contains("LING_QU")), game.Screen());
+			Assert.False(badged());
+			// Opened again, the hub counts the level-10 reward that the last list offered.
+			Assert.True(game.Run(() => game.Screen().Contains("MiddleBtnList"), 3, "tap MainPageInfo/menu_zhuye"), game.Screen());
+			OpenHub(game);
+			Assert.True(badged());
+			tab().TexStateButton.ButtonCallBack();
+			Assert.True(game.Run(() => game.Screen().Contains("LING_QU")), game.Screen());
+			Assert.True(game.Run(() => !badged(), 3, "tap LING_QU"), game.Screen());
+			Assert.Contains("Option=TaskNovice Method=awardJiangli params=[\"10\"]", Log(game));
+		}
+	}
+
+	[Fact]
 	public void SignInStampsTheGridAndSpinsTheWheel()
 	{
 		using (TestGame game = new TestGame())

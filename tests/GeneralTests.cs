@@ -45,6 +45,23 @@ public class GeneralTests
 		}
 	}
 
+	[Fact]
+	public void SortingTheGeneralsListTwiceShowsEachCardOnce()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game);
+			Assert.True(game.Run(() => game.Screen().Contains("AllWuJiangPage"), 2, "tap ZhuYe_WuJiang  5 10"), game.Screen());
+			for (int i = 0; i < 2; i++)
+			{
+				Assert.True(game.Run(() => game.Screen().Contains("PAI_LIE_SHUN_XU"), 2, "tap PAI_XU"), game.Screen());
+				Assert.True(game.Run(() => !game.Screen().Contains("PAI_LIE_SHUN_XU"), 2, "tap " + MLString.QUE_DING), game.Screen());
+			}
+			game.Host.Wait(0.5f);
+			Assert.Equal(5, game.Screen().Split("WuJiangChooseItem [").Length - 1);
+		}
+	}
+
 	// Main card level 2 (Exp 100) takes cards 5, 2 and 4 (card 3 is locked). Each gives
 	// round((20 + 10 + Soul*2/(Grade+1)) / 2^0.25): 59, 36 and 39, so 134; two share the skill at 30% a level,
 	// so 60%; each costs floor(2^0.2 * (300 + 40) * 0.2) * 5 = 390 silver, 1170 for three.

@@ -6,14 +6,14 @@ using Xunit;
 public class MainMenuTests
 {
 	// Signs in as a level-30 player whose reply carries what the menu's screens read, with the replies those screens ask for.
-	static void SignIn(TestGame game, StringWriter errors)
+	static void SignIn(TestGame game, StringWriter errors, string until = "MiddleBtnList")
 	{
 		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
 		user["Level"] = 30;
 		user["Guide"] = JsonNode.Parse("{\"0\":1,\"1000\":1}");
 		user["Union"] = JsonNode.Parse("{\"ID\":0}");
 		user["BigBossSessionInfo"] = JsonNode.Parse("{\"Session\":1}");
-		user["userItem"] = JsonNode.Parse("{\"4\":3}");
+		user["userItem"] = JsonNode.Parse("{\"4\":3,\"14\":1}");
 		foreach (string name in new[] { "userEquip", "userCardShred", "EquipScrap", "buyGiftLess" })
 		{
 			user[name] = new JsonObject();
@@ -29,7 +29,7 @@ public class MainMenuTests
 		Console.SetError(errors);
 		Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")));
 		game.Host.Wait(1);
-		Assert.True(game.Run(() => game.Screen().Contains("MiddleBtnList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		Assert.True(game.Run(() => game.Screen().Contains(until), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
 	}
 
 	[Fact]
@@ -104,6 +104,42 @@ public class MainMenuTests
 		finally
 		{
 			Console.SetError(stderr);
+		}
+	}
+
+	[Fact]
+	public void TheWelcomeStepOfTheGuideRenamesThePlayer()
+	{
+		GuidePage.isGuiding = true;
+		GuidePage.CurGuideType = (int)GuidePage.GuideType.ZhuYe_HuanYing;
+		try
+		{
+			using (TestGame game = new TestGame())
+			{
+				game.Reply("Renamed.renamed", "{\"result\":\"Succeed\",\"UserInfo\":{\"NickName\":\"NewName\"}}");
+				SignIn(game, new StringWriter(), "ChangeNameCreateText");
+				Assert.True(game.Run(() => game.Screen().Contains("name \"NewName\""), 3, "type UITextField NewName", "tap XIU_GAI"), game.Screen());
+				Assert.Contains("Option=Renamed Method=renamed params=[\"NewName\"]", File.ReadAllText(game.Log));
+				Assert.DoesNotContain("ChangeUnionNamePage", game.Screen());
+			}
+		}
+		finally
+		{
+			GuidePage.isGuiding = false;
+		}
+	}
+
+	[Fact]
+	public void TheSettingsLeaveAMessageThroughTheMessageSender()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("User.leaveMessage", "{\"result\":\"Succeed\"}");
+			SignIn(game, new StringWriter());
+			Assert.True(game.Run(() => game.Screen().Contains("LIAN_XI_KE_FU"), 3, "tap MainPageInfo/ico_xitong"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("FA_SONG"), 3, "tap LIAN_XI_KE_FU"), game.Screen());
+			Assert.True(game.Run(() => File.ReadAllText(game.Log).Contains("leaveMessage"), 3, "type UITextField the map is slow", "tap FA_SONG"), File.ReadAllText(game.Log));
+			Assert.Contains("Option=User Method=leaveMessage params=[\"\",\"the map is slow\"]", File.ReadAllText(game.Log));
 		}
 	}
 }

@@ -41,10 +41,6 @@ public class BaoHuPanel : MyPanelBase
         }
         BaoHuInfo info = GameDataMng.JsonToObject<BaoHuInfo>(msg["data"]);
         _reward = info.Reward;
-        if (ExtraAction != null)
-        {
-            ExtraAction();
-        }
         if (_root != null)
         {
             Destroy(_root);

@@ -41,10 +41,6 @@ public class LevelAwardPanel : MyPanelBase
             {
                 _last = GameDataMng.JsonToObject<Dictionary<int, MianFeiYuanBaoInfo>>(msg["data"]);
                 Show(_last);
-                if (ExtraAction != null)
-                {
-                    ExtraAction();
-                }
             }
         });
     }

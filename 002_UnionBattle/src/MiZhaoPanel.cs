@@ -51,10 +51,6 @@ public class MiZhaoPanel : MyPanelBase
             {
                 _config = GameDataMng.JsonToObject<MiZhaoConfig>(msg["data"]);
                 Show();
-                if (ExtraAction != null)
-                {
-                    ExtraAction();
-                }
             }
         });
     }
