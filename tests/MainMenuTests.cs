@@ -28,6 +28,7 @@ public class MainMenuTests
 		game.Reply("BossSeasonRank", "{}");
 		game.Reply("userItem.shopBuyItem", "{\"result\":\"Succeed\"}");
 		game.Reply("userItem.useItem", "{\"result\":\"Succeed\"}");
+		game.Reply("userFriends.userFriendsList", "{}");
 		Console.SetError(errors);
 		Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")));
 		game.Host.Wait(1);

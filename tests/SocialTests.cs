@@ -1,0 +1,82 @@
+using System.IO;
+using System.Text.Json.Nodes;
+using Xunit;
+
+// The social screens: friends, friend requests, the invitation code, the arena.
+public class SocialTests
+{
+	// A one-round fight that the attacker wins.
+	const string Fight = "{\"Win\":1,\"attackCards\":{\"1\":{\"UseStatus\":1,\"Site\":1,\"ID\":1,\"CID\":1001,\"Level\":1,\"SkillLevel1\":1,\"Attack\":100,\"Defense\":80,\"HP\":500}},"
+		+ "\"defenseCards\":{\"1\":{\"UseStatus\":1,\"Site\":1,\"ID\":11,\"CID\":1002,\"Level\":1,\"SkillLevel1\":1,\"Attack\":100,\"Defense\":80,\"HP\":300}},"
+		+ "\"round\":{\"0\":{\"RoundNow\":1,\"AID\":1,\"CSID\":0,\"DCards\":{\"1\":{\"DID\":11,\"Harm\":300,\"Hp\":0}}}},\"reward\":{\"Gold\":true,\"AddGold\":50}}";
+
+	static void SignIn(TestGame game, string more = "")
+	{
+		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
+		user["Level"] = 20;
+		foreach (var pair in JsonNode.Parse("{" + more + "}").AsObject())
+		{
+			user[pair.Key] = pair.Value.DeepClone();
+		}
+		game.Reply("logIn", user.ToJsonString());
+		Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")));
+		game.Host.Wait(1);
+		Assert.True(game.Run(() => game.Screen().Contains("MiddleBtnList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+	}
+
+	static bool Sent(TestGame game, string request)
+	{
+		return File.ReadAllText(game.Log).Contains(request);
+	}
+
+	[Fact]
+	public void FriendsListToastSparGiftDeleteToastAllInviteAndNews()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("userFriends.userFriendsList", "{\"FriendsList\":{\"201\":{\"FriendID\":201,\"NickName\":\"friend201\",\"Level\":5,\"Intimacy\":15},"
+				+ "\"202\":{\"FriendID\":202,\"NickName\":\"friend202\",\"Level\":6,\"Intimacy\":75},\"203\":{\"FriendID\":203,\"NickName\":\"friend203\",\"Level\":7}},"
+				+ "\"FriendDynamic\":{\"1\":{\"FriendID\":201,\"Name\":\"friend201\",\"Type\":\"Gold\",\"Params\":300}}}");
+			foreach (string method in new[] { "toast", "present", "friendDelete", "friendInvite" })
+			{
+				game.Reply("userFriends." + method, "{\"result\":\"Succeed\"}");
+			}
+			game.Reply("userFriends.friendNotes", "{\"Fighting\":" + Fight + "}");
+			game.Reply("userFriends.showRecommendFriends", "{\"FriendsList\":{\"301\":{\"UserID\":301,\"NickName\":\"player301\",\"Level\":8,\"IsInvite\":1}}}");
+			game.Reply("userFriends.friendSearch", "{\"FriendsList\":{\"302\":{\"UserID\":302,\"NickName\":\"player302\",\"Level\":9,\"IsInvite\":2}}}");
+			SignIn(game);
+			Assert.True(game.Run(() => game.Screen().Contains("friend203"), 3, "tap MainPageInfo/ico_haoyou"), game.Screen());
+			string screen = game.Screen();
+			Assert.Contains("FriendNum \"HAO_YOU_SHU 3/29\"", screen);
+			Assert.Contains("Intimacy \"HaoYou_ZuiJiuDu 15 ShuXi\"", screen);
+			Assert.Contains("Intimacy \"HaoYou_ZuiJiuDu 75 ShengSiZhiJiao\"", screen);
+
+			// The last row's buttons are friend 203's.
+			Assert.True(game.Run(() => Sent(game, "Method=toast params=[\"203\"]"), 3, "tap JING_JIU"));
+			Assert.True(game.Run(() => game.Screen().Contains("INTERCHARGE_REWARD"), 8, "tap QIE_CUO"), game.Screen());
+			Assert.Contains("Method=friendNotes params=[\"203\"]", File.ReadAllText(game.Log));
+			Assert.True(game.Run(() => game.Screen().Contains("friend203"), 3, "tap " + MLString.QUE_DING), game.Screen());
+
+			// The gift is chosen among the cards out of the line-up (card 2, ORG 1002).
+			Assert.True(game.Run(() => game.Screen().Contains("QUAN_XUAN"), 3, "tap HaoYou_FaSongYaoQingMa", "tap " + GameDataMng.GameInfo.CardAllInfo[1002].Name), game.Screen());
+			Assert.True(game.Run(() => Sent(game, "Method=present params=[\"203\",\"2\"]"), 3, "tap " + MLString.QUE_DING));
+			Assert.True(game.Run(() => Sent(game, "Method=friendDelete params=[\"203\"]"), 3, "tap SHAN_CHU", "tap " + MLString.QUE_DING));
+			// Managing: two chosen, deleted at once.
+			Assert.True(game.Run(() => Sent(game, "Method=friendDelete params=[\"201,203\"]"), 3, "tap DEL_FRIEND", "tap friend201", "tap friend203", "tap SHAN_CHU"));
+
+			// Toasting all needs VIP 2 here: refused at VIP 0, sent at VIP 2.
+			GameDataMng.GameInfo.VipInfoList[2].EnableYijianJingjiu = 1;
+			Assert.True(game.Run(() => game.Screen().Contains("YijianJingjiuTiaojian 2"), 3, "tap HAO_YOU_JING_JIU"), game.Screen());
+			GameDataMng.UserInfo.Vip = 2;
+			Assert.True(game.Run(() => Sent(game, "Method=toast params=[\"201,202,203\",\"all\"]"), 3, "tap HAO_YOU_JING_JIU"));
+
+			Assert.True(game.Run(() => game.Screen().Contains("YI_JING_YAO_QING_GUO"), 3, "tap YAO_QING_HAO_YOU"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("player302"), 3, "type UITextField player302", "tap ChaZhao"), game.Screen());
+			Assert.Contains("Method=friendSearch params=[\"player302\"]", File.ReadAllText(game.Log));
+			Assert.True(game.Run(() => game.Screen().Contains("YAO_QING_CHENG_GONG"), 3, "tap YAO_QING"), game.Screen());
+			Assert.Contains("Method=friendInvite params=[\"302\"]", File.ReadAllText(game.Log));
+
+			Assert.True(game.Run(() => game.Screen().Contains("Dynamic \"friend201 Gold 300\""), 3, "tap GT_Friend_Page"), game.Screen());
+		}
+	}
+}
