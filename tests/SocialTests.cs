@@ -79,4 +79,25 @@ public class SocialTests
 			Assert.True(game.Run(() => game.Screen().Contains("Dynamic \"friend201 Gold 300\""), 3, "tap GT_Friend_Page"), game.Screen());
 		}
 	}
+
+	[Fact]
+	public void FriendRequestsAcceptOneAndRefuseAnother()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("userFriends.friendsWaitingList", "{\"FriendsList\":{\"401\":{\"FriendID\":401,\"NickName\":\"player401\"},\"402\":{\"FriendID\":402,\"NickName\":\"player402\"}}}");
+			game.Reply("userFriends.friendAcceptOrRefuse", "{\"result\":\"Succeed\"}");
+			game.Reply("userFriends.userFriendsList", "{}");
+			SignIn(game, "\"MsgInvite\":2");
+			Assert.True(game.Run(() => game.Screen().Contains("player402"), 3, "tap MainPageInfo/ico_haoyou"), game.Screen());
+			Assert.Contains("player401", game.Screen());
+			game.Reply("userFriends.friendsWaitingList", "{\"FriendsList\":{\"401\":{\"FriendID\":401,\"NickName\":\"player401\"}}}");
+			Assert.True(game.Run(() => !game.Screen().Contains("player402"), 3, "tap JIE_SHOU"), game.Screen());
+			Assert.Contains("Method=friendAcceptOrRefuse params=[\"402\",\"Accept\"]", File.ReadAllText(game.Log));
+			game.Reply("userFriends.friendsWaitingList", "{}");
+			Assert.True(game.Run(() => !game.Screen().Contains("player401"), 3, "tap JUE_JUE_YAO_QING"), game.Screen());
+			Assert.Contains("Method=friendAcceptOrRefuse params=[\"401\",\"Refuse\"]", File.ReadAllText(game.Log));
+			Assert.True(game.Run(() => game.Screen().Contains("HaoYouPage"), 3, "tap FAN_HUI"), game.Screen());
+		}
+	}
 }
