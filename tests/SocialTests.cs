@@ -100,4 +100,20 @@ public class SocialTests
 			Assert.True(game.Run(() => game.Screen().Contains("HaoYouPage"), 3, "tap FAN_HUI"), game.Screen());
 		}
 	}
+
+	[Fact]
+	public void AnInvitationCodeIsRefusedThenBound()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("InviteCode.inviteCodeBind", "{\"result\":\"Failure\"}");
+			SignIn(game, "\"EnableYaoQing\":1");
+			Assert.True(game.Run(() => game.Screen().Contains("JunShiZhuYanPage"), 2, "tap MainPageInfo/ico_junshi"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("YaoQingMa_FaSong"), 2, "tap JUN_SHI_JIN_NANG_1", "tap 2.ZHU_YAN_YUAN_BAO_1", "tap _YaoQiangMa_Page"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("YaoQingMa_TiShi"), 3, "type UITextField CODE77", "tap YaoQingMa_FaSong"), game.Screen());
+			Assert.Contains("Option=InviteCode Method=inviteCodeBind params=[\"CODE77\"]", File.ReadAllText(game.Log));
+			game.Reply("InviteCode.inviteCodeBind", "{\"result\":\"Succeed\"}");
+			Assert.True(game.Run(() => game.Screen().Contains("DangQian \"YaoQingMa_DangQianBangDing CODE77\""), 3, "tap YaoQingMa_FaSong"), game.Screen());
+		}
+	}
 }
