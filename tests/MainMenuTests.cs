@@ -29,6 +29,7 @@ public class MainMenuTests
 		game.Reply("userItem.shopBuyItem", "{\"result\":\"Succeed\"}");
 		game.Reply("userItem.useItem", "{\"result\":\"Succeed\"}");
 		game.Reply("userFriends.userFriendsList", "{}");
+		game.Reply("arena", "{}");
 		Console.SetError(errors);
 		Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")));
 		game.Host.Wait(1);

@@ -116,4 +116,28 @@ public class SocialTests
 			Assert.True(game.Run(() => game.Screen().Contains("DangQian \"YaoQingMa_DangQianBangDing CODE77\""), 3, "tap YaoQingMa_FaSong"), game.Screen());
 		}
 	}
+
+	[Fact]
+	public void ArenaRivalsAttackHistoryTopAndTheCoolDownSkipped()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("arena", "{\"ArenaList\":{\"1\":{\"ID\":1,\"NickName\":\"rival1\"},\"2\":{\"ID\":2,\"NickName\":\"rival2\"},\"3\":{\"ID\":3,\"NickName\":\"rival3\",\"Level\":12}}}");
+			game.Reply("arena.arenaAttack", "{\"Fighting\":" + Fight + ",\"UserInfo\":{\"BattleTimer\":600}}");
+			game.Reply("coolingTime", "{\"UserInfo\":{\"BattleTimer\":0}}");
+			game.Reply("arena.getArenaHistory", "{\"History\":{\"1\":{\"Name\":\"rival2\",\"Content\":\"CONTENT_1\"}}}");
+			game.Reply("arena.arenaTop", "{\"ArenaTop\":{\"1\":{\"NickName\":\"top1\",\"Level\":50}}}");
+			SignIn(game);
+			Assert.True(game.Run(() => game.Screen().Contains("Rival \"rival3 DENG_JI 12\""), 3, "tap MainPageInfo/mid_botton_4"), game.Screen());
+			Assert.Contains("rival1", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("FIGHTRESULT_GAINGOLD"), 8, "tap PVP_GongJi"), game.Screen());
+			Assert.Contains("Option=arena Method=arenaAttack params=[\"3\"]", File.ReadAllText(game.Log));
+			Assert.True(game.Run(() => game.Screen().Contains("CD \"ArenaCD 5"), 3, "tap " + MLString.QUE_DING), game.Screen());
+			Assert.True(game.Run(() => !game.Screen().Contains("CD \"ArenaCD"), 3, "tap JingJiChang_TiaoGuo"), game.Screen());
+			Assert.Contains("Option=coolingTime Method= params=[\"arena\"]", File.ReadAllText(game.Log));
+			Assert.True(game.Run(() => game.Screen().Contains("History \"rival2 CONTENT_1\""), 3, "tap TiaoZhanJiLu"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("Top \"1 top1 DENG_JI 50\""), 3, "tap ArenaRank"), game.Screen());
+			Assert.Contains("Option=arena Method=arenaTop params=[\"1\"]", File.ReadAllText(game.Log));
+		}
+	}
 }

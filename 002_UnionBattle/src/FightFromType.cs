@@ -11,4 +11,5 @@ public enum FightFromType
     WanJiaQieCuo,
     UnionBattle,
     UnionTransQD,
+    Arena,
 }
