@@ -30,6 +30,7 @@ public class MainMenuTests
 		game.Reply("userItem.useItem", "{\"result\":\"Succeed\"}");
 		game.Reply("userFriends.userFriendsList", "{}");
 		game.Reply("arena", "{}");
+		game.Reply("userMessage.systemMessage", "{}");
 		Console.SetError(errors);
 		Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")));
 		game.Host.Wait(1);

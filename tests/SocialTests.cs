@@ -140,4 +140,36 @@ public class SocialTests
 			Assert.Contains("Option=arena Method=arenaTop params=[\"1\"]", File.ReadAllText(game.Log));
 		}
 	}
+
+	// What the main page's mail button shows, up to the next button.
+	static string MailBadge(TestGame game)
+	{
+		string screen = game.Screen();
+		int start = screen.IndexOf("ico_youjian [");
+		return screen.Substring(start, screen.IndexOf("ico_haogan", start) - start);
+	}
+
+	[Fact]
+	public void MailTabsListTheirMessagesAndAGiftIsClaimed()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("userMessage.systemMessage", "{\"Message\":{\"0\":{\"Content\":\"SYSTEM_1\",\"Time\":1}},\"UserInfo\":{\"MsgSystem\":0}}");
+			game.Reply("userMessage.playerMessage", "{\"Message\":{\"0\":{\"Name\":\"player501\",\"Content\":\"HELLO\",\"Time\":2}}}");
+			game.Reply("userMessage.battleMessage", "{\"Message\":{\"0\":{\"Name\":\"player502\",\"Content\":\"BATTLE_1\",\"Time\":3}}}");
+			game.Reply("userMessage.giftMessage", "{\"Message\":{\"0\":{\"ID\":601,\"Type\":2,\"Name\":\"player503\",\"Content\":\"GIFT_1\",\"Time\":4}}}");
+			game.Reply("award.awardMessageGift", "{\"result\":\"Succeed\",\"UserInfo\":{\"MsgGift\":0}}");
+			SignIn(game, "\"MsgSystem\":1,\"MsgGift\":2");
+			Assert.Contains("PinkNum/3", MailBadge(game));
+			Assert.True(game.Run(() => game.Screen().Contains("Msg \"SYSTEM_1\""), 3, "tap MainPageInfo/ico_youjian"), game.Screen());
+			Assert.Contains("Option=userMessage Method=systemMessage params=[\"1\"]", File.ReadAllText(game.Log));
+			Assert.True(game.Run(() => game.Screen().Contains("Msg \"player501 HELLO\""), 3, "tap WAN_JIA_XIAO_XI"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("Msg \"player502 BATTLE_1\""), 3, "tap ZHAN_DOU_JI_LU"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("Msg \"player503 GIFT_1\""), 3, "tap LI_WU_XIANG"), game.Screen());
+			Assert.True(game.Run(() => !game.Screen().Contains("GIFT_1"), 3, "tap LING_QU"), game.Screen());
+			Assert.Contains("Option=award Method=awardMessageGift params=[\"601\"]", File.ReadAllText(game.Log));
+			Assert.True(game.Run(() => game.Screen().Contains("MiddleBtnList"), 3, "tap FAN_HUI"), game.Screen());
+			Assert.DoesNotContain("PinkNum", MailBadge(game));
+		}
+	}
 }
