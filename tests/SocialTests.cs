@@ -1,5 +1,6 @@
 using System.IO;
 using System.Text.Json.Nodes;
+using UnityEngine;
 using Xunit;
 
 // The social screens: friends, friend requests, the invitation code, the arena.
@@ -170,6 +171,32 @@ public class SocialTests
 			Assert.Contains("Option=award Method=awardMessageGift params=[\"601\"]", File.ReadAllText(game.Log));
 			Assert.True(game.Run(() => game.Screen().Contains("MiddleBtnList"), 3, "tap FAN_HUI"), game.Screen());
 			Assert.DoesNotContain("PinkNum", MailBadge(game));
+		}
+	}
+
+	[Fact]
+	public void ChatOpensFromTheTickerAndAsksForNewMessagesFromTheLastTime()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("Chat.getChatData", "{\"Time\":1700000100,\"Chat\":{\"0\":{\"Type\":1,\"Text\":\"CHAT_1\"},\"1\":{\"Type\":1,\"Text\":\"CHAT_2\"}}}");
+			SignIn(game);
+			// The ticker, as a page lays it; its background button gets a name of its own to be tapped by.
+			ComUICtrl.CreatGongGao(GameObject.Find("PlayerInfo"), Vector3.zero);
+			game.Host.Wait(0.2f);
+			foreach (ImageButton button in GameObject.Find("MainMenu").GetComponentsInChildren<ImageButton>())
+			{
+				if (button.transform.parent.name == "GongGaoMarqueeEffect")
+				{
+					button.name = "Ticker";
+				}
+			}
+			Assert.True(game.Run(() => game.Screen().Contains("Chat \"CHAT_2\""), 3, "tap Ticker"), game.Screen());
+			Assert.Contains("Option=Chat Method=getChatData params=[\"0\"]", File.ReadAllText(game.Log));
+			game.Reply("Chat.getChatData", "{\"Time\":1700000200,\"Chat\":{\"0\":{\"Type\":1,\"Text\":\"CHAT_3\"}}}");
+			Assert.True(game.Run(() => game.Screen().Contains("Chat \"CHAT_3\""), 5), game.Screen());
+			Assert.Contains("Chat \"CHAT_1\"", game.Screen());
+			Assert.Contains("Option=Chat Method=getChatData params=[\"1700000100\"]", File.ReadAllText(game.Log));
 		}
 	}
 }
