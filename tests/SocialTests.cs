@@ -49,8 +49,8 @@ public class SocialTests
 			Assert.True(game.Run(() => game.Screen().Contains("friend203"), 3, "tap MainPageInfo/ico_haoyou"), game.Screen());
 			string screen = game.Screen();
 			Assert.Contains("FriendNum \"HAO_YOU_SHU 3/29\"", screen);
-			Assert.Contains("Intimacy \"HaoYou_ZuiJiuDu 15 ShuXi\"", screen);
-			Assert.Contains("Intimacy \"HaoYou_ZuiJiuDu 75 ShengSiZhiJiao\"", screen);
+			Assert.Contains("Intimacy \"HaoYou_ZuiJiuDu 15 ZHAN_YOU_DU_2\"", screen);
+			Assert.Contains("Intimacy \"HaoYou_ZuiJiuDu 75 ZHAN_YOU_DU_5\"", screen);
 
 			// The last row's buttons are friend 203's.
 			Assert.True(game.Run(() => Sent(game, "Method=toast params=[\"203\"]"), 3, "tap JING_JIU"));
@@ -59,8 +59,7 @@ public class SocialTests
 			Assert.True(game.Run(() => game.Screen().Contains("friend203"), 3, "tap " + MLString.QUE_DING), game.Screen());
 
 			// The gift is chosen among the cards out of the line-up (card 2, ORG 1002).
-			Assert.True(game.Run(() => game.Screen().Contains("QUAN_XUAN"), 3, "tap HaoYou_FaSongYaoQingMa", "tap " + GameDataMng.GameInfo.CardAllInfo[1002].Name), game.Screen());
-			Assert.True(game.Run(() => Sent(game, "Method=present params=[\"203\",\"2\"]"), 3, "tap " + MLString.QUE_DING));
+			Assert.True(game.Run(() => Sent(game, "Method=present params=[\"203\",\"2\"]"), 3, "tap HaoYou_FaSongYaoQingMa", "tap " + GameDataMng.GameInfo.CardAllInfo[1002].Name, "tap " + MLString.QUE_DING));
 			Assert.True(game.Run(() => Sent(game, "Method=friendDelete params=[\"203\"]"), 3, "tap SHAN_CHU", "tap " + MLString.QUE_DING));
 			// Managing: two chosen, deleted at once.
 			Assert.True(game.Run(() => Sent(game, "Method=friendDelete params=[\"201,203\"]"), 3, "tap DEL_FRIEND", "tap friend201", "tap friend203", "tap SHAN_CHU"));

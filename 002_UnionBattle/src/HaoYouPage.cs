@@ -85,17 +85,18 @@ public class HaoYouPage : PageBase
         {
             FriendInfo info = friend;
             ComUICtrl.CreatText(root, new Vector3(-60, y, -5), "Name", info.NickName + " " + MLString.DENG_JI + " " + info.Level);
-            ComUICtrl.CreatText(root, new Vector3(-60, y - 6, -5), "Intimacy", MLString.HaoYou_ZuiJiuDu + " " + info.Intimacy + " " + UserInfoUtils.getIntimacyType(info.Intimacy));
+            ComUICtrl.CreatText(root, new Vector3(-60, y - 6, -5), "Intimacy", MLString.HaoYou_ZuiJiuDu + " " + info.Intimacy + " " + MLString.ZhanYouDuList[(int)UserInfoUtils.getIntimacyType(info.Intimacy)]);
             if (manage)
             {
-                ComUICtrl.CreateTexButton(root, new Vector3(50, y, -5), () =>
+                StateButton select = ComUICtrl.CreateStateButton(root, new Vector3(50, y, -5), "CommonBtnUI/select_big", () =>
                 {
                     if (!selected.Remove(info.FriendID))
                     {
                         selected.Add(info.FriendID);
                     }
                     ShowFriends();
-                }, selected.Contains(info.FriendID) ? MLString.QUAN_XUAN + " " + info.NickName : info.NickName);
+                }, info.NickName);
+                select.SetButtonState(selected.Contains(info.FriendID) ? StateButton.BUTTON_STATE.HIGHLIGHT : StateButton.BUTTON_STATE.NORMAL);
             }
             else
             {
@@ -184,14 +185,15 @@ public class HaoYouPage : PageBase
             }
             int id = card.ID;
             string name = GameInfoHelp.GetOneCardInfo(card.OrgCardID).Name;
-            ComUICtrl.CreateTexButton(root, new Vector3(0, y, -5), () =>
+            StateButton select = ComUICtrl.CreateStateButton(root, new Vector3(0, y, -5), "CommonBtnUI/select_big", () =>
             {
                 if (!selectedCards.Remove(id))
                 {
                     selectedCards.Add(id);
                 }
                 ShowGift(friend);
-            }, selectedCards.Contains(id) ? MLString.QUAN_XUAN + " " + name : name);
+            }, name);
+            select.SetButtonState(selectedCards.Contains(id) ? StateButton.BUTTON_STATE.HIGHLIGHT : StateButton.BUTTON_STATE.NORMAL);
             y -= 16f;
         }
         ComUICtrl.CreateTexButton(root, new Vector3(0, -80, -5), () =>
