@@ -25,8 +25,9 @@ public class ArenaPage : PageBase
         LoadRivals();
     }
 
-    void Update()
+    protected override void Update()
     {
+        base.Update();
         if (cdText == null)
         {
             return;
