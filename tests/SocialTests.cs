@@ -3,7 +3,7 @@ using System.Text.Json.Nodes;
 using UnityEngine;
 using Xunit;
 
-// The social screens: friends, friend requests, the invitation code, the arena.
+// The social screens: friends, friend requests, the invitation code, the arena, mail and chat.
 public class SocialTests
 {
 	// A one-round fight that the attacker wins.
