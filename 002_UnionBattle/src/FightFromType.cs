@@ -12,4 +12,5 @@ public enum FightFromType
     UnionBattle,
     UnionTransQD,
     TaoFa,
+    Arena,
 }
