@@ -1,0 +1,44 @@
+using System.IO;
+using Xunit;
+
+public class CardTests
+{
+	// The signed-in user with five cards: 1 (in the line-up), 3, 4 and 5 of its kind, and 2.
+	const string Cards = "\"cards\":{\"1\":{\"ID\":1,\"OrgCardID\":1001,\"Exp\":100,\"UseStatus\":1},\"2\":{\"ID\":2,\"OrgCardID\":1002},"
+		+ "\"3\":{\"ID\":3,\"OrgCardID\":1001,\"Exp\":200},\"4\":{\"ID\":4,\"OrgCardID\":1001},\"5\":{\"ID\":5,\"OrgCardID\":1001,\"Exp\":300}}";
+
+	static void SignIn(TestGame game, string more = "")
+	{
+		string login = File.ReadAllText(Path.Combine(game.Replies, "logIn.json"));
+		game.Reply("logIn", login.Substring(0, login.IndexOf("\"cards\"")) + more + Cards + "}");
+		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());
+		game.Host.Wait(1);
+		Assert.True(game.Run(() => game.Screen().Contains("cMainPageList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		game.Host.Wait(1);
+	}
+
+	static string Log(TestGame game)
+	{
+		return File.ReadAllText(game.Log);
+	}
+
+	[Fact]
+	public void AwakeningTakesTwoMaterialsAndShowsTheGainedCard()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("userComposeCard", "{\"result\":\"Succeed\",\"UserInfo\":{\"cards\":{\"4\":{\"ComN\":2,\"ATN\":50},\"3\":null,\"5\":null}}}");
+			SignIn(game);
+			// The last row is card 4; its free materials 3 and 5 come picked.
+			Assert.True(game.Run(() => game.Screen().Contains("AllWuJiangPage"), 2, "tap ZhuYe_WuJiang"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("SkillDescr"), 2, "tap XUAN_ZE"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("JueXingPage"), 2, "tap JUE_XING"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("DIAN_JI_PING_MU_JI_XU"), 4, "tap 确定"), game.Screen());
+			Assert.Contains("Option=userComposeCard Method= params=[\"4,3,5\",\"0\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("GongJi \"GONG_JI150+50\""), 3, "tap ShouYe/shouyeBg"), game.Screen());
+			// Back on the page only the card in the line-up is left, which is no material.
+			Assert.True(game.Run(() => game.Screen().Contains("JueXingPage"), 3, "tap 确定"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("Tip \"SuCai_BuZuo\""), 2, "tap 确定"), game.Screen());
+		}
+	}
+}
