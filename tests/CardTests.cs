@@ -7,14 +7,21 @@ public class CardTests
 	const string Cards = "\"cards\":{\"1\":{\"ID\":1,\"OrgCardID\":1001,\"Exp\":100,\"UseStatus\":1},\"2\":{\"ID\":2,\"OrgCardID\":1002},"
 		+ "\"3\":{\"ID\":3,\"OrgCardID\":1001,\"Exp\":200},\"4\":{\"ID\":4,\"OrgCardID\":1001},\"5\":{\"ID\":5,\"OrgCardID\":1001,\"Exp\":300}}";
 
-	static void SignIn(TestGame game, string more = "")
+	static void SignIn(TestGame game, string more = "", string cards = Cards)
 	{
 		string login = File.ReadAllText(Path.Combine(game.Replies, "logIn.json"));
-		game.Reply("logIn", login.Substring(0, login.IndexOf("\"cards\"")) + more + Cards + "}");
+		game.Reply("logIn", login.Substring(0, login.IndexOf("\"cards\"")) + more + cards + "}");
 		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());
 		game.Host.Wait(1);
 		Assert.True(game.Run(() => game.Screen().Contains("cMainPageList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
 		game.Host.Wait(1);
+	}
+
+	// The card details of the generals list's last row.
+	static void OpenLastCard(TestGame game)
+	{
+		Assert.True(game.Run(() => game.Screen().Contains("AllWuJiangPage"), 2, "tap ZhuYe_WuJiang"), game.Screen());
+		Assert.True(game.Run(() => game.Screen().Contains("SkillDescr"), 2, "tap XUAN_ZE"), game.Screen());
 	}
 
 	static string Log(TestGame game)
@@ -30,8 +37,7 @@ public class CardTests
 			game.Reply("userComposeCard", "{\"result\":\"Succeed\",\"UserInfo\":{\"cards\":{\"4\":{\"ComN\":2,\"ATN\":50},\"3\":null,\"5\":null}}}");
 			SignIn(game);
 			// The last row is card 4; its free materials 3 and 5 come picked.
-			Assert.True(game.Run(() => game.Screen().Contains("AllWuJiangPage"), 2, "tap ZhuYe_WuJiang"), game.Screen());
-			Assert.True(game.Run(() => game.Screen().Contains("SkillDescr"), 2, "tap XUAN_ZE"), game.Screen());
+			OpenLastCard(game);
 			Assert.True(game.Run(() => game.Screen().Contains("JueXingPage"), 2, "tap JUE_XING"), game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("DIAN_JI_PING_MU_JI_XU"), 4, "tap 确定"), game.Screen());
 			Assert.Contains("Option=userComposeCard Method= params=[\"4,3,5\",\"0\"]", Log(game));
@@ -39,6 +45,24 @@ public class CardTests
 			// Back on the page only the card in the line-up is left, which is no material.
 			Assert.True(game.Run(() => game.Screen().Contains("JueXingPage"), 3, "tap 确定"), game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("Tip \"SuCai_BuZuo\""), 2, "tap 确定"), game.Screen());
+		}
+	}
+
+	[Fact]
+	public void BreakThroughTakesOneMaterialAndTheRebirthFlag()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("userComposeCard", "{\"result\":\"Succeed\",\"UserInfo\":{\"Gold\":700,\"cards\":{\"2\":{\"ComN\":5},\"3\":null}}}");
+			SignIn(game, "", "\"cards\":{\"3\":{\"ID\":3,\"OrgCardID\":1001,\"Exp\":3000},\"2\":{\"ID\":2,\"OrgCardID\":1001,\"Exp\":3000,\"ComN\":4,\"UseStatus\":1}}");
+			GameDataMng.GameInfo.GodCardJuexing[0] = new System.Collections.Generic.Dictionary<int, int> { { 4, 300 }, { 5, 500 } };
+			OpenLastCard(game);
+			Assert.True(game.Run(() => game.Screen().Contains("NeedYinLiang \"TONG_QIAN 300\""), 2, "tap TuPo"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("DIAN_JI_PING_MU_JI_XU"), 4, "tap zhuanshengdan", "tap 确定"), game.Screen());
+			Assert.Contains("Option=userComposeCard Method= params=[\"2,3\",\"0,1\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("GainWuJiangPage_JueXing"), 3, "tap ShouYe/shouyeBg"), game.Screen());
+			// The next step asks the silver of ComN 5.
+			Assert.True(game.Run(() => game.Screen().Contains("NeedYinLiang \"TONG_QIAN 500\""), 3, "tap 确定"), game.Screen());
 		}
 	}
 }

@@ -25,11 +25,6 @@ public class JueXingPage : PageBase
         mainCard = card;
     }
 
-    public OneCardInfo MainCardInfo
-    {
-        get { return mainCard; }
-    }
-
     public override void Start()
     {
         base.Start();
@@ -41,7 +36,7 @@ public class JueXingPage : PageBase
         _mainCardImg = ComUICtrl.CreateComponent<CardCommon>(transform, new Vector3(0, 50, -1));
         _mainCardImg.HeadAct = Callback_MainCard;
         _mainCardName = ComUICtrl.CreatText(gameObject, new Vector3(0, 25, -1), "BeforeName", string.Empty, Color.white, FontSize.SML);
-        _mainCardBtn = ComUICtrl.CreateTexButton(gameObject, new Vector3(0, 15, -1), Callback_MainCard, MLString.QING_XUAN_ZE_JUE_XING_WU_JIANG);
+        _mainCardBtn = ComUICtrl.CreateTexButton(gameObject, new Vector3(0, 15, -1), Callback_MainCard, NoMainCardText);
         ComUICtrl.CreatText(gameObject, new Vector3(0, 5, -1), "HelpTip", MLString.TIAOZHAN_ORANGE + HelpTipText, Color.white, FontSize.SML);
 
         _viceScrollList = ComUICtrl.CreateScrollList(gameObject, new Vector3(0, -20, -1), "CardList", new Vector2(133, 50), false, UIScrollList.ORIENTATION.HORIZONTAL, 0.5208f);
@@ -52,6 +47,14 @@ public class JueXingPage : PageBase
 
     protected virtual string HelpText { get { return MLString.JueXingHelp; } }
 
+    protected virtual string NoMainCardText { get { return MLString.QING_XUAN_ZE_JUE_XING_WU_JIANG; } }
+
+    protected virtual string MainCardText { get { return MLString.Before_Juexing; } }
+
+    protected virtual string NoViceCardText { get { return MLString.SuCai_BuZuo; } }
+
+    protected virtual string FailureText { get { return MLString.TONG_QIAN_BU_ZU_TIP; } }
+
     protected virtual string HelpTipText { get { return MLString.JueXingHelpTip; } }
 
     /// <summary>
@@ -59,7 +62,7 @@ public class JueXingPage : PageBase
     /// </summary>
     protected virtual int MaxViceCount { get { return 4 - mainCard.ComN; } }
 
-    void Callback_MainCard()
+    protected virtual void Callback_MainCard()
     {
         JueXingListPage selectPage = CreatePage<JueXingListPage>(false);
         selectPage.TitleText = MLString.XUAN_ZE_JUE_XING_WU_JIANG;
@@ -71,7 +74,7 @@ public class JueXingPage : PageBase
         });
     }
 
-    void ResetMainCard(OneCardInfo card)
+    protected virtual void ResetMainCard(OneCardInfo card)
     {
         mainCard = card;
         _viceCards.Clear();
@@ -83,7 +86,7 @@ public class JueXingPage : PageBase
         _mainCardImg.Init(card, true, true);
         _mainCardName.Text = card.Name;
         _title.Text = card.Name;
-        _mainCardBtn.Text = MLString.Before_Juexing;
+        _mainCardBtn.Text = MainCardText;
 
         List<OneCardInfo> cardList = GetViceCards(card);
         if (cardList.Count == 0)
@@ -91,7 +94,7 @@ public class JueXingPage : PageBase
             // With no material a placeholder of the main card's kind says so, as the refine page does.
             JueXingViceNode node = ComUICtrl.CreateComponent<JueXingViceNode>(null, Vector3.zero);
             node.Init(GameInfoHelp.GetOneCardInfo(card.OrgCardID), 0, index => { });
-            ComUICtrl.CreatText(node.gameObject, new Vector3(0, 10, -5), "yangpingka", MLString.SuCai_BuZuo, Color.yellow, FontSize.SML);
+            ComUICtrl.CreatText(node.gameObject, new Vector3(0, 10, -5), "yangpingka", NoViceCardText, Color.yellow, FontSize.SML);
             _viceScrollList.AddItem(node.gameObject);
             return;
         }
@@ -166,12 +169,12 @@ public class JueXingPage : PageBase
     {
         if (mainCard == null)
         {
-            ComUICtrl.CreatePopTip(MLString.QING_XUAN_ZE_JUE_XING_WU_JIANG);
+            ComUICtrl.CreatePopTip(NoMainCardText);
             return;
         }
         if (_viceCards.Count == 0)
         {
-            ComUICtrl.CreatePopTip(MLString.SuCai_BuZuo);
+            ComUICtrl.CreatePopTip(NoViceCardText);
             return;
         }
         if (!CanSend())
@@ -206,7 +209,7 @@ public class JueXingPage : PageBase
             }
             else if ((string)msg["result"] == "Failure")
             {
-                PopWindowRoot.instance.MsgBox(MLString.TONG_QIAN_BU_ZU_TIP, MLString.QUE_DING, MainMenuMeths.Inst.SetBtnMainQiangHua, string.Empty);
+                PopWindowRoot.instance.MsgBox(FailureText, MLString.QUE_DING, MainMenuMeths.Inst.SetBtnMainQiangHua, string.Empty);
             }
             else
             {
