@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text.Json.Nodes;
 using Xunit;
 
 public class CardTests
@@ -7,10 +8,15 @@ public class CardTests
 	const string Cards = "\"cards\":{\"1\":{\"ID\":1,\"OrgCardID\":1001,\"Exp\":100,\"UseStatus\":1},\"2\":{\"ID\":2,\"OrgCardID\":1002},"
 		+ "\"3\":{\"ID\":3,\"OrgCardID\":1001,\"Exp\":200},\"4\":{\"ID\":4,\"OrgCardID\":1001},\"5\":{\"ID\":5,\"OrgCardID\":1001,\"Exp\":300}}";
 
+	// Signs in with the sign-in reply's members replaced by those of more (members, each followed by a comma) and the cards given.
 	static void SignIn(TestGame game, string more = "", string cards = Cards)
 	{
-		string login = File.ReadAllText(Path.Combine(game.Replies, "logIn.json"));
-		game.Reply("logIn", login.Substring(0, login.IndexOf("\"cards\"")) + more + cards + "}");
+		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
+		foreach (var member in JsonNode.Parse("{" + more + cards + "}").AsObject())
+		{
+			user[member.Key] = member.Value?.DeepClone();
+		}
+		game.Reply("logIn", user.ToJsonString());
 		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());
 		game.Host.Wait(1);
 		Assert.True(game.Run(() => game.Screen().Contains("cMainPageList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
@@ -63,6 +69,22 @@ public class CardTests
 			Assert.True(game.Run(() => game.Screen().Contains("GainWuJiangPage_JueXing"), 3, "tap ShouYe/shouyeBg"), game.Screen());
 			// The next step asks the silver of ComN 5.
 			Assert.True(game.Run(() => game.Screen().Contains("NeedYinLiang \"TONG_QIAN 500\""), 3, "tap 确定"), game.Screen());
+		}
+	}
+
+	[Fact]
+	public void AGiftRaisesTheFavourOfTheChosenGeneral()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("userCard.sendGift", "{\"result\":\"Succeed\",\"UserInfo\":{\"userItem\":{\"40\":1},\"cards\":{\"1\":{\"Favorability\":30}}}}");
+			SignIn(game, "\"Level\":20,\"userItem\":{\"40\":2},");
+			GameDataMng.GameInfo.Item[40] = new OneItemInfo { ID = 40, Name = "ITEM_40", Image = "40" };
+			Assert.True(game.Run(() => game.Screen().Contains("Text \"ITEM_40 x2\""), 2, "tap MainPageInfo/ico_haogan"), game.Screen());
+			// The first card is the one chosen at first.
+			Assert.True(game.Run(() => game.Screen().Contains("Favor \"Favor30\""), 3, "tap ITEM_40 x2"), game.Screen());
+			Assert.Contains("Option=userCard Method=sendGift params=[\"40\",\"1\"]", Log(game));
+			Assert.Contains("Text \"ITEM_40 x1\"", game.Screen());
 		}
 	}
 }
