@@ -87,4 +87,22 @@ public class CardTests
 			Assert.Contains("Text \"ITEM_40 x1\"", game.Screen());
 		}
 	}
+
+	[Fact]
+	public void ALineUpPlaceTakesAnotherCard()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("userChooseCards", "{\"result\":\"Succeed\",\"UserInfo\":{\"cards\":{\"1\":{\"UseStatus\":0},\"2\":{\"UseStatus\":1}}}}");
+			SignIn(game, "", "\"cards\":{\"1\":{\"ID\":1,\"OrgCardID\":1003,\"UseStatus\":1},\"2\":{\"ID\":2,\"OrgCardID\":1002}}");
+			Assert.Contains("Cards/1003", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("DianJi_TuPian_GengHuan"), 2, "tap MainPageInfo/menu_zhenrong"), game.Screen());
+			// The picture of the place opens the cards; the last row is card 2.
+			Assert.True(game.Run(() => game.Screen().Contains("XuanZe_GengHuan_Wujiang"), 2, "tap card"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("Name \"SHU CARD_1002 Lv 1\""), 2, "tap XUAN_ZE"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("Cards/1002"), 3, "tap 确定"), game.Screen());
+			Assert.Contains("Option=userChooseCards Method= params=[\"2\",\"\"]", Log(game));
+			Assert.DoesNotContain("Cards/1003", game.Screen());
+		}
+	}
 }
