@@ -105,4 +105,24 @@ public class CardTests
 			Assert.DoesNotContain("Cards/1003", game.Screen());
 		}
 	}
+
+	[Fact]
+	public void AFullRosterDismissesTwoChosenGenerals()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, "\"MaxCardNum\":5,\"YuanBao\":730,\"userItem\":{},\"PYuanBao50CTime\":0,\"FirstPump1\":1,\"FirstPump2\":1,\"FirstPump3\":1,"
+				+ "\"Activity\":{\"Notice\":{},\"Config\":{\"WanLiDiscount\":{\"startTime\":0,\"endTime\":0}}},");
+			Assert.True(game.Run(() => game.Screen().Contains("CHOUKA_METHOD_FREERECRUIT_TAG"), 3, "tap MainPageInfo/menu_zhaomu"), game.Screen());
+			game.Reply("userSellCards", "{\"result\":\"Succeed\",\"UserInfo\":{\"cards\":{\"4\":null,\"3\":null}}}");
+			game.Run(() => false, 2, "tap CHOUKA_METHOD_FREERECRUIT_TAG");
+			Assert.True(game.Run(() => game.Screen().Contains("ZHAO_MU_WU_JIANG_YI_MANG"), 2, "tap CHOUKA_METHOD_FREERECRUIT_TAG"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("CardNum \"5/5\""), 2, "tap QIAN_SAN_WU_JIANG"), game.Screen());
+			Assert.Contains("Title \"XUAN_ZE_CHU_SHOU_WU_JIANG\"", game.Screen());
+			// The line-up's card 1 is not offered; a chosen row says so, and the next tap takes the row above it.
+			Assert.True(game.Run(() => game.Screen().Split("Text \"UnionPost_Selected\"").Length == 3, 2, "tap XUAN_ZE", "tap XUAN_ZE"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("CardNum \"3/5\""), 3, "tap WuJiang_ChuShou"), game.Screen());
+			Assert.Contains("Option=userSellCards Method= params=[\"4,3\"]", Log(game));
+		}
+	}
 }

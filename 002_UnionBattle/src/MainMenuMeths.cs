@@ -109,7 +109,7 @@ public class MainMenuMeths : MonoBehaviour
         PagesRoot.CreatePageAtRoot<ShowAllCardPage>().Init(cards, new System.Collections.Generic.List<HuFuInfo>(), null, SetBtnMainZhuYe);
     }
     public void SetBtnCardHome() { PagesRoot.CreatePageAtRoot<AllWuJiangPage>(); }
-    public void SetBtnCardChuShou() { PagesRoot.CreatePageAtRoot<AllWuJiangPage>(); }
+    public void SetBtnCardChuShou() { PagesRoot.CreatePageAtRoot<AllWuJiangPage>().ChuShou = true; }
     public void SetSettingPage() { PagesRoot.CreatePageAtRoot<SettingPage>(); }
     public void SetJunShiZhuYan() { PagesRoot.CreatePage<JunShiZhuYanPage>(false); }
 
