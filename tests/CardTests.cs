@@ -125,4 +125,23 @@ public class CardTests
 			Assert.Contains("Option=userSellCards Method= params=[\"4,3\"]", Log(game));
 		}
 	}
+
+	[Fact]
+	public void ShardsAreExchangedForTheirCardAndScrapsShow()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("userItem.useCardShred", "{\"result\":\"Succeed\",\"UserInfo\":{\"userCardShred\":{\"1003\":5},\"cards\":{\"6\":{\"ID\":6,\"OrgCardID\":1003}}}}");
+			SignIn(game, "\"userCardShred\":{\"1002\":3,\"1003\":45},\"EquipScrap\":{\"2001\":4},");
+			Assert.True(game.Run(() => game.Screen().Contains("ShredNum \"45/40\""), 2, "tap ZhuYe_WuJiang"), game.Screen());
+			Assert.Contains("ShredNum \"3/20\"", game.Screen());
+			Assert.Contains("Number \"HUO_DE_DAO_JU_1 EQUIP_2001SUI_PIAN 4\"", game.Screen());
+			// The last row's 45 shards of the 40 that card 1003 takes are exchanged for it.
+			Assert.True(game.Run(() => game.Screen().Contains("Tip \"DuiHuan_ChengGong\""), 3, "tap DuiHuan"), game.Screen());
+			Assert.Contains("Option=userItem Method=useCardShred params=[\"1003\"]", Log(game));
+			Assert.Contains("ShredNum \"5/40\"", game.Screen());
+			Assert.Contains("Name \"CARD_1003\"", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("Tip \"WU_HUN_BU_ZU\""), 2, "tap DuiHuan"), game.Screen());
+		}
+	}
 }
