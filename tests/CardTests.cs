@@ -144,4 +144,25 @@ public class CardTests
 			Assert.True(game.Run(() => game.Screen().Contains("Tip \"WU_HUN_BU_ZU\""), 2, "tap DuiHuan"), game.Screen());
 		}
 	}
+
+	[Fact]
+	public void TheBagUsesAnItemThroughTheCountDialogAndOpensAChest()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("userItem.useItem", "{\"result\":\"Succeed\",\"UserInfo\":{\"userItem\":{\"4\":0}}}");
+			SignIn(game, "\"userItem\":{\"4\":3,\"10\":1},");
+			Assert.True(game.Run(() => game.Screen().Contains("daoJuNum \"YONG_YOU_SHU3\""), 3, "tap MainPageInfo/menu_zhaomu", "tap BAO_GUO"), game.Screen());
+			Assert.Contains("daoJuName \"ITEM_10\"", game.Screen());
+			// All three of item 4, through the count dialog; the row goes.
+			Assert.True(game.Run(() => game.Screen().Contains("QING_XUAN_ZE_SHI_YONG"), 2, "tap LIANXU_SHIYONG"), game.Screen());
+			Assert.True(game.Run(() => !game.Screen().Contains("ITEM_4"), 3, "tap CommonBtnUI/bottonjia_max", "tap QUE_REN"), game.Screen());
+			Assert.Contains("Option=userItem Method=useItem params=[\"4\",\"3\",\"user\",\"10001\"]", Log(game));
+			// The chest, item 10, held 100 coins.
+			game.Reply("userItem.useItem", "{\"result\":\"Succeed\",\"UpdateMsg\":{\"Gold\":100},\"UserInfo\":{\"userItem\":{\"10\":0}}}");
+			Assert.True(game.Run(() => game.Screen().Contains("name \"TONG_QIAN  100\""), 3, "tap KAI_QI"), game.Screen());
+			Assert.Contains("Option=userItem Method=useItem params=[\"10\",\"1\",\"user\",\"10001\"]", Log(game));
+			Assert.True(game.Run(() => game.Screen().Contains("DANG_QIAN_MEI_DAO_JU"), 3, "tap ShouYe/shouyeBg"), game.Screen());
+		}
+	}
 }
