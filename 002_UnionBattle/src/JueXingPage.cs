@@ -16,7 +16,7 @@ public class JueXingPage : PageBase
     SpriteText _mainCardName;
     SpriteText _title;
     UIScrollList _viceScrollList;
-    protected List<OneCardInfo> _viceCards = new List<OneCardInfo>();
+    List<OneCardInfo> _viceCards = new List<OneCardInfo>();
 
     public override int BG_Top_Y { get { return MAIN_TOP; } }
 
@@ -74,7 +74,7 @@ public class JueXingPage : PageBase
         });
     }
 
-    protected virtual void ResetMainCard(OneCardInfo card)
+    void ResetMainCard(OneCardInfo card)
     {
         mainCard = card;
         _viceCards.Clear();
@@ -116,7 +116,7 @@ public class JueXingPage : PageBase
     /// <summary>
     /// The materials are the other owned cards of the main card's name and grade.
     /// </summary>
-    protected virtual List<OneCardInfo> GetViceCards(OneCardInfo card)
+    List<OneCardInfo> GetViceCards(OneCardInfo card)
     {
         List<OneCardInfo> cardList = new List<OneCardInfo>();
         foreach (KeyValuePair<int, OneCardInfo> item in GameDataMng.UserInfo.cards)
