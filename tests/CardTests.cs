@@ -61,7 +61,6 @@ public class CardTests
 		{
 			game.Reply("userComposeCard", "{\"result\":\"Succeed\",\"UserInfo\":{\"Gold\":700,\"cards\":{\"2\":{\"ComN\":5},\"3\":null}}}");
 			SignIn(game, "", "\"cards\":{\"3\":{\"ID\":3,\"OrgCardID\":1001,\"Exp\":3000},\"2\":{\"ID\":2,\"OrgCardID\":1001,\"Exp\":3000,\"ComN\":4,\"UseStatus\":1}}");
-			GameDataMng.GameInfo.GodCardJuexing[0] = new System.Collections.Generic.Dictionary<int, int> { { 4, 300 }, { 5, 500 } };
 			OpenLastCard(game);
 			Assert.True(game.Run(() => game.Screen().Contains("NeedYinLiang \"TONG_QIAN 300\""), 2, "tap TuPo"), game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("DIAN_JI_PING_MU_JI_XU"), 4, "tap zhuanshengdan", "tap 确定"), game.Screen());
@@ -79,7 +78,6 @@ public class CardTests
 		{
 			game.Reply("userCard.sendGift", "{\"result\":\"Succeed\",\"UserInfo\":{\"userItem\":{\"40\":1},\"cards\":{\"1\":{\"Favorability\":30}}}}");
 			SignIn(game, "\"Level\":20,\"userItem\":{\"40\":2},");
-			GameDataMng.GameInfo.Item[40] = new OneItemInfo { ID = 40, Name = "ITEM_40", Image = "40" };
 			Assert.True(game.Run(() => game.Screen().Contains("Text \"ITEM_40 x2\""), 2, "tap MainPageInfo/ico_haogan"), game.Screen());
 			// The first card is the one chosen at first.
 			Assert.True(game.Run(() => game.Screen().Contains("Favor \"Favor30\""), 3, "tap ITEM_40 x2"), game.Screen());

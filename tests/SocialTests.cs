@@ -64,8 +64,7 @@ public class SocialTests
 			// Managing: two chosen, deleted at once.
 			Assert.True(game.Run(() => Sent(game, "Method=friendDelete params=[\"201,203\"]"), 3, "tap DEL_FRIEND", "tap friend201", "tap friend203", "tap SHAN_CHU"));
 
-			// Toasting all needs VIP 2 here: refused at VIP 0, sent at VIP 2.
-			GameDataMng.GameInfo.VipInfoList[2].EnableYijianJingjiu = 1;
+			// Toasting all needs VIP 2: refused at VIP 0, sent at VIP 2.
 			Assert.True(game.Run(() => game.Screen().Contains("YijianJingjiuTiaojian 2"), 3, "tap HAO_YOU_JING_JIU"), game.Screen());
 			GameDataMng.UserInfo.Vip = 2;
 			Assert.True(game.Run(() => Sent(game, "Method=toast params=[\"201,202,203\",\"all\"]"), 3, "tap HAO_YOU_JING_JIU"));
