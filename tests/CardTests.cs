@@ -26,7 +26,7 @@ public class CardTests
 	// The card details of the generals list's last row.
 	static void OpenLastCard(TestGame game)
 	{
-		Assert.True(game.Run(() => game.Screen().Contains("AllWuJiangPage"), 2, "tap ZhuYe_WuJiang"), game.Screen());
+		Assert.True(game.Run(() => game.Screen().Contains("AllWuJiangPage"), 2, "tap ZhuYe_WuJiang  " + GameDataMng.UserInfo.cards.Count + " " + GameDataMng.UserInfo.MaxCardNum), game.Screen());
 		Assert.True(game.Run(() => game.Screen().Contains("SkillDescr"), 2, "tap XUAN_ZE"), game.Screen());
 	}
 
@@ -131,7 +131,7 @@ public class CardTests
 		{
 			game.Reply("userItem.useCardShred", "{\"result\":\"Succeed\",\"UserInfo\":{\"userCardShred\":{\"1003\":5},\"cards\":{\"6\":{\"ID\":6,\"OrgCardID\":1003}}}}");
 			SignIn(game, "\"userCardShred\":{\"1002\":3,\"1003\":45},\"EquipScrap\":{\"2001\":4},");
-			Assert.True(game.Run(() => game.Screen().Contains("ShredNum \"45/40\""), 2, "tap ZhuYe_WuJiang"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("ShredNum \"45/40\""), 2, "tap ZhuYe_WuJiang  " + GameDataMng.UserInfo.cards.Count + " " + GameDataMng.UserInfo.MaxCardNum), game.Screen());
 			Assert.Contains("ShredNum \"3/20\"", game.Screen());
 			Assert.Contains("Number \"HUO_DE_DAO_JU_1 EQUIP_2001SUI_PIAN 4\"", game.Screen());
 			// The last row's 45 shards of the 40 that card 1003 takes are exchanged for it.

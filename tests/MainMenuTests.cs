@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text.Json.Nodes;
 using Xunit;
 
@@ -24,6 +25,7 @@ public class MainMenuTests
 		game.Reply("DailyTask.getTaskList", "{\"lastTime\":0,\"TaskMaxNum\":5,\"TaskCompleted\":0,\"dailyTask\":{}}");
 		game.Reply("pumpingCard.getRecruitMsg", "{\"Message\":{}}");
 		game.Reply("BossSeasonRank", "{}");
+		game.Reply("Union.unionList", "{\"result\":\"Succeed\",\"UnionList\":{}}");
 		game.Reply("userItem.shopBuyItem", "{\"result\":\"Succeed\"}");
 		game.Reply("userItem.useItem", "{\"result\":\"Succeed\"}");
 		game.Reply("userFriends.userFriendsList", "{}");
@@ -45,24 +47,31 @@ public class MainMenuTests
 			using (TestGame game = new TestGame())
 			{
 				SignIn(game, errors);
+				// Each button, its screen and a text that the screen shows.
 				string[] buttons =
 				{
-					"menu_zhenrong ZhenRongPage", "menu_renwu cMapMainUI", "menu_gongcheng GeRenZhanPage", "menu_richang MeiRiRenWuPage",
-					"menu_zhaomu BazaarPage", "mid_botton_2 XunLianPage", "mid_botton_4 ArenaPage", "mid_botton_7 UnionPage",
-					"mid_botton_8 LianHuaLuPage", "ico_junshi JunShiZhuYanPage", "ico_jiangli LingJiangPage", "ico_youjian MsgSystemPage",
-					"ico_haogan FavorPage", "ico_huodong HuoDongPage", "ico_haoyou HaoYouPage", "ico_baoguo BaoGuoPage",
-					"ico_kapai AllWuJiangPage", "ico_bangdan BossRankPage", "ico_chongzhi BazaarPage", "ico_tujian ShowAllCardPage",
-					"ico_xitong SettingPage",
+					"menu_zhenrong ZhenRongPage Tip \"DianJi_TuPian_GengHuan\"", "menu_renwu cMapMainUI ZhangJie \"DI_JI_ZHANG 1\"",
+					"menu_gongcheng GeRenZhanPage Title \"ZhanLi_TaoFa\"", "menu_richang MeiRiRenWuPage MissionCompletedText \"XuanShang_WanChengShu 0/5\"",
+					"menu_zhaomu BazaarPage YinLiang \"DANGQIAN_TONGQIAN1000\"", "mid_botton_2 XunLianPage xunlianinfo1 \"KAPAI_XUNLIAN_INIT1\"",
+					"mid_botton_4 ArenaPage Text \"PVP_DuiShou\"", "mid_botton_7 UnionPage EmptyTip \"UnionFind_EmptyTip\"",
+					"mid_botton_8 LianHuaLuPage tip \"LianHuaTip\"", "ico_junshi JunShiZhuYanPage Text \"JUN_SHI_ZHU_YAN_1 50\"",
+					"ico_jiangli LingJiangPage Title \"Jiang_li\"", "ico_youjian MsgSystemPage Text \"XI_TONG_XIAO_XI\"",
+					"ico_haogan FavorPage TopTip \"Favor_TopTip\"", "ico_huodong HuoDongPage Title \"Activity_Notice\"",
+					"ico_haoyou HaoYouPage Text \"WO_DE_HAO_YOU\"", "ico_baoguo BaoGuoPage daoJuNum \"YONG_YOU_SHU3\"",
+					"ico_kapai AllWuJiangPage Name \"CARD_1002\"", "ico_bangdan BossRankPage PaiMing \"WODE_PAIMING\"",
+					"ico_chongzhi BazaarPage renMinBi \"6\"", "ico_tujian ShowAllCardPage Name \"CARD_5001\"",
+					"ico_xitong SettingPage yinXiao \"YING_XIAO\"",
 				};
 				foreach (string pair in buttons)
 				{
-					string[] parts = pair.Split(' ');
+					string[] parts = pair.Split(' ', 3);
 					Assert.True(game.Run(() => game.Screen().Contains("  " + parts[1] + "\n"), 3, "tap MainPageInfo/" + parts[0]), pair + "\n" + game.Screen());
+					Assert.True(game.Run(() => game.Screen().Contains(parts[2]), 1), pair + "\n" + game.Screen());
 					game.Host.Wait(0.3f);
 					Assert.True(game.Run(() => game.Screen().Contains("MiddleBtnList"), 3, "tap MainPageInfo/menu_zhuye"), pair + " home\n" + game.Screen());
 				}
 				Assert.DoesNotContain("Exception", errors.ToString());
-				Assert.DoesNotContain("NoReplyFile", errors.ToString());
+				Assert.True(!errors.ToString().Contains("NoReplyFile"), string.Join("\n", errors.ToString().Split('\n').Where(l => l.Contains("NoReplyFile"))));
 			}
 		}
 		finally

@@ -179,17 +179,8 @@ public class SocialTests
 		{
 			game.Reply("Chat.getChatData", "{\"Time\":1700000100,\"Chat\":{\"0\":{\"Type\":1,\"Text\":\"CHAT_1\"},\"1\":{\"Type\":1,\"Text\":\"CHAT_2\"}}}");
 			SignIn(game);
-			// The ticker, as a page lays it; its background button gets a name of its own to be tapped by.
-			ComUICtrl.CreatGongGao(GameObject.Find("PlayerInfo"), Vector3.zero);
-			game.Host.Wait(0.2f);
-			foreach (ImageButton button in GameObject.Find("MainMenu").GetComponentsInChildren<ImageButton>())
-			{
-				if (button.transform.parent.name == "GongGaoMarqueeEffect")
-				{
-					button.name = "Ticker";
-				}
-			}
-			Assert.True(game.Run(() => game.Screen().Contains("Chat \"CHAT_2\""), 3, "tap Ticker"), game.Screen());
+			// The ticker under the player bar is tapped by its talk icon.
+			Assert.True(game.Run(() => game.Screen().Contains("Chat \"CHAT_2\""), 3, "tap MainPageInfo/talk"), game.Screen());
 			Assert.Contains("Option=Chat Method=getChatData params=[\"0\"]", File.ReadAllText(game.Log));
 			game.Reply("Chat.getChatData", "{\"Time\":1700000200,\"Chat\":{\"0\":{\"Type\":1,\"Text\":\"CHAT_3\"}}}");
 			Assert.True(game.Run(() => game.Screen().Contains("Chat \"CHAT_3\""), 5), game.Screen());

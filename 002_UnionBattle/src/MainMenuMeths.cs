@@ -41,13 +41,14 @@ public class MainMenuMeths : MonoBehaviour
     }
 
     /// <summary>
-    /// The player bar and the main bar, made when the game is entered.
+    /// The player bar with the notice ticker, and the main bar, made when the game is entered.
     /// </summary>
     void CreateMenuBars()
     {
         GameObject playerInfo = new GameObject("PlayerInfo");
         playerInfo.transform.parent = transform;
         playerInfo.AddComponent<cMainPlayerInfo>();
+        ComUICtrl.CreatGongGao(playerInfo, new Vector3(0, -14, 0));
         string[] icons = { "zhuye", "zhenrong", "renwu", "gongcheng", "richang", "zhaomu" };
         System.Action[] acts = { SetBtnMainZhuYe, () => SetBtnCardGroup(0), SetBtnMainNeiZheng,
             CreateGongChengZhanPage, SetBtnDailyTask, SetBtnMainBazaar };
