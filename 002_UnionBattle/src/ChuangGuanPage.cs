@@ -52,16 +52,24 @@ public class ChuangGuanPage : PageBase
         list.ScrollToItem(snapIndex, 0);
     }
 
+    // A row is filled before it is enabled, since its OnEnable reads its stage.
     IUIListObject CreateRow(OneStageInfo stage)
     {
+        GameObject obj = new GameObject(stage.IsBossStage != 0 ? "StageListItemBoss" : "StageListItem");
+        obj.SetActive(false);
+        StageListItemBase row;
         if (stage.IsBossStage != 0)
         {
-            StageListItemBoss boss = ComUICtrl.CreateComponent<StageListItemBoss>(null, Vector3.zero);
+            StageListItemBoss boss = obj.AddComponent<StageListItemBoss>();
             boss.setStageInfo(stage, this, false, false, win => UpdateSnappedItem(), null);
-            return boss;
+            row = boss;
         }
-        StageListItem row = ComUICtrl.CreateComponent<StageListItem>(null, Vector3.zero);
-        row.setStageInfo(stage, this, false, false);
+        else
+        {
+            row = obj.AddComponent<StageListItem>();
+            row.setStageInfo(stage, this, false, false);
+        }
+        obj.SetActive(true);
         return row;
     }
 
