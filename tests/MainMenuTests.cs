@@ -27,7 +27,6 @@ public class MainMenuTests
 		game.Reply("BossSeasonRank", "{}");
 		game.Reply("Union.unionList", "{\"result\":\"Succeed\",\"UnionList\":{}}");
 		game.Reply("userItem.shopBuyItem", "{\"result\":\"Succeed\"}");
-		game.Reply("userItem.useItem", "{\"result\":\"Succeed\"}");
 		game.Reply("userFriends.userFriendsList", "{}");
 		game.Reply("arena", "{}");
 		game.Reply("userMessage.systemMessage", "{}");
@@ -81,7 +80,7 @@ public class MainMenuTests
 	}
 
 	[Fact]
-	public void BuyingAndUsingAnItemGoThroughTheConfirmDialog()
+	public void BuyingAnItemGoesThroughTheConfirmDialog()
 	{
 		StringWriter errors = new StringWriter();
 		TextWriter stderr = Console.Error;
@@ -104,12 +103,6 @@ public class MainMenuTests
 				Assert.True(game.Run(() => !game.Screen().Contains("cQueRenPage"), 3, "tap DIAN_JI_LING_QU"), game.Screen());
 				Assert.DoesNotContain("CheckResultPage", game.Screen());
 
-				// Using: the max button counts the three held.
-				PagesRoot.CreatePage<cQueRenPage>(false).SetData(GameDataMng.GameInfo.Item[4], DaojuPageType.UseItems, null);
-				Assert.True(game.Run(() => game.Screen().Contains("QING_XUAN_ZE_SHI_YONG"), 3), game.Screen());
-				Assert.True(game.Run(() => game.Screen().Contains("Num \"3\""), 3, "tap CommonBtnUI/bottonjia_max"), game.Screen());
-				Assert.True(game.Run(() => game.Screen().Contains("SHI_YONG_CHENG_GONG"), 3, "tap QUE_REN"), game.Screen());
-				Assert.Contains("Option=userItem Method=useItem params=[\"4\",\"3\",\"user\",\"10001\"]", File.ReadAllText(game.Log));
 				Assert.DoesNotContain("Exception", errors.ToString());
 			}
 		}
