@@ -363,18 +363,23 @@ public class BossRankPage : PageBase
 		scrollList.AddItem(br);
 	}
 
-	/// <summary>
-	/// List order follows the dictionary's enumeration order, not Rank; ranks 1 to 3 also get a
-	/// medal sprite.
-	/// </summary>
 	private void OnUpdateListInfo(JsonData msg)
 	{
 		Dictionary<int, BossRankItemInfo> dic = GameDataMng.JsonToObject<Dictionary<int, BossRankItemInfo>>(msg);
 		// Clears old rows so that switching tabs does not stack the results.
 		scrollList.ClearList(true);
+		AddRankRows(scrollList, transform, dic);
+	}
+
+	/// <summary>
+	/// List order follows the dictionary's enumeration order, not Rank; ranks 1 to 3 also get a
+	/// medal sprite.
+	/// </summary>
+	public static void AddRankRows(UIScrollList scrollList, Transform parent, Dictionary<int, BossRankItemInfo> dic)
+	{
 		foreach(var item in dic)
 		{
-			BossRankListItem b = ComUICtrl.CreateComponent<BossRankListItem>(transform, Vector3.zero);
+			BossRankListItem b = ComUICtrl.CreateComponent<BossRankListItem>(parent, Vector3.zero);
 			b.setItemInfo(item.Value);
 			int rank = item.Value.Rank;
 			Vector3 v3 = new Vector3(-56, -2.3f, 0);

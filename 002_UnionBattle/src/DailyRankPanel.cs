@@ -38,28 +38,7 @@ public class DailyRankPanel : PageBase
         {
             return;
         }
-        // Rows in the reply's order; ranks 1 to 3 also get a medal, as on the season rank page.
-        foreach (var item in info.RankList)
-        {
-            BossRankListItem b = ComUICtrl.CreateComponent<BossRankListItem>(transform, Vector3.zero);
-            b.setItemInfo(item.Value);
-            int rank = item.Value.Rank;
-            Vector3 v3 = new Vector3(-56, -2.3f, 0);
-            switch (rank)
-            {
-            case 1:
-                Goblin.CreateSimple(b.transform, v3, "comm/1");
-                break;
-            case 2:
-                Goblin.CreateSimple(b.transform, v3, "comm/2");
-                break;
-            case 3:
-                Goblin.CreateSimple(b.transform, v3, "comm/3");
-                break;
-            default:
-                break;
-            }
-            scrollList.AddItem(b);
-        }
+        // Rows in the reply's order, as on the season rank page.
+        BossRankPage.AddRankRows(scrollList, transform, info.RankList);
     }
 }

@@ -29,9 +29,15 @@ public class ExtDataUp : PageBase
 			EnterLogin();
 			return;
 		}
-		WebRequest request = WebRequestHelper.getServerVersion(SerializeGameData.getPlatformName(), LoadingUIMeths.GetDeviceId2(), string.Empty, OnServerVersion);
-		request.mErrorCallback = EnterLogin;
-		request.TimeoutCallback = EnterLogin;
+		WebRequestHelper.getServerVersion(SerializeGameData.getPlatformName(), LoadingUIMeths.GetDeviceId2(), string.Empty, OnServerVersion);
+		GoOnWhenFailed();
+	}
+
+	// A refused or timed-out request (the last one sent) goes on to the login page with the pack as it is.
+	void GoOnWhenFailed()
+	{
+		SNSCardApp.instance.LastWebReqest.mErrorCallback = EnterLogin;
+		SNSCardApp.instance.LastWebReqest.TimeoutCallback = EnterLogin;
 	}
 
 	// The reply holds the version of the game's data; a pack behind it asks for the update's address.
@@ -49,8 +55,7 @@ public class ExtDataUp : PageBase
 			return;
 		}
 		WebRequestHelper.GetRevisionUrl(GameConfig.DataVersion, OnRevisionUrl);
-		SNSCardApp.instance.LastWebReqest.mErrorCallback = EnterLogin;
-		SNSCardApp.instance.LastWebReqest.TimeoutCallback = EnterLogin;
+		GoOnWhenFailed();
 	}
 
 	// The reply's "url" names the update file on the game's server.

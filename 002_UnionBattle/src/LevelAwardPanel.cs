@@ -23,13 +23,19 @@ public class LevelAwardPanel : MyPanelBase
         {
             foreach (MianFeiYuanBaoInfo info in _last.Values)
             {
-                if (info.IsReceived == 0 && GameDataMng.UserInfo.Level >= info.Level)
+                if (info.IsReceived == 0 && CanTake(info))
                 {
                     num++;
                 }
             }
         }
         return num;
+    }
+
+    // A level's yuanbao can be taken once the player has reached the level.
+    private static bool CanTake(MianFeiYuanBaoInfo info)
+    {
+        return GameDataMng.UserInfo.Level >= info.Level;
     }
 
     public override void Start()
@@ -62,7 +68,7 @@ public class LevelAwardPanel : MyPanelBase
             {
                 ComUICtrl.CreatText(_root, new Vector3(40f, y, -1f), "Got", MLString.YI_LING_QU);
             }
-            else if (GameDataMng.UserInfo.Level >= info.Level)
+            else if (CanTake(info))
             {
                 ComUICtrl.CreateTexButton(_root, new Vector3(40f, y, -1f), () => Award(temp, infos), MLString.LING_QU);
             }

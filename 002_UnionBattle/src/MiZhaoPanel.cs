@@ -22,24 +22,30 @@ public class MiZhaoPanel : MyPanelBase
         {
             return 0;
         }
-        return CanTake(_config.LevelRewardConfig, "1") + (_config.IsChongZhi == 1 ? CanTake(_config.ChongZhiRewardConfig, "2") : 0);
+        return CountCanTake(_config.LevelRewardConfig, "1") + (_config.IsChongZhi == 1 ? CountCanTake(_config.ChongZhiRewardConfig, "2") : 0);
     }
 
     // The gifts of a type that can be taken now: not yet taken, and a level gift's level reached.
-    private static int CanTake(Dictionary<int, MiZhaoInfo> gifts, string type)
+    private static int CountCanTake(Dictionary<int, MiZhaoInfo> gifts, string type)
     {
         int num = 0;
         if (gifts != null)
         {
             foreach (KeyValuePair<int, MiZhaoInfo> gift in gifts)
             {
-                if (gift.Value.IsReceived == 0 && (type == "2" || GameDataMng.UserInfo.Level >= gift.Key))
+                if (gift.Value.IsReceived == 0 && CanTake(gift.Key, type))
                 {
                     num++;
                 }
             }
         }
         return num;
+    }
+
+    // A top-up gift ("2") can be taken at once, a level gift once its level is reached.
+    private static bool CanTake(int level, string type)
+    {
+        return type == "2" || GameDataMng.UserInfo.Level >= level;
     }
 
     public override void Start()
@@ -93,7 +99,7 @@ public class MiZhaoPanel : MyPanelBase
             {
                 ComUICtrl.CreatText(_root, new Vector3(40f, y, -1f), "Got", MLString.YI_LING_QU);
             }
-            else if (type == "2" || GameDataMng.UserInfo.Level >= level)
+            else if (CanTake(level, type))
             {
                 ComUICtrl.CreateTexButton(_root, new Vector3(40f, y, -1f), () => WebRequestHelper.AwardMizhao(level, type, msg =>
                 {

@@ -37,6 +37,18 @@ public class MsgSystemPage : PageBase
         return content;
     }
 
+    // One line a message, newest first, as the store keeps them.
+    void ShowLines(List<string> lines)
+    {
+        GameObject root = NewContent();
+        float y = 50f;
+        foreach (string line in lines)
+        {
+            ComUICtrl.CreatText(root, new Vector3(0, y, -5), "Msg", line);
+            y -= 12f;
+        }
+    }
+
     void ShowSystem()
     {
         if (GameDataMng.MsgSystems == null)
@@ -49,13 +61,7 @@ public class MsgSystemPage : PageBase
             {
                 GameDataMng.MsgSystems.addNewMsg(msg["Message"]);
             }
-            GameObject root = NewContent();
-            float y = 50f;
-            foreach (MsgSystem one in GameDataMng.MsgSystems.msgList)
-            {
-                ComUICtrl.CreatText(root, new Vector3(0, y, -5), "Msg", one.Content);
-                y -= 12f;
-            }
+            ShowLines(GameDataMng.MsgSystems.msgList.ConvertAll(one => one.Content));
         });
     }
 
@@ -71,13 +77,7 @@ public class MsgSystemPage : PageBase
             {
                 GameDataMng.MsgPlayers.addNewMsg(msg["Message"]);
             }
-            GameObject root = NewContent();
-            float y = 50f;
-            foreach (MsgPlayer one in GameDataMng.MsgPlayers.msgList)
-            {
-                ComUICtrl.CreatText(root, new Vector3(0, y, -5), "Msg", one.Name + " " + one.Content);
-                y -= 12f;
-            }
+            ShowLines(GameDataMng.MsgPlayers.msgList.ConvertAll(one => one.Name + " " + one.Content));
         });
     }
 
@@ -93,13 +93,7 @@ public class MsgSystemPage : PageBase
             {
                 GameDataMng.MsgBattles.addNewMsg(msg["Message"]);
             }
-            GameObject root = NewContent();
-            float y = 50f;
-            foreach (MsgBattle one in GameDataMng.MsgBattles.msgList)
-            {
-                ComUICtrl.CreatText(root, new Vector3(0, y, -5), "Msg", one.Name + " " + one.Content);
-                y -= 12f;
-            }
+            ShowLines(GameDataMng.MsgBattles.msgList.ConvertAll(one => one.Name + " " + one.Content));
         });
     }
 
