@@ -6,11 +6,12 @@ using Xunit;
 
 public class MainMenuTests
 {
-	// Signs in as a level-30 player whose reply carries what the menu's screens read, with the replies those screens ask for.
-	static void SignIn(TestGame game, StringWriter errors, string until = "MiddleBtnList")
+	// Signs in as a level-30 player at the guide's step whose reply carries what the menu's screens read, with the replies those screens ask for.
+	static void SignIn(TestGame game, StringWriter errors, string until = "MiddleBtnList", GuidePage.GuideType guide = GuidePage.GuideType.EnterCottage)
 	{
 		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
 		user["Level"] = 30;
+		user["CurGuideType"] = (int)guide;
 		user["Guide"] = JsonNode.Parse("{\"0\":1,\"1000\":1}");
 		user["Union"] = JsonNode.Parse("{\"ID\":0}");
 		user["BigBossSessionInfo"] = JsonNode.Parse("{\"Session\":1}");
@@ -115,22 +116,13 @@ public class MainMenuTests
 	[Fact]
 	public void TheWelcomeStepOfTheGuideRenamesThePlayer()
 	{
-		GuidePage.isGuiding = true;
-		GuidePage.CurGuideType = (int)GuidePage.GuideType.ZhuYe_HuanYing;
-		try
+		using (TestGame game = new TestGame())
 		{
-			using (TestGame game = new TestGame())
-			{
-				game.Reply("Renamed.renamed", "{\"result\":\"Succeed\",\"UserInfo\":{\"NickName\":\"NewName\"}}");
-				SignIn(game, new StringWriter(), "ChangeNameCreateText");
-				Assert.True(game.Run(() => game.Screen().Contains("name \"NewName\""), 3, "type UITextField NewName", "tap XIU_GAI"), game.Screen());
-				Assert.Contains("Option=Renamed Method=renamed params=[\"NewName\"]", File.ReadAllText(game.Log));
-				Assert.DoesNotContain("ChangeUnionNamePage", game.Screen());
-			}
-		}
-		finally
-		{
-			GuidePage.isGuiding = false;
+			game.Reply("Renamed.renamed", "{\"result\":\"Succeed\",\"UserInfo\":{\"NickName\":\"NewName\"}}");
+			SignIn(game, new StringWriter(), "ChangeNameCreateText", GuidePage.GuideType.ZhuYe_HuanYing);
+			Assert.True(game.Run(() => game.Screen().Contains("NI_CHENG_WEI_KONG_ERROR"), 3, "tap XIU_GAI"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("name \"NewName\""), 3, "type UITextField NewName", "tap XIU_GAI"), game.Screen());
+			Assert.Contains("Option=Renamed Method=renamed params=[\"NewName\"]", File.ReadAllText(game.Log));
 		}
 	}
 

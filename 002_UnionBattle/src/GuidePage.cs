@@ -74,9 +74,23 @@ public class GuidePage : PageBase
     public const float AddArrowDefaultY = 20f;
     public const float ERWEI_CHUANGGUAN_OFFSET = 5f;
 
+    /// <summary>
+    /// Moves the guide to the step and tells the server (NewGuideOpen), so that a later sign-in starts there.
+    /// </summary>
     public static void NextGuideType(GuideType type)
     {
         CurGuideType = (int)type;
+        WebRequestHelper.NewGuideOpen(type, null);
+    }
+
+    /// <summary>
+    /// After sign-in: the guide starts at the player's step, unless the step is the last one (EnterCottage, which
+    /// no check takes on from) or none, when the guide is done.
+    /// </summary>
+    public static void StartAt(int step)
+    {
+        CurGuideType = step;
+        isGuiding = step >= (int)GuideType.ZhuYe_HuanYing && step < (int)GuideType.EnterCottage;
     }
 
     /// <summary>

@@ -185,13 +185,14 @@ public class LoadingUIMeths : PageBase
 
 	/// <summary>
 	/// The server took the login: the player comes from the login reply (the last request's answer),
-	/// the game data is laid onto it, and the main page opens.
+	/// the game data is laid onto it, the novice guide starts at the player's step, and the main page opens.
 	/// </summary>
 	public static void LogInSucceed(bool isQuickRegister = false)
 	{
 		JsonData reply = JsonMapper.ToObject(SNSCardApp.instance.LastWebReqest.mWWW.text);
 		GameDataMng.UserInfo = GameDataMng.JsonToObject<UserInfo>(reply);
 		GameDataMng.updateUserInfo();
+		GuidePage.StartAt(GameDataMng.UserInfo.CurGuideType);
 		UserSetting.setUserID(GameDataMng.UserInfo.ID.ToString());
 		UserSetting.setPartNo(ExtDataUp.curGameServer.part);
 		LoginHistory.Instance().GetInfo().IsQuickRegister = isQuickRegister;

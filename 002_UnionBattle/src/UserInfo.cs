@@ -60,6 +60,7 @@ public class UserInfo
     public Dictionary<int, OneStageCrossingInfo> userCrossing;
     public Dictionary<int, int> Talents;
     public Dictionary<int, int> Guide;
+    public int CurGuideType;
     public Dictionary<int, int> CuiLianCost;
     public int Combination;
 
