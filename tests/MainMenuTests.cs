@@ -123,6 +123,9 @@ public class MainMenuTests
 			Assert.True(game.Run(() => game.Screen().Contains("NI_CHENG_WEI_KONG_ERROR"), 3, "tap XIU_GAI"), game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("name \"NewName\""), 3, "type UITextField NewName", "tap XIU_GAI"), game.Screen());
 			Assert.Contains("Option=Renamed Method=renamed params=[\"NewName\"]", File.ReadAllText(game.Log));
+			game.Run(() => false, 1);
+			Assert.DoesNotContain("ChangeUnionNamePage", game.Screen());
+			Assert.Contains("Option=Guide Method= params=[\"1002\"]", File.ReadAllText(game.Log));
 		}
 	}
 

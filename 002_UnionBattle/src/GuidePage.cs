@@ -95,7 +95,8 @@ public class GuidePage : PageBase
 
     /// <summary>
     /// When the guide stands on this step: points an arrow at the button, if one is given, runs act and
-    /// answers true.
+    /// answers true. A step that runs an act moves the guide to the next step first: the checks nested in
+    /// an act stand one step on.
     /// </summary>
     public static bool CheckGuide(PageBase page, GuideType type, UIButton btn = null, System.Action act = null)
     {
@@ -109,6 +110,7 @@ public class GuidePage : PageBase
         }
         if (act != null)
         {
+            NextGuideType((GuideType)(CurGuideType + 1));
             act();
         }
         return true;
