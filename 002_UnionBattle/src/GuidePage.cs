@@ -74,14 +74,29 @@ public class GuidePage : PageBase
     public const float AddArrowDefaultY = 20f;
     public const float ERWEI_CHUANGGUAN_OFFSET = 5f;
 
+    /// <summary>
+    /// Moves the guide to the step and tells the server (NewGuideOpen), so that a later sign-in starts there.
+    /// </summary>
     public static void NextGuideType(GuideType type)
     {
         CurGuideType = (int)type;
+        WebRequestHelper.NewGuideOpen(type, null);
+    }
+
+    /// <summary>
+    /// After sign-in: the guide starts at the player's step, unless the step is the last one (EnterCottage, which
+    /// no check takes on from) or none, when the guide is done.
+    /// </summary>
+    public static void StartAt(int step)
+    {
+        CurGuideType = step;
+        isGuiding = step >= (int)GuideType.ZhuYe_HuanYing && step < (int)GuideType.EnterCottage;
     }
 
     /// <summary>
     /// When the guide stands on this step: points an arrow at the button, if one is given, runs act and
-    /// answers true.
+    /// answers true. A step that runs an act moves the guide to the next step first: the checks nested in
+    /// an act stand one step on.
     /// </summary>
     public static bool CheckGuide(PageBase page, GuideType type, UIButton btn = null, System.Action act = null)
     {
@@ -95,6 +110,7 @@ public class GuidePage : PageBase
         }
         if (act != null)
         {
+            NextGuideType((GuideType)(CurGuideType + 1));
             act();
         }
         return true;
