@@ -105,6 +105,26 @@ public class CardTests
 	}
 
 	[Fact]
+	public void TheChooserOfAPlaceWhoseCardListsLastLeavesNoRowsBehind()
+	{
+		using (TestGame game = new TestGame())
+		{
+			string cards = "\"1\":{\"ID\":1,\"OrgCardID\":1001,\"UseStatus\":1}";
+			for (int i = 2; i <= 10; i++)
+			{
+				cards += ",\"" + i + "\":{\"ID\":" + i + ",\"OrgCardID\":1002}";
+			}
+			SignIn(game, "", "\"cards\":{" + cards + "}");
+			Assert.True(game.Run(() => game.Screen().Contains("DianJi_TuPian_GengHuan"), 2, "tap MainPageInfo/menu_zhenrong"), game.Screen());
+			// The chooser scrolls to the place's card, its last row; closed, it takes all its rows with it.
+			Assert.True(game.Run(() => game.Screen().Contains("XuanZe_GengHuan_Wujiang"), 2, "tap card"), game.Screen());
+			Assert.True(game.Run(() => !game.Screen().Contains("ChooseWuJiangPage"), 2, "tap FAN_HUI"), game.Screen());
+			Assert.DoesNotContain("WuJiangChooseItem", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("XuanZe_GengHuan_Wujiang"), 2, "tap card"), game.Screen());
+		}
+	}
+
+	[Fact]
 	public void AFullRosterDismissesTwoChosenGenerals()
 	{
 		using (TestGame game = new TestGame())

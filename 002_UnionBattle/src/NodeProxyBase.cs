@@ -4,7 +4,7 @@ using UnityEngine;
 /// A list row that holds its own data and position and shows them through a pooled node (the
 /// implementation) while it is linked to it.
 /// </summary>
-public abstract class NodeProxyBase : IUIListObject
+public abstract class NodeProxyBase : IUIListObjectProxy
 {
     protected IUIListObject m_UIListObjImp;
     private UIScrollList list;

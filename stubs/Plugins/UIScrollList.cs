@@ -1,6 +1,7 @@
 // Stand-in for EZ GUI's scroll list (this game's version): UIScrollList, IUIListObject and UIListItemContainer.
 // The list keeps its items under a "Mover" child, lays them out one after another along its orientation, moves the
-// mover by scrollPos, and switches off the items that lie wholly outside viewableArea (clipContents).
+// mover by scrollPos, and switches off the items that lie wholly outside viewableArea (clipContents). A proxy row
+// (AddProxyItem) shows through a pooled node, which the list links to it as the row comes into view.
 // ScrollToItem glides to an item over the given time and then reports the snapped item.
 using System;
 using System.Collections.Generic;
@@ -20,6 +21,11 @@ public interface IUIListObject
 	void FindOuterEdges();
 	void SetList(UIScrollList list);
 	UIScrollList GetScrollList();
+}
+
+public interface IUIListObjectProxy : IUIListObject
+{
+	void LinktoImp();
 }
 
 public class UIListItemContainer : ControlBase, IUIListObject
@@ -119,6 +125,7 @@ public class UIScrollList : MonoBehaviour
 	protected float scrollPos;
 	protected Rect clientClippingRect;
 	readonly HashSet<IUIListObject> proxies = new HashSet<IUIListObject>();
+	readonly HashSet<IUIListObject> proxiesInView = new HashSet<IUIListObject>();
 	ItemSnappedDelegate itemSnappedDel;
 	IUIListObject snappedItem;
 	float amtOfPlay, scrollDelta;
@@ -181,6 +188,7 @@ public class UIScrollList : MonoBehaviour
 		if (!items.Remove(item)) return;
 		if (snappedItem == item) snappedItem = null;
 		bool proxy = proxies.Remove(item);
+		proxiesInView.Remove(item);
 		// A proxy's pooled node goes with it when the list destroys its items, and is switched off
 		// when no row left in the list shows through it.
 		if (proxy && destroy && item.gameObject != null) Destroy(item.gameObject);
@@ -324,6 +332,8 @@ public class UIScrollList : MonoBehaviour
 			bool outside = hi < -half || lo > half;
 			bool proxy = proxies.Contains(item);
 			if (!proxy && item.gameObject != null && item.gameObject.activeSelf == outside) item.gameObject.SetActive(!outside);
+			if (outside) proxiesInView.Remove(item);
+			else if (proxy && proxiesInView.Add(item) && item is IUIListObjectProxy row) row.LinktoImp();
 			item.Hide(outside);
 			if (outside) continue;
 			if (lo < -half || hi > half) item.ClippingRect = clientClippingRect;
