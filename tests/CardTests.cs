@@ -55,19 +55,24 @@ public class CardTests
 	}
 
 	[Fact]
-	public void BreakThroughTakesOneMaterialAndTheRebirthFlag()
+	public void BreakThroughsTakeOneMaterialOfTheKindEachAndTheRebirthFlag()
 	{
 		using (TestGame game = new TestGame())
 		{
 			game.Reply("userComposeCard", "{\"result\":\"Succeed\",\"UserInfo\":{\"Gold\":700,\"cards\":{\"2\":{\"ComN\":5},\"3\":null}}}");
-			SignIn(game, "", "\"cards\":{\"3\":{\"ID\":3,\"OrgCardID\":1001,\"Exp\":3000},\"2\":{\"ID\":2,\"OrgCardID\":1001,\"Exp\":3000,\"ComN\":4,\"UseStatus\":1}}");
+			SignIn(game, "", "\"cards\":{\"3\":{\"ID\":3,\"OrgCardID\":1001,\"Exp\":3500},\"4\":{\"ID\":4,\"OrgCardID\":1001,\"Exp\":3500},"
+				+ "\"2\":{\"ID\":2,\"OrgCardID\":1001,\"Exp\":3500,\"ComN\":4,\"UseStatus\":1}}");
 			OpenLastCard(game);
 			Assert.True(game.Run(() => game.Screen().Contains("NeedYinLiang \"TONG_QIAN 300\""), 2, "tap TuPo"), game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("DIAN_JI_PING_MU_JI_XU"), 4, "tap zhuanshengdan", "tap 确定"), game.Screen());
 			Assert.Contains("Option=userComposeCard Method= params=[\"2,3\",\"0,1\"]", Log(game));
+			Assert.Contains("DengJi \"DENG_JI3 36\"", game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("GainWuJiangPage_JueXing"), 3, "tap ShouYe/shouyeBg"), game.Screen());
-			// The next step asks the silver of ComN 5.
+			// The next step asks the silver of ComN 5 and takes the other card of the kind, though the name now reads CARD_1001+1.
 			Assert.True(game.Run(() => game.Screen().Contains("NeedYinLiang \"TONG_QIAN 500\""), 3, "tap 确定"), game.Screen());
+			game.Reply("userComposeCard", "{\"result\":\"Succeed\",\"UserInfo\":{\"Gold\":200,\"cards\":{\"2\":{\"ComN\":6},\"4\":null}}}");
+			Assert.True(game.Run(() => game.Screen().Contains("DIAN_JI_PING_MU_JI_XU"), 4, "tap 确定"), game.Screen());
+			Assert.Contains("Option=userComposeCard Method= params=[\"2,4\",\"0,0\"]", Log(game));
 		}
 	}
 

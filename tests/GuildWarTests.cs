@@ -201,16 +201,20 @@ public class GuildWarTests
 	}
 
 	[Fact]
-	public void ACityWithARewardShowsItsArrowAndTheRewardIsCollected()
+	public void ACityWithARewardShowsItsArrowAndTheRewardIsCollectedOnceNotRefused()
 	{
 		using (TestGame game = new TestGame())
 		{
-			game.Reply("UnionWar.getCityReward", "{\"result\":\"Succeed\",\"Reward\":{\"Gold\":500}}");
+			game.Reply("UnionWar.getCityReward", "{\"result\":\"Failure\"}");
 			SignInToGuild(game, Apply, "{\"ID\":1,\"UnionID\":501,\"UnionName\":\"GuildA\",\"BattleRewardFlag\":1}");
 			Assert.True(Until(game, "rightText \"UnionBattle_Review\"", 3, "tap Union/Home/btn_zhanzheng"), game.Screen());
 			// Only the city held by the guild with its reward waiting has the arrow.
 			Assert.Equal(1, game.Screen().Split("ArrowObj").Length - 1);
 			Assert.True(Until(game, "LING_QU", 3, "tap city_1"), game.Screen());
+			// A refused collection leaves the arrow and the button.
+			game.Run(() => false, 1, "tap LING_QU");
+			Assert.Contains("ArrowObj", game.Screen());
+			game.Reply("UnionWar.getCityReward", "{\"result\":\"Succeed\",\"Reward\":{\"Gold\":500}}");
 			Assert.True(Until(game, "name \"TONG_QIAN  500\"", 5, "tap LING_QU"), game.Screen());
 			Assert.Contains("Option=UnionWar Method=getCityReward params=[\"1\"]", Log(game));
 			Assert.DoesNotContain("ArrowObj", game.Screen());
@@ -218,20 +222,24 @@ public class GuildWarTests
 	}
 
 	[Fact]
-	public void AnOpponentIsAttackedAndTheWarFightShowsItsPoints()
+	public void AnOpponentIsAttackedOnceNotRefusedAndTheWarFightShowsItsPoints()
 	{
 		using (TestGame game = new TestGame())
 		{
 			const string war = "\"Round\":1,\"MaxRound\":3,\"EnemyID\":601,\"MyUnionName\":\"GuildA\",\"EnemyUnionName\":\"RivalOne\",\"EnemyVictoryPoint\":200,";
 			SignInToGuild(game, "{\"stage\":\"warin\",\"countdown\":600," + war + "\"MyVictoryPoint\":300}");
 			game.Reply("UnionWar.EnemyMember", "{\"20001\":{\"Name\":\"foe1\",\"VictoryPoint\":15}}");
+			game.Reply("UnionWar.Attack", "{\"error\":\"1\"}");
+			game.Reply("UnionWar.MainUnionWar", "{" + war + "\"MyVictoryPoint\":312}");
+			Assert.True(Until(game, "MyPercent \"300\"", 3, "tap Union/Home/btn_zhanzheng"), game.Screen());
+			Assert.True(Until(game, "Opponent \"foe1  15\"", 3, "tap UnionBattle_Fight"), game.Screen());
+			// A refused attack shows no fight.
+			game.Run(() => false, 1, "tap Attack_20001");
+			Assert.DoesNotContain("BattlePage", game.Screen());
 			game.Reply("UnionWar.Attack", "{\"result\":\"Succeed\",\"Win\":1,\"VictoryPoint\":12,\"UserInfo\":{\"Union\":{\"WarStreak\":2}},"
 				+ "\"attackCards\":{\"1\":{\"UseStatus\":1,\"Site\":1,\"ID\":1,\"CID\":1001,\"Level\":1,\"Attack\":100,\"Defense\":80,\"HP\":500}},"
 				+ "\"defenseCards\":{\"1\":{\"UseStatus\":1,\"Site\":1,\"ID\":11,\"CID\":1002,\"Level\":1,\"Attack\":10,\"Defense\":8,\"HP\":50}},"
 				+ "\"round\":{\"0\":{\"RoundNow\":1,\"AID\":1,\"CSID\":0,\"DCards\":{\"1\":{\"DID\":11,\"Harm\":300,\"Hp\":0}}}}}");
-			game.Reply("UnionWar.MainUnionWar", "{" + war + "\"MyVictoryPoint\":312}");
-			Assert.True(Until(game, "MyPercent \"300\"", 3, "tap Union/Home/btn_zhanzheng"), game.Screen());
-			Assert.True(Until(game, "Opponent \"foe1  15\"", 3, "tap UnionBattle_Fight"), game.Screen());
 			Assert.True(Until(game, "BattlePage", 3, "tap Attack_20001"), game.Screen());
 			Assert.Contains("Option=UnionWar Method=Attack params=[\"20001\"]", Log(game));
 			Assert.True(Until(game, "UnionBattle_GetVP 12", 5, "tap " + MLString.TIAO_GUO), game.Screen());

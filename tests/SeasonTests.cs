@@ -124,6 +124,20 @@ public class SeasonTests
 	}
 
 	[Fact]
+	public void AScoreBelowTheFirstTierShowsTheNextChestLockedAndTheRewardsClose()
+	{
+		using (TestGame game = new TestGame())
+		{
+			SignIn(game, "{\"BossIntergral\":50}");
+			See(game, "TiaoZhanPage", 3, "tap MainPageInfo/tianti_bg");
+			See(game, "NotGet \"100JI_FEN\"", 2, "tap TiaoZhan/libao");
+			game.Run(() => !Has(game, "JiFenAwardPanel"), 2, "tap BlinkText");
+			Assert.DoesNotContain("JiFenAwardPanel", game.Screen());
+			See(game, "Intergral \"JI_FEN 50\"");
+		}
+	}
+
+	[Fact]
 	public void YesterdaysRankShowsTheRowsOfTheReplyWithTheOwnPlace()
 	{
 		using (TestGame game = new TestGame())

@@ -149,7 +149,7 @@ public class SocialTests
 	}
 
 	[Fact]
-	public void MailTabsListTheirMessagesAndAGiftIsClaimed()
+	public void MailTabsListTheirMessagesAndAGiftIsClaimedOnceNotRefused()
 	{
 		using (TestGame game = new TestGame())
 		{
@@ -157,7 +157,7 @@ public class SocialTests
 			game.Reply("userMessage.playerMessage", "{\"Message\":{\"0\":{\"Name\":\"player501\",\"Content\":\"HELLO\",\"Time\":2}}}");
 			game.Reply("userMessage.battleMessage", "{\"Message\":{\"0\":{\"Name\":\"player502\",\"Content\":\"BATTLE_1\",\"Time\":3}}}");
 			game.Reply("userMessage.giftMessage", "{\"Message\":{\"0\":{\"ID\":601,\"Type\":2,\"Name\":\"player503\",\"Content\":\"GIFT_1\",\"Time\":4}}}");
-			game.Reply("award.awardMessageGift", "{\"result\":\"Succeed\",\"UserInfo\":{\"MsgGift\":0}}");
+			game.Reply("award.awardMessageGift", "{\"result\":\"Failure\"}");
 			SignIn(game, "\"MsgSystem\":1,\"MsgGift\":2");
 			Assert.Contains("PinkNum/3", MailBadge(game));
 			Assert.True(game.Run(() => game.Screen().Contains("Msg \"SYSTEM_1\""), 3, "tap MainPageInfo/ico_youjian"), game.Screen());
@@ -165,6 +165,11 @@ public class SocialTests
 			Assert.True(game.Run(() => game.Screen().Contains("Msg \"player501 HELLO\""), 3, "tap WAN_JIA_XIAO_XI"), game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("Msg \"player502 BATTLE_1\""), 3, "tap ZHAN_DOU_JI_LU"), game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("Msg \"player503 GIFT_1\""), 3, "tap LI_WU_XIANG"), game.Screen());
+			// A refused claim keeps the gift.
+			game.Run(() => false, 1, "tap LING_QU");
+			Assert.Contains("GIFT_1", game.Screen());
+			Assert.DoesNotContain("LING_QU_CHENG_GONG", game.Screen());
+			game.Reply("award.awardMessageGift", "{\"result\":\"Succeed\",\"UserInfo\":{\"MsgGift\":0}}");
 			Assert.True(game.Run(() => !game.Screen().Contains("GIFT_1"), 3, "tap LING_QU"), game.Screen());
 			Assert.Contains("Option=award Method=awardMessageGift params=[\"601\"]", File.ReadAllText(game.Log));
 			Assert.True(game.Run(() => game.Screen().Contains("MiddleBtnList"), 3, "tap FAN_HUI"), game.Screen());

@@ -170,6 +170,13 @@ public class JiFenAwardPanel : MyPanelBase
 		this._blinkBtn = ComUICtrl.CreateBlinkBase(this.gameObject, null, 1f, 1f, string.Empty, -100f, -43f);
 		this._blinkBtn.ButtonCallBack = delegate
 		{
+			// With no chest to claim (a score below the first tier), the tap closes the panel.
+			if (start >= this._awardList.Count)
+			{
+				Destroy(this.gameObject);
+				this._endAction();
+				return;
+			}
 			// The centre object is _objList[start + 1], which shows _awardList[start] because of
 			// the one-slot offset at index 0.
 			CreatePanel<BaoXiang>(this.transform, new Vector3(0f, 0f, -37f)).SetData(this._awardList[start].Reward, delegate

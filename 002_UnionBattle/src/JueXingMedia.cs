@@ -103,7 +103,7 @@ public class JueXingMedia : MonoBehaviour
 
         ComUICtrl.CreatText(nGoblin.gameObject, new Vector3(-50.1994f, 13.8956f, -5), "CardName", _mainCard.Name, Color.white, FontSize.SML,
             SpriteText.Anchor_Pos.Middle_Left, SpriteText.Alignment_Type.Left, 100);
-        ComUICtrl.CreatText(nGoblin.gameObject, new Vector3(48.98504f, 13.8956f, -5), "DengJi", string.Format(MLString.DENG_JI3, _mainCard.Level), Color.white, FontSize.SML,
+        ComUICtrl.CreatText(nGoblin.gameObject, new Vector3(48.98504f, 13.8956f, -5), "DengJi", string.Format(MLString.DENG_JI3, _mainCard.Level + 1), Color.white, FontSize.SML,
             SpriteText.Anchor_Pos.Middle_Right, SpriteText.Alignment_Type.Left, 100);
 
         string[] names = { MLString.GONG_JI, MLString.FANG_YU, MLString.SHENG_MING };

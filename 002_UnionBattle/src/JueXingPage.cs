@@ -4,7 +4,7 @@ using LitJson;
 
 /// <summary>
 /// Awakening of one card, chosen through MainCard or picked on JueXingListPage: the material cards
-/// (other cards of the same name and grade) are picked from the list below, and the confirm button
+/// (other cards of the same base card and grade) are picked from the list below, and the confirm button
 /// sends them with the main card.
 /// </summary>
 public class JueXingPage : PageBase
@@ -114,14 +114,14 @@ public class JueXingPage : PageBase
     }
 
     /// <summary>
-    /// The materials are the other owned cards of the main card's name and grade.
+    /// The materials are the other owned cards of the main card's base card and grade (a break-through changes the name).
     /// </summary>
     List<OneCardInfo> GetViceCards(OneCardInfo card)
     {
         List<OneCardInfo> cardList = new List<OneCardInfo>();
         foreach (KeyValuePair<int, OneCardInfo> item in GameDataMng.UserInfo.cards)
         {
-            if (item.Value.ID != card.ID && item.Value.Name == card.Name && item.Value.Grade == card.Grade)
+            if (item.Value.ID != card.ID && item.Value.GetBaseID() == card.GetBaseID() && item.Value.Grade == card.Grade)
             {
                 cardList.Add(item.Value);
             }

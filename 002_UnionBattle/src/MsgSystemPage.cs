@@ -126,6 +126,10 @@ public class MsgSystemPage : PageBase
             {
                 ComUICtrl.CreateTexButton(root, new Vector3(60, y, -5), () => WebRequestHelper.GetGiftFromMsg(gift.ID, reply =>
                 {
+                    if (!reply.ContainsKey("result") || (string)reply["result"] != "Succeed")
+                    {
+                        return;
+                    }
                     ComUICtrl.CreatePopTip(MLString.LING_QU_CHENG_GONG);
                     GameDataMng.MsgGifts.msgList.Remove(gift);
                     GameDataMng.MsgGifts.Save();

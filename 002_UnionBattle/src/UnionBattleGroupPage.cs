@@ -282,6 +282,10 @@ internal class UnionBattleGroupPage : UnionPageBase
                 {
                     WebRequestHelper.GetCityReward(delegate(JsonData msg)
                         {
+                            if (!msg.ContainsKey("result") || (string)msg["result"] != "Succeed")
+                            {
+                                return;
+                            }
                             unionCityInfo.BattleRewardFlag = 0;
                             Destroy(arrow);
                             Destroy(getReward.gameObject);

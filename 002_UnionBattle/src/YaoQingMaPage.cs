@@ -13,6 +13,7 @@ public class YaoQingMaPage : PageBase
         ComUICtrl.CreatText(gameObject, new Vector3(0, 50, -5), "ShuoMing", MLString.YaoQingMa_ShuoMing);
         ComUICtrl.CreatText(gameObject, new Vector3(0, 30, -5), "BangDing", MLString.YaoQingMa_BangDingYaoQingMa);
         UITextField field = ComUICtrl.CreatUITextField(gameObject, new Vector3(0, 15, -5), 300, 40, null);
+        SpriteText bound = ComUICtrl.CreatText(gameObject, new Vector3(0, -30, -5), "DangQian", string.Empty);
         ComUICtrl.CreateTexButton(gameObject, new Vector3(0, -10, -5), () => WebRequestHelper.BindInviteCode(field.Text, msg =>
         {
             if (!msg.ContainsKey("result") || (string)msg["result"] != "Succeed")
@@ -21,7 +22,7 @@ public class YaoQingMaPage : PageBase
                 return;
             }
             ComUICtrl.CreatePopTip(MLString.CHENG_GONG);
-            ComUICtrl.CreatText(gameObject, new Vector3(0, -30, -5), "DangQian", MLString.YaoQingMa_DangQianBangDing + " " + field.Text);
+            bound.Text = MLString.YaoQingMa_DangQianBangDing + " " + field.Text;
         }), MLString.YaoQingMa_FaSong);
     }
 }

@@ -45,6 +45,11 @@ namespace UnionBattle
         {
             WebRequestHelper.Attack(userId, msg =>
             {
+                // A refused attack has no fight to show.
+                if (msg.ContainsKey("error"))
+                {
+                    return;
+                }
                 BattleInfo fightResult = GameDataMng.JsonToObject<BattleInfo>(msg);
                 PagesRoot.CreatePage<BattlePage>(true).init(fightResult, () =>
                 {
