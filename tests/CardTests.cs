@@ -55,19 +55,24 @@ public class CardTests
 	}
 
 	[Fact]
-	public void BreakThroughTakesOneMaterialAndTheRebirthFlag()
+	public void BreakThroughsTakeOneMaterialOfTheKindEachAndTheRebirthFlag()
 	{
 		using (TestGame game = new TestGame())
 		{
 			game.Reply("userComposeCard", "{\"result\":\"Succeed\",\"UserInfo\":{\"Gold\":700,\"cards\":{\"2\":{\"ComN\":5},\"3\":null}}}");
-			SignIn(game, "", "\"cards\":{\"3\":{\"ID\":3,\"OrgCardID\":1001,\"Exp\":3000},\"2\":{\"ID\":2,\"OrgCardID\":1001,\"Exp\":3000,\"ComN\":4,\"UseStatus\":1}}");
+			SignIn(game, "", "\"cards\":{\"3\":{\"ID\":3,\"OrgCardID\":1001,\"Exp\":3500},\"4\":{\"ID\":4,\"OrgCardID\":1001,\"Exp\":3500},"
+				+ "\"2\":{\"ID\":2,\"OrgCardID\":1001,\"Exp\":3500,\"ComN\":4,\"UseStatus\":1}}");
 			OpenLastCard(game);
 			Assert.True(game.Run(() => game.Screen().Contains("NeedYinLiang \"TONG_QIAN 300\""), 2, "tap TuPo"), game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("DIAN_JI_PING_MU_JI_XU"), 4, "tap zhuanshengdan", "tap 确定"), game.Screen());
 			Assert.Contains("Option=userComposeCard Method= params=[\"2,3\",\"0,1\"]", Log(game));
+			Assert.Contains("DengJi \"DENG_JI3 36\"", game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("GainWuJiangPage_JueXing"), 3, "tap ShouYe/shouyeBg"), game.Screen());
-			// The next step asks the silver of ComN 5.
+			// The next step asks the silver of ComN 5 and takes the other card of the kind, though the name now reads CARD_1001+1.
 			Assert.True(game.Run(() => game.Screen().Contains("NeedYinLiang \"TONG_QIAN 500\""), 3, "tap 确定"), game.Screen());
+			game.Reply("userComposeCard", "{\"result\":\"Succeed\",\"UserInfo\":{\"Gold\":200,\"cards\":{\"2\":{\"ComN\":6},\"4\":null}}}");
+			Assert.True(game.Run(() => game.Screen().Contains("DIAN_JI_PING_MU_JI_XU"), 4, "tap 确定"), game.Screen());
+			Assert.Contains("Option=userComposeCard Method= params=[\"2,4\",\"0,0\"]", Log(game));
 		}
 	}
 
@@ -101,6 +106,26 @@ public class CardTests
 			Assert.True(game.Run(() => game.Screen().Contains("Cards/1002"), 3, "tap 确定"), game.Screen());
 			Assert.Contains("Option=userChooseCards Method= params=[\"2\",\"\"]", Log(game));
 			Assert.DoesNotContain("Cards/1003", game.Screen());
+		}
+	}
+
+	[Fact]
+	public void TheChooserOfAPlaceWhoseCardListsLastLeavesNoRowsBehind()
+	{
+		using (TestGame game = new TestGame())
+		{
+			string cards = "\"1\":{\"ID\":1,\"OrgCardID\":1001,\"UseStatus\":1}";
+			for (int i = 2; i <= 10; i++)
+			{
+				cards += ",\"" + i + "\":{\"ID\":" + i + ",\"OrgCardID\":1002}";
+			}
+			SignIn(game, "", "\"cards\":{" + cards + "}");
+			Assert.True(game.Run(() => game.Screen().Contains("DianJi_TuPian_GengHuan"), 2, "tap MainPageInfo/menu_zhenrong"), game.Screen());
+			// The chooser scrolls to the place's card, its last row; closed, it takes all its rows with it.
+			Assert.True(game.Run(() => game.Screen().Contains("XuanZe_GengHuan_Wujiang"), 2, "tap card"), game.Screen());
+			Assert.True(game.Run(() => !game.Screen().Contains("ChooseWuJiangPage"), 2, "tap FAN_HUI"), game.Screen());
+			Assert.DoesNotContain("WuJiangChooseItem", game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("XuanZe_GengHuan_Wujiang"), 2, "tap card"), game.Screen());
 		}
 	}
 
