@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -17,7 +16,7 @@ public class BossTests
 		+ "\"2\":{\"ID\":10001,\"MainCardID\":1001,\"Name\":\"player10001\",\"Level\":20,\"Damage\":1500,\"Rank\":2,\"AttackNum\":4}}";
 
 	// Signs in (level 20, chief of guild 7) with the given members laid over the shared signed-in user.
-	static void SignIn(TestGame game, string user = "{}", Action loaded = null)
+	static void SignIn(TestGame game, string user = "{}")
 	{
 		JsonObject login = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
 		login["Level"] = 20;
@@ -33,7 +32,6 @@ public class BossTests
 		game.Reply("logIn", login.ToJsonString());
 		game.Reply("ActionWorldBoss.getActionNum", "{\"BossAction\":3,\"PlayerAction\":1,\"HaveBoss\":0}");
 		Assert.True(game.Run(() => Has(game, "Deng_Lu")), game.Screen());
-		loaded?.Invoke();
 		Assert.True(game.Run(() => Has(game, "MiddleBtnList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
 		game.Host.Wait(1);
 	}
@@ -333,8 +331,7 @@ public class BossTests
 		{
 			game.Reply("award.getBossDayAward", "{\"result\":\"Succeed\",\"RewardID\":1,\"Rank\":5,\"Type\":1,\"Military\":1,\"UserInfo\":{\"BossDayAward\":1}}");
 			game.Reply("award.getBossSeasonAward", "{\"result\":\"Succeed\",\"Show\":\"1\"}");
-			SignIn(game, "{\"BossDayAward\":0,\"DailyRank\":7,\"Military\":2}",
-				() => GameDataMng.GameInfo.MILITARYRANK[2] = new JunXianInfo { MID = 2, Name = "JUNXIAN_2" });
+			SignIn(game, "{\"BossDayAward\":0,\"DailyRank\":7,\"Military\":2}");
 			See(game, "BossRewardPVPPanel");
 			See(game, "Descr \"ZUO_RI_PAI_MING_CHA_KAN 5\"");
 			See(game, "FaFang \"PVP_JunXian_Add");

@@ -55,6 +55,22 @@ public class CardTests
 	}
 
 	[Fact]
+	public void AGradeFourCardAwakensAgain()
+	{
+		using (TestGame game = new TestGame())
+		{
+			game.Reply("userComposeCard", "{\"result\":\"Succeed\",\"UserInfo\":{\"cards\":{\"4\":{\"ComN\":2},\"3\":null}}}");
+			// Card 4, the last row, was awakened once; card 3 is its material.
+			SignIn(game, "", "\"cards\":{\"1\":{\"ID\":1,\"OrgCardID\":1003,\"Exp\":100,\"UseStatus\":1},\"3\":{\"ID\":3,\"OrgCardID\":1003,\"Exp\":300},"
+				+ "\"4\":{\"ID\":4,\"OrgCardID\":1003,\"ComN\":1}}");
+			OpenLastCard(game);
+			Assert.True(game.Run(() => game.Screen().Contains("JueXingPage"), 2, "tap JUE_XING"), game.Screen());
+			Assert.True(game.Run(() => game.Screen().Contains("DIAN_JI_PING_MU_JI_XU"), 4, "tap 确定"), game.Screen());
+			Assert.Contains("Option=userComposeCard Method= params=[\"4,3\",\"0\"]", Log(game));
+		}
+	}
+
+	[Fact]
 	public void BreakThroughTakesOneMaterialAndTheRebirthFlag()
 	{
 		using (TestGame game = new TestGame())
@@ -134,6 +150,7 @@ public class CardTests
 			Assert.True(game.Run(() => game.Screen().Contains("ShredNum \"45/40\""), 2, "tap ZhuYe_WuJiang  " + GameDataMng.UserInfo.cards.Count + " " + GameDataMng.UserInfo.MaxCardNum), game.Screen());
 			Assert.Contains("ShredNum \"3/20\"", game.Screen());
 			Assert.Contains("Number \"HUO_DE_DAO_JU_1 EQUIP_2001SUI_PIAN 4\"", game.Screen());
+			Assert.Contains("ScrapNum \"4/10\"", game.Screen());
 			// The last row's 45 shards of the 40 that card 1003 takes are exchanged for it.
 			Assert.True(game.Run(() => game.Screen().Contains("Tip \"DuiHuan_ChengGong\""), 3, "tap DuiHuan"), game.Screen());
 			Assert.Contains("Option=userItem Method=useCardShred params=[\"1003\"]", Log(game));

@@ -41,6 +41,7 @@ public class GeneralTests
 			Assert.True(game.Run(() => File.ReadAllText(game.Log).Contains("Option=userCard Method=cardLock params=[\"1\",\"1\"]"), 2, "tap comm/ico_unlock"));
 			Assert.True(game.Run(() => GameDataMng.UserInfo.cards[1].LockState));
 			Assert.True(game.Run(() => game.Screen().Contains("WuJiang_Sex \"WuJiangSex Sex_Woman\""), 2, "tap LieZhuan"), game.Screen());
+			Assert.Contains("WuJiang_Wuqi \"WuQiType WuQi1\"", game.Screen());
 			Assert.DoesNotContain("CardInfoPanel", game.Screen());
 		}
 	}

@@ -172,6 +172,8 @@ public class GuildTests
 			Assert.Contains("UnionPrice_GongXian 50", game.Screen());
 			game.Host.Execute("tap Union_WeekLimit");
 			Assert.Contains("UnionShop_CurXunZhang 40", game.Screen());
+			// The medals tab adds the shipped guild good to the reply's.
+			Assert.True(game.Run(() => game.Screen().Contains("Price \"UnionPrice_JinPai 10\""), 2, "tap Union_JinPai"), game.Screen());
 			// Back on the first tab its three goods show once each.
 			Assert.True(game.Run(() => game.Screen().Contains("UnionShop_CurGongXian 300"), 2, "tap Union_GongXian"), game.Screen());
 			Assert.Equal(3, game.Screen().Split("daoJuName").Length - 1);
@@ -227,13 +229,14 @@ public class GuildTests
 	{
 		using (TestGame game = new TestGame())
 		{
-			game.Reply("Union.unionList", "{\"result\":\"Succeed\",\"UnionList\":{\"1\":{\"ID\":7,\"Name\":\"GUILD_7\",\"Level\":2,\"MemberNum\":12},"
+			game.Reply("Union.unionList", "{\"result\":\"Succeed\",\"UnionList\":{\"1\":{\"ID\":7,\"Name\":\"GUILD_7\",\"Level\":4,\"MemberNum\":17},"
 				+ "\"2\":{\"ID\":8,\"Name\":\"GUILD_8\",\"Level\":1,\"MemberNum\":3}}}");
 			game.Reply("Union.unionPanel", "{\"result\":\"Succeed\",\"Union\":{\"ID\":8,\"Name\":\"GUILD_8\",\"Level\":1,\"ChairmanName\":\"boss8\",\"Notice\":\"NOTICE_8\",\"MemberNum\":3}}");
 			game.Reply("Union.unionApply", "{\"result\":\"Succeed\",\"ErrorType\":\"1\"}");
 			SignIn(game, inGuild: false);
 			Assert.True(game.Run(() => game.Screen().Contains("GUILD_8"), 3, "tap MainPageInfo/mid_botton_7"), game.Screen());
 			Assert.Contains("Option=Union Method=unionList params=[\"\",\"0\"]", Log(game));
+			Assert.Contains("Member \"17/35\"", game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("NOTICE_8"), 3, "tap View_8"), game.Screen());
 			Assert.Contains("Method=unionPanel params=[\"8\"]", Log(game));
 			Assert.True(game.Run(() => game.Screen().Contains("UnionApply_Full"), 3, "tap Union_ApplyUnion"), game.Screen());
