@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -34,7 +35,9 @@ public class BattleTests
 	static void StartBossFight(TestGame game, string fighting, System.Action signedIn = null)
 	{
 		string login = Path.Combine(game.Replies, "logIn.json");
-		File.WriteAllText(login, "{\"userCrossing\":{\"1\":{\"MapInfoID\":1,\"Complete\":100,\"BossDefeated\":1},\"2\":{\"MapInfoID\":2}}," + File.ReadAllText(login).TrimStart().Substring(1).Replace("\"userCrossing\":{\"1\":{\"ID\":1,\"MapInfoID\":1,\"Complete\":0}},", ""));
+		JsonObject user = JsonNode.Parse(File.ReadAllText(login)).AsObject();
+		user["userCrossing"] = JsonNode.Parse("{\"1\":{\"MapInfoID\":1,\"Complete\":100,\"BossDefeated\":1},\"2\":{\"MapInfoID\":2}}");
+		File.WriteAllText(login, user.ToJsonString());
 		game.Reply("userCrossing.getCrossingBossCount", "{\"result\":\"Succeed\",\"BossCount\":\"3\"}");
 		game.Reply("userCrossing.userEnterCrossing", "{\"result\":\"Succeed\",\"Fighting\":" + fighting + "}");
 		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());

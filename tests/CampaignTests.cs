@@ -57,12 +57,29 @@ public class CampaignTests
 	}
 
 	[Fact]
+	public void TheSampleUserSeesThreeChaptersOneLockedAndReachesTheMysticalShop()
+	{
+		using (TestGame game = new TestGame())
+		{
+			// The shipped reply as it is: level 12, chapters 1 and 2 cleared.
+			SignIn(game, "{}");
+			OpenMap(game);
+			Assert.Equal(3, game.Screen().Split("[ImageButton: DI_JI_ZHANG ").Length - 1);
+			ChooseMode(game, 3, "putong");
+			See(game, "Tip \"ChuangGuan_Unlock 40\"");
+			Assert.True(game.Run(() => Has(game, "MiddleBtnList"), 3, "tap MainPageInfo/menu_zhuye"), game.Screen());
+			Assert.True(game.Run(() => Has(game, "ShenMiShangDian"), 3, "tap MainPageInfo/ico_jiangli"), game.Screen());
+			Assert.True(game.Run(() => Has(game, "ItemName \"ITEM_4\""), 3, "tap ShenMiShangDian"), game.Screen());
+		}
+	}
+
+	[Fact]
 	public void TheMapGatesChaptersByLevelAndModeAndEntersAtTheLatestStage()
 	{
 		using (TestGame game = new TestGame())
 		{
 			// The elite record comes first, so the last record is not the furthest one.
-			SignIn(game, "{\"userCrossing\":" + Crossing(901, 1, 2, 3, 4) + "}");
+			SignIn(game, "{\"Level\":1,\"userCrossing\":" + Crossing(901, 1, 2, 3, 4) + "}");
 			OpenMap(game);
 			See(game, "renwuName \"DI_JI_ZHANG 2  BIGMAP_2\"");
 			ChooseMode(game, 2, "jingying");
@@ -111,7 +128,7 @@ public class CampaignTests
 	{
 		using (TestGame game = new TestGame())
 		{
-			SignIn(game, "{\"Vip\":4,\"Energy\":5,\"userItem\":{\"4\":1},\"userCrossing\":" + Crossing(1, 2, 3) + "}");
+			SignIn(game, "{\"Level\":1,\"Vip\":4,\"Energy\":5,\"userItem\":{\"4\":1},\"userCrossing\":" + Crossing(1, 2, 3) + "}");
 			game.Reply("userCrossing.userEnterCrossing", "{\"result\":\"Succeed\",\"Event\":\"EquipEvent\",\"Result\":{\"Exp\":10,\"Gold\":60},\"UserInfo\":{\"Energy\":0}}");
 			game.Reply("userCrossing.eventProcess", "{\"result\":\"Succeed\",\"data\":{\"TroveID\":\"2001\",\"TroveType\":\"3\",\"goldSell\":\"40\"}}");
 			game.Reply("userItem.useItem", "{\"result\":\"Succeed\",\"UserInfo\":{\"Energy\":5,\"userItem\":{\"4\":0}}}");

@@ -17,7 +17,7 @@ public class LoginTests
 			Assert.True(game.Run(() => game.Screen().Contains("ZhuYe_ZhanLi 748")), game.Screen());
 			// The reply's user fills the player bar: name, level and money.
 			Assert.Contains("\"player10001\"", game.Screen());
-			Assert.Contains("\"DENG_JI 1\"", game.Screen());
+			Assert.Contains("\"DENG_JI 12\"", game.Screen());
 			Assert.Contains("\"TONG_QIAN 1000\"", game.Screen());
 			Assert.Contains("\"YUAN_BAO 50\"", game.Screen());
 			// The line-up shows its card tile: the reply's guide steps 0 and 1000 let CreateDuiWu fill the list.
@@ -48,7 +48,7 @@ public class LoginTests
 	static void SignInToSettings(TestGame game)
 	{
 		string login = Path.Combine(game.Replies, "logIn.json");
-		File.WriteAllText(login, File.ReadAllText(login).Replace("\"Level\":1,", "\"Level\":3,\"EnableCDKey\":1,"));
+		File.WriteAllText(login, File.ReadAllText(login).Replace("\"Level\":12,", "\"Level\":3,\"EnableCDKey\":1,"));
 		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());
 		Assert.True(game.Run(() => game.Screen().Contains("MainPageInfo/ico_xitong"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
 		Assert.True(game.Run(() => game.Screen().Contains("SettingPage"), 2, "tap MainPageInfo/ico_xitong"), game.Screen());

@@ -49,7 +49,7 @@ public class MainMenuTests
 				// Each button, its screen and a text that the screen shows.
 				string[] buttons =
 				{
-					"menu_zhenrong ZhenRongPage Tip \"DianJi_TuPian_GengHuan\"", "menu_renwu cMapMainUI ZhangJie \"DI_JI_ZHANG 1\"",
+					"menu_zhenrong ZhenRongPage Tip \"DianJi_TuPian_GengHuan\"", "menu_renwu cMapMainUI renwuName \"DI_JI_ZHANG 2  BIGMAP_2\"",
 					"menu_gongcheng GeRenZhanPage Title \"ZhanLi_TaoFa\"", "menu_richang MeiRiRenWuPage MissionCompletedText \"XuanShang_WanChengShu 0/5\"",
 					"menu_zhaomu BazaarPage YinLiang \"DANGQIAN_TONGQIAN1000\"", "mid_botton_2 XunLianPage xunlianinfo1 \"KAPAI_XUNLIAN_INIT1\"",
 					"mid_botton_4 ArenaPage Text \"PVP_DuiShou\"", "mid_botton_7 UnionPage EmptyTip \"UnionFind_EmptyTip\"",
