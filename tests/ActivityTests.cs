@@ -8,7 +8,7 @@ public class ActivityTests
 	// Signs in as a level-30 player; edit changes the sign-in reply first.
 	static void SignIn(TestGame game, Action<JsonObject> edit = null)
 	{
-		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
+		JsonObject user = game.Player();
 		user["Level"] = 30;
 		user["Union"] = JsonNode.Parse("{\"ID\":0}");
 		user["BigBossSessionInfo"] = JsonNode.Parse("{\"Session\":1}");
@@ -16,10 +16,7 @@ public class ActivityTests
 		{
 			edit(user);
 		}
-		game.Reply("logIn", user.ToJsonString());
-		Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")));
-		game.Host.Wait(1);
-		Assert.True(game.Run(() => game.Screen().Contains("MiddleBtnList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		game.SignIn(user, "MiddleBtnList");
 	}
 
 	static string Log(TestGame game)

@@ -40,8 +40,7 @@ public class BattleTests
 		File.WriteAllText(login, user.ToJsonString());
 		game.Reply("userCrossing.getCrossingBossCount", "{\"result\":\"Succeed\",\"BossCount\":\"3\"}");
 		game.Reply("userCrossing.userEnterCrossing", "{\"result\":\"Succeed\",\"Fighting\":" + fighting + "}");
-		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());
-		Assert.True(game.Run(() => game.Screen().Contains("cMainPageList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		game.SignIn("cMainPageList");
 		signedIn?.Invoke();
 		game.Host.Wait(1);
 		Assert.True(game.Run(() => game.Screen().Contains("JIN_RU"), 3, "tap MainPageInfo/menu_renwu"), game.Screen());

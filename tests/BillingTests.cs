@@ -18,9 +18,7 @@ public class BillingTests
 			+ "\"Config\":{\"FirstCZ\":{\"Card\":{\"1001\":1},\"Gold\":5000,\"YuanBao\":100}}}");
 		File.WriteAllText(login, user.ToJsonString());
 		game.Reply("RecordOrder", "{\"result\":{\"status\":0,\"order\":\"ord0001\"}}");
-		Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")));
-		game.Host.Wait(1);
-		Assert.True(game.Run(() => game.Screen().Contains("MainPageInfo/ico_chongzhi"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		game.SignIn("MainPageInfo/ico_chongzhi");
 	}
 
 	[Fact]

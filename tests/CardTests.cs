@@ -11,15 +11,8 @@ public class CardTests
 	// Signs in with the sign-in reply's members replaced by those of more (members, each followed by a comma) and the cards given.
 	static void SignIn(TestGame game, string more = "", string cards = Cards)
 	{
-		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
-		foreach (var member in JsonNode.Parse("{" + more + cards + "}").AsObject())
-		{
-			user[member.Key] = member.Value?.DeepClone();
-		}
-		game.Reply("logIn", user.ToJsonString());
-		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());
-		game.Host.Wait(1);
-		Assert.True(game.Run(() => game.Screen().Contains("cMainPageList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		JsonObject user = game.Player("{" + more + cards + "}");
+		game.SignIn(user, "cMainPageList");
 		game.Host.Wait(1);
 	}
 

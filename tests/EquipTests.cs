@@ -22,8 +22,7 @@ public class EquipTests
 			+ "\"userItem\":{\"50\":20,\"51\":3},\"CuiLianCost\":{\"0\":30,\"1\":60},";
 		File.WriteAllText(login, File.ReadAllText(login).Replace("\"userItem\":{},", "").Replace("\"userEquip\":{},", equips)
 			.Replace("\"Level\":1,", "\"Level\":12,").Replace("\"YuanBao\":50,", "\"YuanBao\":" + yuanBao + ","));
-		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());
-		Assert.True(game.Run(() => game.Screen().Contains(until), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		game.SignIn(until);
 		game.Host.Wait(1);
 	}
 

@@ -12,9 +12,7 @@ public class GeneralTests
 	{
 		string login = File.ReadAllText(Path.Combine(game.Replies, "logIn.json"));
 		game.Reply("logIn", login.Substring(0, login.IndexOf("\"cards\"")) + "\"Talents\":{},\"userItem\":{\"9\":0}," + more + Cards + "}");
-		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());
-		game.Host.Wait(1);
-		Assert.True(game.Run(() => game.Screen().Contains("cMainPageList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		game.SignIn("cMainPageList");
 		game.Host.Wait(1);
 	}
 

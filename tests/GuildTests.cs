@@ -8,7 +8,7 @@ public class GuildTests
 	// Signs in as a level-20 member (chief, PLevel 1) of guild 7, or of no guild; edit changes the guild member first.
 	static void SignIn(TestGame game, Action<JsonObject> edit = null, bool inGuild = true)
 	{
-		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
+		JsonObject user = game.Player();
 		user["Level"] = 20;
 		user["UnionRewardFlag"] = 1;
 		user["Chagne_captain"] = 1;
@@ -32,10 +32,7 @@ public class GuildTests
 		{
 			user["Union"] = union;
 		}
-		game.Reply("logIn", user.ToJsonString());
-		Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")));
-		game.Host.Wait(1);
-		Assert.True(game.Run(() => game.Screen().Contains("MiddleBtnList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		game.SignIn(user, "MiddleBtnList");
 	}
 
 	static void OpenGuild(TestGame game)

@@ -9,15 +9,13 @@ public class GuildWarTests
 	// and held by another guild, and opens the guild home.
 	static void SignInToGuild(TestGame game, string warStage, string firstCity = "{\"ID\":1,\"ApplyNum\":2}")
 	{
-		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
+		JsonObject user = game.Player();
 		user["Level"] = 15;
 		user["Union"] = JsonNode.Parse("{\"ID\":501,\"Name\":\"GuildA\",\"Level\":3,\"Group\":1,\"Bomb\":2,\"TransStage\":1,\"UnionZiZhong\":150,"
 			+ "\"Citys\":{\"1\":" + firstCity + ",\"2\":{\"ID\":2,\"UnionID\":777,\"UnionName\":\"Enemy\",\"MyUnionRank\":1,\"ApplyNum\":3}}}");
 		game.Reply("logIn", user.ToJsonString());
 		game.Reply("UnionWar.WarStage", warStage);
-		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")));
-		game.Host.Wait(1);
-		Assert.True(game.Run(() => game.Screen().Contains("MainPageInfo/mid_botton_7"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		game.SignIn("MainPageInfo/mid_botton_7");
 		Assert.True(game.Run(() => game.Screen().Contains("Union/Home/btn_zhanzheng"), 3, "tap MainPageInfo/mid_botton_7"), game.Screen());
 	}
 

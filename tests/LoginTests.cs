@@ -49,8 +49,7 @@ public class LoginTests
 	{
 		string login = Path.Combine(game.Replies, "logIn.json");
 		File.WriteAllText(login, File.ReadAllText(login).Replace("\"Level\":12,", "\"Level\":3,\"EnableCDKey\":1,"));
-		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());
-		Assert.True(game.Run(() => game.Screen().Contains("MainPageInfo/ico_xitong"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		game.SignIn("MainPageInfo/ico_xitong");
 		Assert.True(game.Run(() => game.Screen().Contains("SettingPage"), 2, "tap MainPageInfo/ico_xitong"), game.Screen());
 	}
 
@@ -94,8 +93,7 @@ public class LoginTests
 			File.WriteAllText(login, File.ReadAllText(login).Replace("\"BossDayAward\":1", "\"BossDayAward\":0"));
 			game.Reply("award.getBossDayAward", "{\"result\":\"Succeed\",\"RewardID\":1,\"Rank\":5,\"Type\":1,\"Military\":0}");
 			game.Reply("PVPSeasonRank.PVPEveryDayRank", "{\"result\":\"Succeed\"}");
-			Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());
-			Assert.True(game.Run(() => game.Screen().Contains("CHA_KAN_PAI_MING"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+			game.SignIn("CHA_KAN_PAI_MING");
 			Assert.True(game.Run(() => game.Screen().Contains("DailyRankPVPPanel"), 5, "tap CHA_KAN_PAI_MING"), game.Screen());
 			Assert.Contains("Option=PVPSeasonRank Method=PVPEveryDayRank", File.ReadAllText(game.Log));
 		}

@@ -9,7 +9,7 @@ public class MainMenuTests
 	// Signs in as a level-30 player at the guide's step whose reply carries what the menu's screens read, with the replies those screens ask for.
 	static void SignIn(TestGame game, StringWriter errors, string until = "MiddleBtnList", GuidePage.GuideType guide = GuidePage.GuideType.EnterCottage)
 	{
-		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
+		JsonObject user = game.Player();
 		user["Level"] = 30;
 		user["CurGuideType"] = (int)guide;
 		user["Guide"] = JsonNode.Parse("{\"0\":1,\"1000\":1}");
@@ -32,9 +32,7 @@ public class MainMenuTests
 		game.Reply("arena", "{}");
 		game.Reply("userMessage.systemMessage", "{}");
 		Console.SetError(errors);
-		Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")));
-		game.Host.Wait(1);
-		Assert.True(game.Run(() => game.Screen().Contains(until), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		game.SignIn(until);
 	}
 
 	[Fact]

@@ -7,14 +7,12 @@ public class OverServerTests
 	// Signs in with contest 501 open (until ETime) and a contest config, then opens the contest from the main page icon.
 	static void OpenContest(TestGame game, string myPoint)
 	{
-		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
+		JsonObject user = game.Player();
 		user["Activity"] = JsonNode.Parse("{\"Notice\":{\"501\":{\"ID\":501,\"Descr\":\"NOTICE_501\",\"STime\":1699990000,\"ETime\":1700100000,\"Time\":\"11/14~11/16\"}},"
 			+ "\"Config\":{\"OverServerConfig\":{\"EndTime\":1700090000,\"ShowCards\":{\"1\":{\"1001\":0},\"2\":{\"2001\":0}},\"SpecialCards\":{\"1\":{\"1002\":2}}}}}");
 		game.Reply("logIn", user.ToJsonString());
 		game.Reply("PointRank.getMyPoint", myPoint);
-		Assert.True(game.Run(() => game.Screen().Contains("Deng_Lu")), game.Screen());
-		game.Host.Wait(1);
-		Assert.True(game.Run(() => game.Screen().Contains("HuoDong/OverServer/icon"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		game.SignIn("HuoDong/OverServer/icon");
 		Assert.True(game.Run(() => game.Screen().Contains("OverServer_MyPointFormat"), 5, "tap HuoDong/OverServer/icon"), game.Screen());
 	}
 

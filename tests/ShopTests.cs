@@ -7,7 +7,7 @@ public class ShopTests
 	// Signs in as a level-30 VIP 1 player with 1000 gold and 200 yuanbao, the given fields laid over the reply.
 	static void SignIn(TestGame game, string fields)
 	{
-		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
+		JsonObject user = game.Player();
 		user["Level"] = 30;
 		user["Vip"] = 1;
 		user["EnableVIP"] = 1;
@@ -15,15 +15,10 @@ public class ShopTests
 		user["Union"] = JsonNode.Parse("{\"ID\":0}");
 		user["buyGiftLess"] = new JsonObject();
 		user["Activity"] = JsonNode.Parse("{\"Notice\":{},\"Config\":{}}");
-		foreach (var pair in JsonNode.Parse(fields).AsObject())
-		{
-			user[pair.Key] = pair.Value.DeepClone();
-		}
+		TestGame.Lay(user, fields);
 		game.Reply("logIn", user.ToJsonString());
 		game.Reply("pumpingCard.getRecruitMsg", "{\"Message\":{}}");
-		Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")));
-		game.Host.Wait(1);
-		Assert.True(game.Run(() => game.Screen().Contains("MainPageInfo/ico_jiangli"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		game.SignIn("MainPageInfo/ico_jiangli");
 	}
 
 	[Fact]

@@ -13,16 +13,10 @@ public class SocialTests
 
 	static void SignIn(TestGame game, string more = "")
 	{
-		JsonObject user = JsonNode.Parse(File.ReadAllText(Path.Combine(game.Replies, "logIn.json"))).AsObject();
+		JsonObject user = game.Player();
 		user["Level"] = 20;
-		foreach (var pair in JsonNode.Parse("{" + more + "}").AsObject())
-		{
-			user[pair.Key] = pair.Value.DeepClone();
-		}
-		game.Reply("logIn", user.ToJsonString());
-		Assert.True(game.Run(() => game.Screen().Contains("LoadingUIMeths")));
-		game.Host.Wait(1);
-		Assert.True(game.Run(() => game.Screen().Contains("MiddleBtnList"), 5, "type account tester01", "type password secret01", "tap login"), game.Screen());
+		TestGame.Lay(user, "{" + more + "}");
+		game.SignIn(user, "MiddleBtnList");
 	}
 
 	static bool Sent(TestGame game, string request)

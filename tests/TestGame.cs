@@ -3,8 +3,11 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Linq;
 using System.Reflection;
+using System.Text.Json.Nodes;
 using System.Threading;
+using Xunit;
 
 // Starts the server stand-in on a free local port with a copy of tests/replies, and the Player's host pointed at it.
 public sealed class TestGame : IDisposable
@@ -96,6 +99,61 @@ public sealed class TestGame : IDisposable
 			Host.RunFrame();
 		}
 		return until();
+	}
+
+	// The shipped sign-in reply (tests/replies/logIn.json) with the given members laid over it.
+	public JsonObject Player(string members = "{}")
+	{
+		return Lay(JsonNode.Parse(File.ReadAllText(Path.Combine(Replies, "logIn.json"))).AsObject(), members);
+	}
+
+	public static JsonObject Lay(JsonObject user, string members)
+	{
+		foreach (var member in JsonNode.Parse(members).AsObject().ToList())
+		{
+			user[member.Key] = member.Value?.DeepClone();
+		}
+		return user;
+	}
+
+	// Signs in as tester01 with this sign-in reply, until the text shows.
+	public void SignIn(JsonObject user, string until)
+	{
+		Reply("logIn", user.ToJsonString());
+		SignIn(until);
+	}
+
+	// Waits for the login page, then signs in as tester01 (the logIn reply answers), until the text shows.
+	public void SignIn(string until)
+	{
+		Assert.True(Run(() => Has("Deng_Lu")), Screen());
+		Host.Wait(1);
+		Assert.True(Run(() => Has(until), 5, "type account tester01", "type password secret01", "tap login"), Screen());
+	}
+
+	public bool Has(string text)
+	{
+		return Screen().Contains(text);
+	}
+
+	// A control takes taps from the frame after it is made, so a few frames pass before the commands.
+	public void See(string text, float seconds = 3, params string[] commands)
+	{
+		if (commands.Length > 0)
+		{
+			Host.Wait(0.1f);
+		}
+		Assert.True(Run(() => Has(text), seconds, commands), Screen());
+	}
+
+	public int Count(string request)
+	{
+		return File.ReadAllLines(Log).Count(l => l.Contains(request));
+	}
+
+	public void Logged(string line)
+	{
+		Assert.True(File.ReadAllText(Log).Contains(line), File.ReadAllText(Log));
 	}
 
 	public string Said()
