@@ -192,16 +192,11 @@ public class CampaignTests
 		{
 			// Card 2, trained last time, stands at enemy level 2, which neither the items nor the yuanbao can pay.
 			SignIn(game, "{\"Level\":12,\"YuanBao\":25,\"userItem\":{\"49\":8},\"cards\":{\"1\":{\"ID\":1,\"OrgCardID\":1001,\"Exp\":100,\"UseStatus\":1},\"2\":{\"ID\":2,\"OrgCardID\":1002,\"UseStatus\":0,\"LiLianEnemyLevel\":2}}}", () =>
-			{
-				GameDataMng.GameInfo.LiLianConfig = new System.Collections.Generic.Dictionary<int, System.Collections.Generic.Dictionary<int, LiLianConfig>>
-				{
-					{ 0, new System.Collections.Generic.Dictionary<int, LiLianConfig> { { 1, new LiLianConfig { Cost = 3 } }, { 2, new LiLianConfig { Cost = 20 } } } },
-					{ 2, new System.Collections.Generic.Dictionary<int, LiLianConfig> { { 1, new LiLianConfig { Cost = 10 } }, { 2, new LiLianConfig { Cost = 100 } } } },
-				};
-				UserSetting.getCurUserSetting().SetInt(LiLianPage.PRE_LILIAN_CARD_TAG, 2);
-			});
+				UserSetting.getCurUserSetting().SetInt(LiLianPage.PRE_LILIAN_CARD_TAG, 2));
 			OpenTraining(game);
 			game.See("ItemCost \"LiLian_ItemCostFormat 10\"", 0);
+			game.See("Tip \"LiLian_YuanBaoNotEnough\"", 2, "tap LiLian");
+			Assert.Equal(0, game.Count("Method=LiLian"));
 			// Card 1 costs 3 items or 20 yuanbao: the item is chosen, and used without asking.
 			Assert.True(game.Run(() => game.Has("XUAN_ZE"), 2, "tap Select_WuJiang"), game.Screen());
 			Assert.True(game.Run(() => game.Has("EquipName \"CARD_1001(Lv2)\""), 2, "tap XUAN_ZE"), game.Screen());

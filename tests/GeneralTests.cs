@@ -11,7 +11,7 @@ public class GeneralTests
 	static void SignIn(TestGame game, string more = "")
 	{
 		string login = File.ReadAllText(Path.Combine(game.Replies, "logIn.json"));
-		game.Reply("logIn", login.Substring(0, login.IndexOf("\"cards\"")) + "\"Talents\":{},\"userItem\":{\"9\":0}," + more + Cards + "}");
+		game.Reply("logIn", login.Substring(0, login.IndexOf("\"cards\"")) + "\"userItem\":{\"9\":0}," + more + Cards + "}");
 		game.SignIn("cMainPageList");
 		game.Host.Wait(1);
 	}
@@ -64,14 +64,25 @@ public class GeneralTests
 	// Main card level 2 (Exp 100) takes cards 5, 2 and 4 (card 3 is locked). Each gives
 	// round((20 + 10 + Soul*2/(Grade+1)) / 2^0.25): 59, 36 and 39, so 134; two share the skill at 30% a level,
 	// so 60%; each costs floor(2^0.2 * (300 + 40) * 0.2) * 5 = 390 silver, 1170 for three.
-	static void PickAllMaterials(TestGame game)
+	static void PickAllMaterials(TestGame game, int gain = 134)
 	{
 		OpenMainCard(game);
 		Assert.True(game.Run(() => game.Screen().Contains("XunLianPage"), 2, "tap XUN_LIAN"), game.Screen());
 		Assert.True(game.Run(() => game.Screen().Contains("Select_WuJiang_Num 3"), 2, "tap QUAN_XUAN"), game.Screen());
-		Assert.Contains("KAPAI_XUNLIAN_INFO1 134", game.Screen());
-		Assert.Contains("KAPAI_XUNLIAN_INFO2 2 0 3 34", game.Screen());
+		Assert.Contains("KAPAI_XUNLIAN_INFO1 " + gain, game.Screen());
+		Assert.Contains("KAPAI_XUNLIAN_INFO2 2 0 3 " + (gain - 100), game.Screen());
 		Assert.Contains("KAPAI_XUNLIAN_INFO3 1 2 60", game.Screen());
+	}
+
+	[Fact]
+	public void TheTrainingTalentAddsItsPercentToThePredictedGain()
+	{
+		using (TestGame game = new TestGame())
+		{
+			// Talent 3 (the shipped TalentCaolian) at level 2 adds 20%: 134 * 1.2 = 161.
+			SignIn(game, "\"Talents\":{\"3\":2},");
+			PickAllMaterials(game, 161);
+		}
 	}
 
 	const string Discount = "\"Activity\":{\"Notice\":{\"4\":{\"ID\":4,\"STime\":1699990000,\"ETime\":1800000000}},"
