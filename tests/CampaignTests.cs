@@ -98,11 +98,6 @@ public class CampaignTests
 		Assert.True(game.Run(() => game.Has("ChuangGuan_SaoDangNCi 20"), 2, "tap ChuangGuan_SaoDang"), game.Screen());
 	}
 
-	static int Count(TestGame game, string request)
-	{
-		return File.ReadAllLines(game.Log).Count(l => l.Contains(request));
-	}
-
 	[Fact]
 	public void ASweepAddsUpEachRunUsesTheStaminaItemAndStopsWithoutStamina()
 	{
@@ -126,8 +121,8 @@ public class CampaignTests
 			// No stamina and no item left: the sweep stops with the game's message.
 			Assert.True(game.Run(() => game.Has("State \"jiTui_Num\""), 4), game.Screen());
 			game.See("Text \"ChuangGuan_SaoDang\"", 0);
-			Assert.Equal(1, Count(game, "Method=useItem"));
-			Assert.Equal(2, Count(game, "Method=userEnterCrossing"));
+			Assert.Equal(1, game.Count("Method=useItem"));
+			Assert.Equal(2, game.Count("Method=userEnterCrossing"));
 			game.Logged("Method=eventProcess params=[\"3\",\"EquipEvent\",\"\",\"0\",\"1\"]");
 			game.Logged("Method=eventProcess params=[\"3\",\"StrangerEvent\",\"Greeting\"]");
 		}
@@ -143,13 +138,13 @@ public class CampaignTests
 			Assert.True(game.Run(() => game.Has("ChuangGuan_ToLast"), 2, "tap JIN_RU"), game.Screen());
 			Assert.True(game.Run(() => game.Has("\"Zhan\""), 2, "tap QU_XIAO"), game.Screen());
 			Assert.True(game.Run(() => game.Has("EnergyLackTip"), 1, "tap Zhan"), game.Screen());
-			Assert.Equal(1, Count(game, "Method=getCrossingBossCount"));
+			Assert.Equal(1, game.Count("Method=getCrossingBossCount"));
 			Assert.True(game.Run(() => !game.Has("EnergyLackTip"), 1, "tap " + MLString.QUE_DING), game.Screen());
 
 			GameDataMng.UserInfo.Energy = 50;
 			game.Reply("userCrossing.getCrossingBossCount", "{\"result\":\"Succeed\",\"BossCount\":\"0\"}");
 			Assert.True(game.Run(() => game.Has("JinRi_TiaoZhan_Wan"), 2, "tap Zhan"), game.Screen());
-			Assert.Equal(0, Count(game, "Method=userEnterCrossing"));
+			Assert.Equal(0, game.Count("Method=userEnterCrossing"));
 
 			// Stage 3 stands at its boss: its sweep panel offers the fight, which plays and ends on the result.
 			game.Reply("userCrossing.userEnterCrossing", "{\"result\":\"Succeed\",\"Fighting\":{\"Win\":1,\"attackCards\":{\"1\":{\"UseStatus\":1,\"Site\":1,\"ID\":1,\"CID\":1001,\"Level\":1,\"Attack\":100,\"Defense\":80,\"HP\":500}},\"defenseCards\":{\"1\":{\"UseStatus\":1,\"Site\":1,\"ID\":11,\"CID\":1002,\"Level\":1,\"Attack\":100,\"Defense\":80,\"HP\":300}},\"round\":{\"0\":{\"RoundNow\":1,\"AID\":1,\"CSID\":0,\"DCards\":{\"1\":{\"DID\":11,\"Harm\":300,\"Hp\":0}}}},\"reward\":{\"Gold\":true,\"AddGold\":80}}}");
@@ -215,11 +210,11 @@ public class CampaignTests
 			game.Run(() => false, 0.2f, "tap LiLian_ItemUsedUp");
 			game.Reply("userCard.LiLian", "{\"result\":\"Succeed\",\"AddAttrType\":0,\"UserInfo\":{\"userItem\":{\"49\":2}}}");
 			Assert.True(game.Run(() => game.Has("LiLian_AutoCompletedTip"), 6, "tap LiLian_AutoStart"), game.Screen());
-			Assert.Equal(2, Count(game, "params=[\"1\",\"1\"]"));
+			Assert.Equal(2, game.Count("params=[\"1\",\"1\"]"));
 			game.See("CurLiLianShi \"LiLian_CurItemFormat 2\"", 0);
 			// The yuanbao that is left is asked for before it is spent.
 			Assert.True(game.Run(() => game.Has("UseYuanbao"), 1, "tap LiLian"), game.Screen());
-			Assert.True(game.Run(() => Count(game, "params=[\"1\",\"2\"]") == 1, 2, "tap " + MLString.QUE_DING), File.ReadAllText(game.Log));
+			Assert.True(game.Run(() => game.Count("params=[\"1\",\"2\"]") == 1, 2, "tap " + MLString.QUE_DING), File.ReadAllText(game.Log));
 		}
 	}
 
@@ -238,8 +233,8 @@ public class CampaignTests
 			game.Host.Wait(1);
 			// Back home, the daily reward is taken: the season dialog follows.
 			Assert.True(game.Run(() => game.Has("contentText \"SAI_JI_PAI_MING_CHA_KAN 7\""), 3, "tap FAN_HUI"), game.Screen());
-			Assert.Equal(1, Count(game, "Method=getBossDayAward"));
-			Assert.Equal(1, Count(game, "Method=getBossSeasonAward"));
+			Assert.Equal(1, game.Count("Method=getBossDayAward"));
+			Assert.Equal(1, game.Count("Method=getBossSeasonAward"));
 		}
 	}
 }
