@@ -86,6 +86,7 @@ namespace Activity
 				// Rebuilds the backing dictionary with keys ordered by ascending MaxShowTime, so
 				// enumeration follows that order; a null value throws before the old entries are
 				// cleared.
+				value = new Dictionary<int, ZhanyiPVP>(value);
 				List<int> keys = new List<int>(value.Keys);
 				keys.Sort((index1, index2) => {
 					// Subtraction compare can overflow for values far apart in sign; fine for
