@@ -219,7 +219,7 @@ public class GoblinButton : ControlBase
 
         // Once a long press has fired, the normal click callback is suppressed until the timer
         // resets.
-        if (lpTimer > LongPressTime)
+        if (LongPressCallback != null && lpTimer > LongPressTime)
             return;
 
         // The click sound plays only on whenToInvoke, so repeated callbacks stay silent.
