@@ -55,11 +55,12 @@ public class GoblinButton2 : UIButton
     }
 
     /// <summary>
-    /// Unlike GoblinButton, the state is not stored in m_ctrlState, so controlState here keeps its
-    /// default value.
+    /// Like GoblinButton, the state is stored in m_ctrlState, so controlState here reports the
+    /// current state.
     /// </summary>
     public override void SetControlState(UIButton.CONTROL_STATE s)
     {
+        m_ctrlState = s;
         GB_CELL_INFO ci = goblin.M_GBInfo.Cells[cellId];
         int index = 0;
         // A state missing from AnimFrames falls back to frame 0; the UIButton enum value is used
