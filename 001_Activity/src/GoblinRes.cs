@@ -421,7 +421,10 @@ public class GoblinRes
     private static int GetTexMemUse(Texture2D tex)
     {
         // Example: a 256x256 ARGB32 texture is 256*256*32/8 = 262144 bytes.
-        return tex.width * tex.height * sTxtFmtBppTbl[(int)tex.format] / 8;
+        int fmt = (int)tex.format;
+        if (fmt < 0 || fmt >= sTxtFmtBppTbl.Length)
+            return 0;
+        return tex.width * tex.height * sTxtFmtBppTbl[fmt] / 8;
     }
 
     /// <summary>
