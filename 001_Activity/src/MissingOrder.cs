@@ -139,8 +139,15 @@ public class MissingOrder
                 // Blank lines are skipped.
                 if (!string.IsNullOrEmpty(line))
                 {
-                    MissingOrder order = ParseData(line);
-                    order.AddToList();
+                    try
+                    {
+                        MissingOrder order = ParseData(line);
+                        order.AddToList();
+                    }
+                    catch (System.Exception e)
+                    {
+                        MyDebug.LogError("skip line: " + e.Message);
+                    }
                 }
                 line = reader.ReadLine();
             }
