@@ -34,6 +34,9 @@ public class OneCardInfo
 			// Changing the template drops the cached row and growth rates so they are recomputed.
 			_orgCardId = value;
 			_orgAttr = null;
+			_baseCard = null;
+			_skillInfo1 = null;
+			_skillInfo2 = null;
 			attackGrowUp = 0f;
 			defenceGroupUp = 0f;
 			hpGrowUp = 0f;
