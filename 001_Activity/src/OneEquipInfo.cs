@@ -38,9 +38,9 @@ public class OneEquipInfo
         XiLianExp = equipInfo.XiLianExp;
 
         PotentialCost = equipInfo.PotentialCost;
-        PotentialAdd = equipInfo.PotentialAdd;
+        PotentialAdd = equipInfo._potentialAdd;
         FlawCost = equipInfo.FlawCost;
-        FlawAdd = equipInfo.FlawAdd;
+        FlawAdd = equipInfo._flawAdd;
 
         // This reads the backing field, not the property. The property getter adds the base value
         // and level growth, so copying through it would count them twice on the copy.
@@ -52,6 +52,7 @@ public class OneEquipInfo
         IdentifyNum = equipInfo.IdentifyNum;
         CuiLianNum = equipInfo.CuiLianNum;
         AttributeAdd = equipInfo.AttributeAdd;
+        Locked = equipInfo.Locked;
     }
     /// <summary> 装备ID，通过ID取得装备属性信息 </summary>
     public int ID;
