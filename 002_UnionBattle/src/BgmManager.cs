@@ -15,7 +15,7 @@ public class BgmManager
 	public static void SetEnable(bool b)
 	{
 		UserPrefsSetting.EnableBGM = b;
-		if(b) StartPlay(true);
+		if(b) { if(nowAudio == null) StartPlay(true); }
 		else StopPlay(true);
 	}
 
@@ -80,8 +80,8 @@ public class BgmManager
 			nowAudio  = BGMObj.AddComponent<AudioSource>();
 			nowAudio.playOnAwake = false;
 			// Starts silent; the fade-in raises the volume to 0.3 over 2 seconds, and with fade
-			// false the track stays at volume 0.
-			nowAudio.volume = 0f;
+			// false the track starts at volume 0.3.
+			nowAudio.volume = fade ? 0f : 0.3f;
 			// Both distances at float.MaxValue keep the volume constant however far the camera is.
 			nowAudio.minDistance = float.MaxValue;
 			nowAudio.maxDistance = float.MaxValue;
