@@ -208,6 +208,9 @@ public class BossTests
 			game.See("Rank \"BigBoss_ResultFormat 9002\"");
 			game.See("Detail \"[img(DaoJu/YinLiang:0,4.49,0.45,0.45)]x300   [img(BigBoss/ico_baowu:0,7.41,0.5,0.55)]x2\"");
 			game.See("AtkCntText \"BigBoss_Result_AttackNumFormat 9\"");
+			// The rules open over the result, and the title button brings the result back.
+			game.See("BigBossHelpPanel", 2, "tap QIU_ZHU");
+			game.See("BigBossResultPanel", 2, "tap QIU_ZHU");
 		}
 	}
 

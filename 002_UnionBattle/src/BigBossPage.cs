@@ -22,6 +22,7 @@ public class BigBossPage : PageBase
     private BigBossHelpPanel helpPanel;
 
     private PanelType lastPanel;
+    private BigBossResultPanel.ResultConfig lastResult;
 
     public override int BG_Top_Y { get { return MAIN_TOP; } }
     public override string BG_Name { get { return "BigBoss/bg"; } }
@@ -71,7 +72,7 @@ public class BigBossPage : PageBase
                     }));
                 }
                 else
-                    SwitchPanel(lastPanel);
+                    SwitchPanel(lastPanel, lastResult);
             }
             else
             {
@@ -110,7 +111,7 @@ public class BigBossPage : PageBase
 
             case PanelType.Result:
                 lastPanel = panelType;
-                resultInfo = (BigBossResultPanel.ResultConfig)param[0];
+                resultInfo = lastResult = (BigBossResultPanel.ResultConfig)param[0];
                 MyPanelBase.CreatePanel<BigBossResultPanel>(CreateRootObj().transform, Vector3.zero).Init(resultInfo);
                 break;
 
