@@ -114,12 +114,12 @@ class BigBossPreparePanel : PageBase
         {
             int time = GameDataMng.UserInfo.BigBossSessionInfo.StartCountdown;
             // A negative first countdown means it has passed, so the second is used. If that has
-            // passed too, adding 86400 gives the time to tomorrow's session; for example, -3600
-            // becomes 82800.
+            // passed too, adding 86400 to the first countdown gives the time to tomorrow's first
+            // session; for example, -3600 becomes 82800.
             if (time < 0)
             {
                 time = GameDataMng.UserInfo.BigBossSessionInfo.StartCountdown2;
-                time = time >= 0 ? time : time + 86400;
+                time = time >= 0 ? time : GameDataMng.UserInfo.BigBossSessionInfo.StartCountdown + 86400;
             }               
             prepareTime.Text = timeColor + ChangeTimeForm.SetTimeInfo(time);
         }
