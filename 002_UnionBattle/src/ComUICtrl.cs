@@ -2388,9 +2388,9 @@ public class ComUICtrl
 
     public static void SaveArray(string userKey, int[] array)
     {
-        // Null and empty arrays are not written, so clearing a list leaves the last saved value in
-        // place.
-        if (array == null || array.Length == 0)
+        // A null array is not written, so the last saved value stays in place. An empty array is
+        // written as "[]".
+        if (array == null)
         {
             return;
         }
