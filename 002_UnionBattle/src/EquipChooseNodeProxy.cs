@@ -38,13 +38,15 @@ public class EquipChooseNodeProxy : EquipNodeProxyBase
         if (imp == null)
         {
             EquipChooseNode item = EquipChooseNode.CreateItem(equipInfo, chooseAct, null);
-            // The hint text is set only on a newly created node; a node that is reused keeps the
-            // hint it already had.
-            item.ExtraText = extraText;
             imp = item;
             imp.Index = -1;
 
         }
+
+        // The hint text is applied to every bound node, whether newly created or reused.
+        EquipChooseNode chooseNode = imp as EquipChooseNode;
+        if (chooseNode != null)
+            chooseNode.ExtraText = extraText;
 
         proxy.SetImplement(imp);
 
