@@ -4,8 +4,8 @@ using LitJson;
 using UnityEngine;
 
 /// <summary>
-/// Login helper for an Android SDK. Each login gets an index number, and a logout causes the next
-/// login reply to be dropped.
+/// Login helper for an Android SDK. Each login gets an index number, and a logout causes the reply
+/// to a login started before it to be dropped.
 /// </summary>
 public class FHLenovoPlatformHelper : PlatformHelper
 {
@@ -34,7 +34,8 @@ public class FHLenovoPlatformHelper : PlatformHelper
     {
         MyDebug.Log("FHLenovoPlatformHelper.OnLogout");
         disableList.Add(_index);
-        // This flag makes the next login callback return early instead of entering the game.
+        // The list makes the callback of a login started before this logout return early instead of
+        // entering the game.
         _logout = true;
         // Outside a game session there is nothing to reset, so only the flag is set.
         if (MainMenuMeths.Inst != null && MainMenuMeths.IsInGame)
@@ -65,8 +66,8 @@ public class FHLenovoPlatformHelper : PlatformHelper
 
     private void OnLoginCallback(JsonData token, int index)
     {
-        // Only one reply is dropped per logout, because the flag clears itself here.
-        if (_logout)
+        // Replies to any login started before a logout are dropped.
+        if (disableList.Contains(index))
         {
             _logout = false;
             MyDebug.Log("Account logout");
