@@ -118,7 +118,7 @@ class GongGaoMarqueeEffect : MarqueeEffect<GongGaoMarqueeItem>
     {
         string result = string.Empty;
         // Only the head of the queue is examined; a head notice of another guild with a type other
-        // than 1 or 2 is left in place and the default tips are used.
+        // than 1 or 2 is dropped and the default tips are used.
         if (GameDataMng.UserInfo.SysNoticeList != null && GameDataMng.UserInfo.SysNoticeList.Count > 0)//作为系统消息处理
         {
             GongGaoMsg item = GameDataMng.UserInfo.SysNoticeList[0];
@@ -142,6 +142,10 @@ class GongGaoMarqueeEffect : MarqueeEffect<GongGaoMarqueeItem>
                 GameDataMng.UserInfo.RemoveOneMsg(0);
                 result = item.Text;
                 _showRate = 130;
+            }
+            else
+            {
+                GameDataMng.UserInfo.RemoveOneMsg(0);
             }
         }
         if (string.IsNullOrEmpty(result) && GameDataMng.GameInfo.NoticeTips != null)
