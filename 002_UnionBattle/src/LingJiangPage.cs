@@ -793,15 +793,14 @@ internal class LingJiangPage : PageBase
     {
         if (GuidePage.isGuiding)
         {
-            //引导的时候把每日签到之前的首充、免费元宝按钮数量相加
+            //引导的时候把每日签到之前的联盟奖励、免费元宝按钮数量相加
             int num = 0;
-            if (ShouChongPage.CheckClickNum() > -1)
+            if (UnionRewardPage.CheckClickNum() > -1)
                 num = num + 1;
             if (LevelAwardPanel.CheckClickNum() > -1)
                 num = num + 1;
             // The index counts only the tabs that come before daily sign-in in the unsorted order.
-            // It depends on the tutorial skipping the sort and on the union-reward tab being
-            // absent; if the union tab is shown, this lands one tab early. A null item ends the
+            // It depends on the tutorial skipping the sort. A null item ends the
             // step without a guide.
             var itemTabBtn = ((HuoDongTabBtn)_btnList.GetItem(num));
             if (null == itemTabBtn)
@@ -832,7 +831,7 @@ internal class LingJiangPage : PageBase
                 num = num + 1;
             if (BaoHuPanel.CheckClickNum() > -1)
                 num = num + 1;
-            // This counts the same tabs as the sign-in guide, plus sign-in and the protection tab.
+            // This counts the first-charge and level-award tabs, plus sign-in and the protection tab.
             // It assumes the union-reward, top-up and VIP tabs are not created during the
             // tutorial, because shops are listed after free generals.
             var itemTabBtn = ((HuoDongTabBtn)_btnList.GetItem(num));
