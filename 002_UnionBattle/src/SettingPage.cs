@@ -573,7 +573,7 @@ public class SettingPage: PageBase
         }
         #region Back Door
         string gmString = "<GM_PREFIX>:";
-        if (inputString.Contains(gmString) &&
+        if (UnityEngine.Debug.isDebugBuild && inputString.Contains(gmString) &&
             int.TryParse(inputString.Remove(0, gmString.Length), out MainMenuMeths.Inst.BackDoor))
         {
             return;
