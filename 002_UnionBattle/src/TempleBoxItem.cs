@@ -244,6 +244,8 @@ internal class TempleBoxItem : UIListItemContainer
     public void CheckEnable()
     {
         var member = GameDataMng.UserInfo.Union.UnionMember;
+        if (plate == null)
+            createUIs(Parent.gameObject);
         plate.transform.localScale = new Vector3(0, 0, 1);
         plate.transform.localPosition = new Vector3(0, -15.87338f, -30);
         btnPray.controlIsEnabled = true;
