@@ -220,7 +220,7 @@ public class UIListPager : MonoBehaviour
         int endIndex = curPageNo * itemNumOfPage;
         int count = 0;
         scrollList.ScrollListTo(0);
-        for (int i = startIndex; i < totalItem && i < endIndex; i++)
+        for (int i = startIndex; i >= 0 && i < totalItem && i < endIndex; i++)
         {
             int itemIndex = i - startIndex;
             initItem(items[itemIndex], i);
