@@ -359,6 +359,8 @@ namespace UnionBattle
         /// </summary>
         private int compareEnemy(UnionEnemyItem.EnemyInfo enemy1, UnionEnemyItem.EnemyInfo enemy2)
         {
+            if (enemy1.Name.Equals(signUpInfo.OpponentName) && enemy2.Name.Equals(signUpInfo.OpponentName))
+                return 0;
             if (enemy1.Name.Equals(signUpInfo.OpponentName))
                 return -1;
             else if (enemy2.Name.Equals(signUpInfo.OpponentName))
