@@ -52,6 +52,10 @@ namespace UnionBattle
 
             checkBtn = ComUICtrl.CreateTexButton(bgCell.gameObject, new Vector3(14.5f, 0, -1), () =>
             {
+                if (cityInfo == null)
+                {
+                    return;
+                }
                 WebRequestHelper.GetCityApplyInfo(
                     (JsonData msg) =>
                     {
@@ -71,6 +75,10 @@ namespace UnionBattle
             {
                 // These checks only run on the client. The server can still refuse, as handled in
                 // Apply and Cancel.
+                if (cityInfo == null)
+                {
+                    return;
+                }
                 if (cityInfo.IsConquered())
                 {
                     ComUICtrl.CreatePopTip(MLString.UnionBattle_Apply_HasConquered);
@@ -100,7 +108,7 @@ namespace UnionBattle
 
         /// <summary>
         /// Call after Start2, since it writes to controls created there. Null clears the row and
-        /// greys its button.
+        /// greys its buttons.
         /// </summary>
         public void SetInfo(UnionCityInfo cityInfo)
         {
@@ -110,11 +118,13 @@ namespace UnionBattle
                 cityName.Text = string.Empty;
                 applyNum.Text = string.Empty;
                 applyBtn.SetGray();
+                checkBtn.SetGray();
             }
             else
             {
                 cityName.Text = cityInfo.CityName;
                 applyNum.Text = cityInfo.ApplyNum.ToString();
+                checkBtn.SetCommon();
                 if (cityInfo.IsConquered())
                 {
                     applyBtn.Text = MLString.UnionBattle_Apply_HasConquered;
@@ -160,9 +170,9 @@ namespace UnionBattle
                 if(item != null)
                 {
                     UnionCityInfo city;
-                    // A city missing from Citys gives null and clears that row. item.cityInfo must
-                    // be non-null here, or the lookup throws.
-                    GameDataMng.UserInfo.Union.Citys.TryGetValue(item.cityInfo.ID, out city);
+                    // A city missing from Citys gives null and clears that row. CityID keeps the
+                    // last known ID, so a cleared row is still looked up.
+                    GameDataMng.UserInfo.Union.Citys.TryGetValue(item.CityID, out city);
                     item.SetInfo(city);
                 }
             }
@@ -191,7 +201,7 @@ namespace UnionBattle
                 if (item != null)
                 {
                     UnionCityInfo city;
-                    GameDataMng.UserInfo.Union.Citys.TryGetValue(item.cityInfo.ID, out city);
+                    GameDataMng.UserInfo.Union.Citys.TryGetValue(item.CityID, out city);
                     item.SetInfo(city);
                 }
             }
