@@ -536,10 +536,14 @@ class UnionBossBattlePanel :PageBase
             InfoDelay = 3;
             WebRequestHelper.UnionBossGetAttackInfo((msg) =>
             {
-                // Init replaces battleInfo with the fresh object, so queued Message entries from
-                // the previous object are not carried over, and the cooldown and BossLevelTime
-                // come from the new poll.
-                Init(GameDataMng.JsonToObject<UnionBossBattleInfo>(msg));
+                // Init replaces battleInfo with the fresh object. Queued Message entries from the
+                // previous object are carried over, and only hits below the shown HP are added.
+                // The cooldown and BossLevelTime come from the new poll.
+                var fresh = GameDataMng.JsonToObject<UnionBossBattleInfo>(msg);
+                battleInfo.Message = fresh.Message.Where(item => item.Key < hpLeft).ToDictionary(item => item.Key, item => item.Value);
+                fresh.Message.Clear();
+                fresh.Message = battleInfo.Message;
+                Init(fresh);
             }, GameDataMng.UserInfo.Union.ID).bForceWait = false;
         }
     }
