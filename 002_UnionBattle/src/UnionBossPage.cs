@@ -58,6 +58,7 @@ public class UnionBossPage : PageBase
     }
 
     private UnionBossHelpPanel helpPanel;
+    private object[] lastParam = new object[0];
     #endregion
 
     /// <summary>
@@ -112,7 +113,7 @@ public class UnionBossPage : PageBase
                 }
                 else
                 {
-                    SwitchPanel(lastPanel);
+                    SwitchPanel(lastPanel, lastParam);
                 }
             }
             else SwitchPanel(PanelType.Rule);
@@ -154,6 +155,7 @@ public class UnionBossPage : PageBase
                 break;
             case PanelType.Result:   //战斗结果
                 lastPanel=panelType;
+                lastParam = param;
                 var arg = (UnionBossResultPanel.ResultConfig) param[0];
                 MyPanelBase.CreatePanel<UnionBossResultPanel>(CreateRootObj().transform, Vector3.zero)
                     .Init(arg);
