@@ -81,6 +81,7 @@ public class UnionBossPreparePanel : PageBase
             {
                 // Checked against the local count before any request; summoning needs at least
                 // HunshiCost1, so holding exactly the cost is enough.
+                if (GameDataMng.GameInfo.UnionBossGameInfo == null) return;
                 if (unionbossinfos.Hunshi1 < GameDataMng.GameInfo.UnionBossGameInfo.HunshiCost1)
                 {
                     ComUICtrl.CreatePopTip(MLString.LackHunShi);
@@ -102,6 +103,7 @@ public class UnionBossPreparePanel : PageBase
             if (plevel != 20)
             {
                 // Same rule as the ordinary button, using the senior stock and HunshiCost2.
+                if (GameDataMng.GameInfo.UnionBossGameInfo == null) return;
                 if (unionbossinfos.Hunshi2 < GameDataMng.GameInfo.UnionBossGameInfo.HunshiCost2)
                 {
                     ComUICtrl.CreatePopTip(MLString.LackSeniorHunShi);
@@ -122,7 +124,7 @@ public class UnionBossPreparePanel : PageBase
         SpriteText useHunshiText2 = ComUICtrl.CreatText(button2.gameObject, new Vector3(2.0303f, -29.1422f, -1f), "use_seniorhunshi",
                                                             string.Empty, Color.magenta, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 49f, 0f, true);
         // Cost labels stay empty when the boss config has not loaded. The click handlers read the
-        // same config without this check.
+        // same config and do nothing while it is missing.
         if (GameDataMng.GameInfo.UnionBossGameInfo != null)
         {
             useHunshiText1.Text = string.Format(MLString.UseHunShi, GameDataMng.GameInfo.UnionBossGameInfo.HunshiCost1);
