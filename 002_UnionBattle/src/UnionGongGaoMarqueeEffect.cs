@@ -98,6 +98,7 @@ class UnionGongGaoMarqueeEffect : MarqueeEffect<UnionGongGaoMarqueeItem>
                         if (Notices.Count == 3)
                         {
                             Notices = new List<UnionGongGaoItem>(info.Notice.Values);
+                            Notices.Sort((x, y) => x.Time.CompareTo(y.Time));
                         }
                         else
                         {
