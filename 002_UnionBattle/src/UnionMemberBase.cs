@@ -96,12 +96,13 @@ internal class UnionMemberBase : IUIListEffectItem
         // "junxian_" texture.
         this.postIcon.SetCellTexture("Union/Home/junxian_" + member.PLevel, 0, 0, 0.5f);
         this.card.Init(member.MainCard, true, false, false);
-        // The blink background is made once per row with the first member's Vip and is not rebuilt
-        // when the row is reused.
-        if (null == mNameBlinkObj)
+        // The blink background is rebuilt on each fill so it follows the current member's Vip
+        // and name width when the row is reused.
+        if (null != mNameBlinkObj)
         {
-            mNameBlinkObj = ComUICtrl.createTextBlinkBg(name.gameObject, new Vector3(name.boundary.x/2, 0 , 0), member.Vip);
+            UnityEngine.Object.Destroy(mNameBlinkObj);
         }
+        mNameBlinkObj = ComUICtrl.createTextBlinkBg(name.gameObject, new Vector3(name.boundary.x/2, 0 , 0), member.Vip);
     }
 
     protected virtual void btnCallback()
