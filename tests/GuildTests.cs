@@ -101,7 +101,9 @@ public class GuildTests
 		using (TestGame game = new TestGame())
 		{
 			game.Reply("Union.ResetUnionMap", "{\"result\":\"Succeed\"}");
-			game.Reply("Union.ReUnionMap", "{\"result\":\"Succeed\"}");
+			// The reroll takes mission 2 away and brings mission 5 on map 1.
+			game.Reply("Union.ReUnionMap", "{\"result\":\"Succeed\",\"UserInfo\":{\"Union\":{\"UnionMember\":{\"IdioMission\":{\"2\":null,"
+				+ "\"5\":{\"ID\":5,\"MapID\":1,\"Complete\":0,\"Flag\":0}}}}}}");
 			SignIn(game);
 			OpenGuild(game);
 			Assert.True(game.Run(() => game.Screen().Contains("UnionRemission_Times 2"), 3, "tap Union/Home/btn_neizheng"), game.Screen());
@@ -113,6 +115,7 @@ public class GuildTests
 			Assert.Equal(1, screen.Split("Text \"UnionMission_Ereward\"").Length - 1);
 			Assert.True(game.Run(() => game.Screen().Contains("UnionRemission_Success2"), 3, "tap JunShiZhuYan/tiao_1", "tap 确定"), game.Screen());
 			Assert.Contains("Option=Union Method=ReUnionMap params=[\"7\"]", Log(game));
+			Assert.True(game.Run(() => !game.Screen().Contains("MISSION_2")), game.Screen());
 		}
 	}
 

@@ -111,7 +111,7 @@ internal class UnionMissionPage : UnionPageBase
                         }
                         // This runs after both success and failure, so the counters and the button
                         // state always reflect the latest server data.
-                        resetFixedUIs();
+                        FillUIs();
                     });
                 }
             }
