@@ -77,7 +77,7 @@ public class VisualBossLabelPanel : PageBase
         }
 
         // The description is split on the full-width comma. Lines 0 and 1 of the result are shown,
-        // so the text needs at least one such comma outside English.
+        // and the second line stays empty when the text has no such comma.
         var descs = wuxingDesc.Split('，');
 
         // English builds never create these two labels, and Update checks the language again
@@ -86,7 +86,7 @@ public class VisualBossLabelPanel : PageBase
         {
             VisualBossInfos = ComUICtrl.CreatText(base.gameObject, new Vector3(53.00f, 56.57f, -1f), "VisualBossInfos", descs[0],
                 Color.yellow, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 5);
-            VisualBossInfos1 = ComUICtrl.CreatText(base.gameObject, new Vector3(41.8f, 42.35f, -1f), "VisualBossInfos1", descs[1],
+            VisualBossInfos1 = ComUICtrl.CreatText(base.gameObject, new Vector3(41.8f, 42.35f, -1f), "VisualBossInfos1", descs.Length > 1 ? descs[1] : string.Empty,
                 Color.yellow, FontSize.SML, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 5);
             VisualBossInfos.transform.localScale = new Vector3(1.1f, 1.1f, 1);
             VisualBossInfos1.transform.localScale = new Vector3(1.1f, 1.1f, 1);
