@@ -155,11 +155,12 @@ class WordsSetActivity : PageBase
             guang.transform.localScale = new Vector3(0.5f, 0.5f, 1f);
             _exit = true;
         }
-        if (GameDataMng.UserInfo.WordsNum != 0) iTween.PunchScale(guang.gameObject, iTween.Hash("x", 1, "y", 1, "time", 1, "onComplete", "DestroyObj", "onCompleteTarget", gameObject, "onCompleteParams", guang.gameObject));
+        if (GameDataMng.UserInfo.WordsNum != 0 && guang != null && guang.GetComponent<iTween>() == null) iTween.PunchScale(guang.gameObject, iTween.Hash("x", 1, "y", 1, "time", 1, "onComplete", "DestroyObj", "onCompleteTarget", gameObject, "onCompleteParams", guang.gameObject));
         // The glow is removed once WordsNum drops to 0, which allows it to be created again later.
         if (GameDataMng.UserInfo.WordsNum == 0 && _exit)
         {
-            GameObject.Destroy(guang.gameObject); _exit = false;
+            if (guang != null) GameObject.Destroy(guang.gameObject);
+            _exit = false;
         }
 
         if (Timer != null && _noticeInfo != null)
