@@ -172,7 +172,10 @@ public class WuHunSchoolPage : PageBase
                             {
                                 SkillType_Level[i] = item.Value.level;
                             }
-                            WuHunLevel[i].Text = string.Format(WuHunAttributeLevel[i], "Lv" + item.Value.level);
+                            if (WuHunLevel[i] != null)
+                            {
+                                WuHunLevel[i].Text = string.Format(WuHunAttributeLevel[i], "Lv" + item.Value.level);
+                            }
                         }
                     }
                 }
