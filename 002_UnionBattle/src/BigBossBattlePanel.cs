@@ -480,9 +480,14 @@ class BigBossBattlePanel : PageBase
         {
             InfoDelay = 3;
             // Polls every 3 seconds without forcing a wait; each reply replaces battleInfo and
-            // resets hpLeft and hpAll through Init, so queued messages come from the latest reply.
+            // resets hpLeft and hpAll through Init. Queued messages are carried over, and only hits
+            // below the shown HP are added from the reply.
             WebRequestHelper.BigBossGetAttackInfo(msg => {
-                Init(GameDataMng.JsonToObject<BigBossBattleInfo>(msg));
+                var fresh = GameDataMng.JsonToObject<BigBossBattleInfo>(msg);
+                battleInfo.Message = fresh.Message.Where(item => item.Key < hpLeft).ToDictionary(item => item.Key, item => item.Value);
+                fresh.Message.Clear();
+                fresh.Message = battleInfo.Message;
+                Init(fresh);
             }).bForceWait = false;
         }
     }
