@@ -398,9 +398,15 @@ internal class VisualBossBattlePanel : PageBase
         if (InfoDelay < 0)
         {
             InfoDelay = 3f;
+            // Queued messages are carried over, and only hits below the shown HP are added from
+            // the reply.
             WebRequestHelper.VisualBossGetAttackInfo((JsonData msg) =>
               {
-                  Init(GameDataMng.JsonToObject<VisualBossBattleInfo>(msg));
+                  var fresh = GameDataMng.JsonToObject<VisualBossBattleInfo>(msg);
+                  battleInfo.Message = fresh.Message.Where(item => item.Key < hpLeft).ToDictionary(item => item.Key, item => item.Value);
+                  fresh.Message.Clear();
+                  fresh.Message = battleInfo.Message;
+                  Init(fresh);
               }).bForceWait = false;
         }
     }
