@@ -21,6 +21,7 @@ public class VisualBossPage : PageBase
     private GameObject root;
 
     PanelType lastPanel;
+    VisualBossResultPanel.ResultConfig lastResult;
 
     SpriteText YLD_PageTip;
 
@@ -101,7 +102,7 @@ public class VisualBossPage : PageBase
                     }
                     else
                     {
-                        SwitchPanel(lastPanel);
+                        SwitchPanel(lastPanel, lastResult);
                     }
                 }
                 else 
@@ -146,7 +147,7 @@ public class VisualBossPage : PageBase
                 break;
             case PanelType.Result:
                 lastPanel = panelType;
-                resultInfo = (VisualBossResultPanel.ResultConfig)param[0];
+                resultInfo = lastResult = (VisualBossResultPanel.ResultConfig)param[0];
                 MyPanelBase.CreatePanel<VisualBossResultPanel>(CreateRootObj().transform, Vector3.zero).Init(resultInfo);
                 TopTipChange(MLString.VisualBossText, MainMenuMeths.Inst.SetBtnMainNeiZheng);
                 break;
