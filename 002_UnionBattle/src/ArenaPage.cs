@@ -86,7 +86,7 @@ public class ArenaPage : PageBase
 
     void Fight(JsonData msg)
     {
-        BattleInfo battleInfo = GameDataMng.JsonToObject<BattleInfo>(msg["Fighting"] as JsonData);
+        BattleInfo battleInfo = GameDataMng.JsonToObject<BattleInfo>(msg["Fighting"]);
         CreatePage<BattlePage>(true).init(battleInfo, LoadRivals, FightFromType.Arena);
     }
 

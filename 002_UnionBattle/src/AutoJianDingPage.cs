@@ -317,7 +317,7 @@ class AutoJianDingPage : PageBase
                         return false;
                     break;
                 case 2:                                         //兵种
-                    if (!yuan.Params.ContainsValue((int)GameDataMng.GameInfo.CardArm[cardInfo.ArmsID].AID))
+                    if (!yuan.Params.ContainsValue(GameDataMng.GameInfo.CardArm[cardInfo.ArmsID].AID))
                         return false;
                     break;
                 case 3:                                         //阵营

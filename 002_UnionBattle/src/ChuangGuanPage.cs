@@ -93,7 +93,7 @@ public class ChuangGuanPage : PageBase
         int stageID = UserSetting.getCurUserSetting().GetInt("PastStageID", 0, GameDataMng.GameInfo.Version);
         WebRequestHelper.ChuangGuang(stageID, msg =>
         {
-            BattleInfo battleInfo = GameDataMng.JsonToObject<BattleInfo>(msg["Fighting"] as JsonData);
+            BattleInfo battleInfo = GameDataMng.JsonToObject<BattleInfo>(msg["Fighting"]);
             CreatePage<BattlePage>(true).init(battleInfo, UpdateSnappedItem, FightFromType.ChuangGuanBoss);
         });
     }

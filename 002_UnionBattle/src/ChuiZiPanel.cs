@@ -61,8 +61,8 @@ class ChuiZiPanel : MyPanelBase
         bai.transform.localScale = new Vector3(0.7086737f, 0.3555409f, 1);
         // Values grow linearly from level 1: Pro 10, ProGrowth 5, level 3 gives 10 + 2 * 5 = 20;
         // the same rule applies to Effect.
-        int pro = skill.Pro + ((int)equipInfo.SkillLevel - 1) * skill.ProGrowth;
-        int effect = skill.Effect + ((int)equipInfo.SkillLevel - 1) * skill.EffectGrowth;
+        int pro = skill.Pro + (equipInfo.SkillLevel - 1) * skill.ProGrowth;
+        int effect = skill.Effect + (equipInfo.SkillLevel - 1) * skill.EffectGrowth;
         ComUICtrl.CreatText(kuang.gameObject, new Vector3(0, -13f, -1), "Descr", string.Format(skill.Descr, pro, effect), Color.white, FontSize.None, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Left, 80f);
         // EndAct runs only after the blink is tapped, and before the panel destroys itself.
         ComUICtrl.CreateBlink(gameObject, () =>

@@ -479,7 +479,7 @@ public class ComUICtrl
         gb.transform.localPosition = new Vector3(0, 0);
         textField.renderer.material.mainTexture = LPK_Manager.TryLoadExtTex("comm/TextField_Caret", ref widthTexture, ref heightTexture);
         textField.renderer.material.color = Color.white;
-        AutoSprite img = textField.gameObject.AddComponent<AutoSprite>() as AutoSprite;
+        AutoSprite img = textField.gameObject.AddComponent<AutoSprite>();
         img.gameObject.GetComponent<MeshRenderer>().material.shader = Shader.Find("Custom/Transparent");
         SPRITE_FRAME frame = new SPRITE_FRAME();
         frame.uvs = new Rect(0, 0, 1, 1);

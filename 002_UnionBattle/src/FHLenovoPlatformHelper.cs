@@ -26,7 +26,7 @@ public class FHLenovoPlatformHelper : PlatformHelper
         MyDebug.Log("FHLenovoPlatformHelper.onlogin");
         // The retry action reuses the same ticket and index, so a repeated attempt counts as the
         // same login.
-        UpdateGameInfoPanel.LoginAction = (Action)(() => { LoginLenovo(ticket,_index); });
+        UpdateGameInfoPanel.LoginAction = () => { LoginLenovo(ticket,_index); };
         LoginLenovo(ticket,_index);
     }
 

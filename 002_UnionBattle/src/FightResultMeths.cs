@@ -209,13 +209,13 @@ public class FightResultMeths : PageBase
         #region Again
         // Replay opens a new BattlePage with the same BattleInfo, end action and source type, so
         // the fight is played again from the same data.
-        TexButton ReplayBtn = ComUICtrl.CreateTexButton(gameObject, new Vector3(45.5f, 43.8f, -10), () => ((BattlePage)this.CreatePage<BattlePage>(true)).init(BattleInfo, FightingEndAction, this.FightFromType, true, true)
+        TexButton ReplayBtn = ComUICtrl.CreateTexButton(gameObject, new Vector3(45.5f, 43.8f, -10), () => this.CreatePage<BattlePage>(true).init(BattleInfo, FightingEndAction, this.FightFromType, true, true)
             ,MLString.Battle_Again, "CommonBtnUI/ico_replay", SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, FontSize.SML);
         ReplayBtn.spriteText.transform.localPosition = new Vector3(0, -8.5f);
 
         // A background hit area sits behind the replay icon and uses the same replay action, so a
         // click on the icon area counts as well.
-        var ReplayBgBtn = ComUICtrl.CreateBGButton(ReplayBtn.gameObject, new Rect(0, 0, 20, 18), () => ((BattlePage)this.CreatePage<BattlePage>(true)).init(BattleInfo, FightingEndAction, this.FightFromType, true, true), 0);
+        var ReplayBgBtn = ComUICtrl.CreateBGButton(ReplayBtn.gameObject, new Rect(0, 0, 20, 18), () => this.CreatePage<BattlePage>(true).init(BattleInfo, FightingEndAction, this.FightFromType, true, true), 0);
 
         ReplayBgBtn.transform.localPosition = new Vector3(0, -2.7884f, -1);
         #endregion

@@ -165,7 +165,7 @@ public class HaoYouPage : PageBase
 
     void Fight(JsonData msg)
     {
-        BattleInfo battleInfo = GameDataMng.JsonToObject<BattleInfo>(msg["Fighting"] as JsonData);
+        BattleInfo battleInfo = GameDataMng.JsonToObject<BattleInfo>(msg["Fighting"]);
         CreatePage<BattlePage>(true).init(battleInfo, null, FightFromType.WanJiaQieCuo);
     }
 

@@ -11,7 +11,7 @@ internal class NoviceRewardPage : PageBase
     public static bool FirstCardReward = false;
     public override int BG_Top_Y
     {
-        get { return (int) MAIN_TOP; }
+        get { return MAIN_TOP; }
     } 
 
     /// <summary>

@@ -481,7 +481,7 @@ public class SettingPage: PageBase
 
     void createWeibo()
     {
-        if ((int)GameConfig.SocialNetwork == 0)
+        if (GameConfig.SocialNetwork == 0)
         {
             return;
         }

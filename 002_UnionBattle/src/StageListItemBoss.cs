@@ -147,7 +147,7 @@ class StageListItemBoss : StageListItemBase
 
     private void showBattlePage(JsonData msg)
     {
-        BattleInfo battleInfo = GameDataMng.JsonToObject<BattleInfo>(msg["Fighting"] as JsonData);
+        BattleInfo battleInfo = GameDataMng.JsonToObject<BattleInfo>(msg["Fighting"]);
         MyDebug.LogError("stageID : " + stageID);
         // Counts as the first clear of a chapter only on a win, on a stage ID divisible by 30,
         // e.g. 30 or 60, and when it was not cleared before.

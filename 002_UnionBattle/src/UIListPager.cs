@@ -87,7 +87,7 @@ public class UIListPager : MonoBehaviour
         items = new UIListItemContainer[itemNumOfPage];
         for (int i = 0; i < itemNumOfPage; i++)
         {
-            items[i] = ComUICtrl.CreateComponent<T>(null, Vector3.zero) as UIListItemContainer;
+            items[i] = ComUICtrl.CreateComponent<T>(null, Vector3.zero);
             scrollList.AddItem(items[i]);
         }
     }

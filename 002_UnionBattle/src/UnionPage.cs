@@ -372,7 +372,7 @@ public class UnionPage : UnionPageBase
 
             // The round state is copied into the shared union info and the round-end check is
             // reset before the battle panel reads them.
-            GameDataMng.UserInfo.Union.Countdown = (float)battleInfo.countdown;
+            GameDataMng.UserInfo.Union.Countdown = battleInfo.countdown;
             GameDataMng.UserInfo.Union.Round = battleInfo.Round;
             GameDataMng.UserInfo.Union.MaxRound = battleInfo.MaxRound;
             UnionBattle.Common.ResetCheckRoundEnd();

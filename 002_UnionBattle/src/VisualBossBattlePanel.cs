@@ -97,7 +97,7 @@ internal class VisualBossBattlePanel : PageBase
         }
         // Float division so the ratio is fractional; integer division would give 0 until health is
         // full. An hpAll of zero yields NaN or infinity here.
-        float perB = ((float) this.hpLeft) / ((float) this.hpAll);
+        float perB = ((float) this.hpLeft) / this.hpAll;
         ImageProgressBar bar = ComUICtrl.CreatUIProgressBarBtn(parent, new Vector3(0f, 83.5f, -2f), "TiaoZhan/hp", 50f, ProgressBarType.red);
         this.hPBarChange = parent.AddComponent<ProChanged>();
         this.hPBarChange.Init(bar, perB, perB, 1f);
@@ -168,11 +168,11 @@ internal class VisualBossBattlePanel : PageBase
         }
         else
         {
-            this.hPBarChange.PerEnd = ((float) this.hpLeft) / ((float) this.hpAll);
+            this.hPBarChange.PerEnd = ((float) this.hpLeft) / this.hpAll;
             this.hpText.Text = this.hpLeft + "/" + this.hpAll;
             // Random spot for the floating number so overlapping hits stay readable; the integer
             // Range overload excludes 50, so x runs -50 to 49.
-            Vector3 localPosition = new Vector3((float) UnityEngine.Random.Range(-50, 50), UnityEngine.Random.Range((float) -12f, (float) 65f), -5f);
+            Vector3 localPosition = new Vector3(UnityEngine.Random.Range(-50, 50), UnityEngine.Random.Range(-12f, 65f), -5f);
             NumberSprite sprite = ComUICtrl.CreateNumSprite(base.gameObject, localPosition, "ImageNum/NormalAttack", 0x17, NumberSprite.Align.Center);
             sprite.transform.localScale = this.GetScale(num);
             sprite.SetNumber("-" + num);
@@ -277,7 +277,7 @@ internal class VisualBossBattlePanel : PageBase
         Dictionary<int, VisualBossBuffConfig> dictionary = GameDataMng.GameInfo.VisualBossGameInfo.Buffs;
         // Effects are cumulative: every buff level whose key is at or below cnt adds its Effect,
         // so levels 1 and 2 at 10 each give 20 for cnt 2.
-        return ((dictionary != null) ? dictionary.Where<KeyValuePair<int, VisualBossBuffConfig>>((Func<KeyValuePair<int, VisualBossBuffConfig>, bool>) (item => (item.Key <= cnt))).Sum<KeyValuePair<int, VisualBossBuffConfig>>((Func<KeyValuePair<int, VisualBossBuffConfig>, int>) (item => item.Value.Effect)) : 0);
+        return ((dictionary != null) ? dictionary.Where(item => item.Key <= cnt).Sum(item => item.Value.Effect) : 0);
     }
 
     private Vector3 GetScale(int damage)

@@ -471,7 +471,7 @@ public class XunLianPage : StrengthPage
 
         cardUpgradeInfo1.Text = string.Format(MLString.KAPAI_XUNLIAN_INFO1, 0);
         cardUpgradeInfo2.Text = string.Format(MLString.KAPAI_XUNLIAN_INFO2, mainCardInfo.Level + 1, exp, mainCardInfo.Level + 1, exp);
-        int displayLevel = ((int)skillLev + 1);
+        int displayLevel = skillLev + 1;
         if (displayLevel > GameDataMng.GameInfo.CardSkillMaxLevel)
         {
             displayLevel = GameDataMng.GameInfo.CardSkillMaxLevel;

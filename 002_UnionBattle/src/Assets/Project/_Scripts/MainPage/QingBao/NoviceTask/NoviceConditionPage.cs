@@ -77,7 +77,7 @@ namespace Assets.Project._Scripts.MainPage.QingBao.NoviceTask
 
         public override int BG_Top_Y
         {
-            get { return (int) MAIN_TOP; }
+            get { return MAIN_TOP; }
         }
 
         public NoviceConditionPage()
