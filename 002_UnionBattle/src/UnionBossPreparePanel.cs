@@ -77,7 +77,7 @@ public class UnionBossPreparePanel : PageBase
         {
             // A member whose PLevel is 20 cannot summon and gets the call-limit tip instead,
             // whatever stones they hold.
-            if (plevel != 20)
+            if (plevel != (int)UnionMember.PostType.Normal)
             {
                 // Checked against the local count before any request; summoning needs at least
                 // HunshiCost1, so holding exactly the cost is enough.
@@ -100,7 +100,7 @@ public class UnionBossPreparePanel : PageBase
         }, string.Empty, SpriteText.Anchor_Pos.Middle_Center, SpriteText.Alignment_Type.Center, 100, 1f);
         var button2 = ComUICtrl.CreateImageButton(zhaohuanObj, new Vector3(28.762f, -20f, -1f), "UnionBoss/zhaohuantanzi_1", () =>
         {
-            if (plevel != 20)
+            if (plevel != (int)UnionMember.PostType.Normal)
             {
                 // Same rule as the ordinary button, using the senior stock and HunshiCost2.
                 if (GameDataMng.GameInfo.UnionBossGameInfo == null) return;

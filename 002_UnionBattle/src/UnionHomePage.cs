@@ -278,7 +278,7 @@ internal class UnionHomePage : UnionPageBase
         var plevel = GameDataMng.UserInfo.Union.UnionMember.PLevel;
         // Only PLevel 1 and 2 get the assistant button. Update uses the same two levels to decide
         // which empty-notice hint to show.
-        if (plevel == 1 || plevel == 2)
+        if (plevel == (int)UnionMember.PostType.Chief || plevel == (int)UnionMember.PostType.Vice)
         {
             var ass = ComUICtrl.CreateImageButton(gameObject, new Vector3(55, 30, z), "Union/Home/btn_xiaomishu", () =>
                 {
@@ -332,7 +332,7 @@ internal class UnionHomePage : UnionPageBase
 					// Leader change is offered only when the server flag Chagne_captain is 1 and
 					// the player is not PLevel 1. Otherwise the same button is drawn grey with no
 					// action.
-					if(GameDataMng.UserInfo.Chagne_captain == 1 && plevel != 1)
+					if(GameDataMng.UserInfo.Chagne_captain == 1 && plevel != (int)UnionMember.PostType.Chief)
 					{
 						TexButton captain = ComUICtrl.CreateTexButton(assistBg.gameObject, new Vector3(-7.7f, -24, -1), () => 
                         {
@@ -502,7 +502,7 @@ internal class UnionHomePage : UnionPageBase
         else
         {
             var plevel = GameDataMng.UserInfo.Union.UnionMember.PLevel;
-            if (plevel == 1 || plevel == 2)
+            if (plevel == (int)UnionMember.PostType.Chief || plevel == (int)UnionMember.PostType.Vice)
             {
                 _gonggao.Text = MLString.UnionGongGao_Edit;
                 _gonggao.Color = Color.gray;

@@ -191,7 +191,7 @@ internal class UnionPostSlotItem : IUIListEffectItem
             UnionMember self = GameDataMng.UserInfo.Union.UnionMember;
             // Vice-chief needs post level 1; any other post needs a level number strictly below
             // the post's number.
-            if ((postType == UnionMember.PostType.Vice && self.PLevel != 1) || (postType != UnionMember.PostType.Vice && self.PLevel >= (int)postType))
+            if ((postType == UnionMember.PostType.Vice && self.PLevel != (int)UnionMember.PostType.Chief) || (postType != UnionMember.PostType.Vice && self.PLevel >= (int)postType))
             {
                 MyPanelBase.CreatePopTip<Tip>(new Vector3(0f, 50f), null).SetData(MLString.UnionPost_Limited, 2.5f);
             }
