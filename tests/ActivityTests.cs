@@ -40,7 +40,8 @@ public class ActivityTests
 				JsonObject notices = new JsonObject();
 				for (int i = 1; i <= 7; i++)
 				{
-					notices[i.ToString()] = JsonNode.Parse("{\"ID\":" + i + ",\"Title\":\"Notice" + i + "\",\"Descr\":\"Text" + i + " see http://127.0.0.1/n" + i + " now\",\"Show\":1,\"STime\":0,\"ETime\":100,\"Time\":\"T\",\"Iknow\":0}");
+					notices[i.ToString()] = JsonNode.Parse("{\"ID\":" + i + ",\"Title\":\"Notice" + i + "\",\"Descr\":\"Text" + i + " see http://127.0.0.1/n" + i + " now\",\"Show\":1,\"STime\":0,\"ETime\":100,\"Time\":\"T\",\"Iknow\":0"
+						+ (i == 2 ? ",\"Cards\":{\"Equip\":{\"2004\":1}}}" : "}"));
 				}
 				user["Activity"]["Notice"] = notices;
 			});
@@ -50,6 +51,8 @@ public class ActivityTests
 			Assert.DoesNotContain("Notice6", game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("Text \"http://127.0.0.1/n2\""), 2, "tap Notice2"), game.Screen());
 			Assert.Contains("Descr \"Text2 see  now\"", game.Screen());
+			// Notice 2 gives a treasure (equipment type 2), which shows its health cap.
+			Assert.Contains("ATTACK_MAX \"HP_MAX ", game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("TONG_QIAN  100"), 3, "tap HuoDong/praise"), game.Screen());
 			Assert.Contains("Option=Activity Method=activityIknow params=[\"2\"]", Log(game));
 		}

@@ -110,9 +110,6 @@ class EquipEffect
         return String.Empty;
     }
 
-    /// <summary>
-    /// Unlike the other helpers, type 2 returns DEFENSE_MAX and type 3 returns HP_MAX here.
-    /// </summary>
     public static string GetAttrStr_Max(int type)
     {
         if (type == 1)
@@ -121,11 +118,11 @@ class EquipEffect
         }
         if (type == 2)
         {
-            return MLString.DEFENSE_MAX;
+            return MLString.HP_MAX;
         }
         if (type == 3)
         {
-            return MLString.HP_MAX;
+            return MLString.DEFENSE_MAX;
         }
         return String.Empty;
     }
