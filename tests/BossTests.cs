@@ -294,6 +294,11 @@ public class BossTests
 			game.See("BOSSRANKREWARD_1_2", 2, "tap TiaoZhan/jiantou");
 			game.See("BossRewardCard");
 			game.See("text \"YUAN_BAO X 30\"");
+			// A rank reply that comes after the switch back to the rewards leaves them shown.
+			game.Run(() => game.Count("Option=BossSeasonRank Method=") == 4, 2, "tap ZHAN_GONG_PAI_HANG", "tap PAI_MING_JIANG_LI");
+			game.Host.Wait(0.5f);
+			Assert.Contains("text \"YUAN_BAO X 30\"", game.Screen());
+			Assert.DoesNotContain("Intergral", game.Screen());
 		}
 	}
 

@@ -365,6 +365,11 @@ public class BossRankPage : PageBase
 
 	private void OnUpdateListInfo(JsonData msg)
 	{
+		// A reply that comes after the switch to the reward view leaves that list alone.
+		if (indexRA == 2)
+		{
+			return;
+		}
 		Dictionary<int, BossRankItemInfo> dic = GameDataMng.JsonToObject<Dictionary<int, BossRankItemInfo>>(msg);
 		// Clears old rows so that switching tabs does not stack the results.
 		scrollList.ClearList(true);
