@@ -30,7 +30,7 @@ public class ShopTests
 			SignIn(game, "{\"Activity\":{\"Notice\":{\"13\":{\"ID\":13,\"STime\":0,\"ETime\":1800000000},\"75\":{\"ID\":75,\"STime\":0,\"ETime\":1800000000}},"
 				+ "\"Config\":{\"DaojuDazheInfo\":{\"12\":35},\"ItemCountConfig\":{\"12\":{\"buy\":2,\"give\":1}}}},"
 				+ "\"user_config\":{\"2\":{\"num\":3,\"flag\":1},\"12\":{\"num\":0,\"flag\":0}},\"limitEveryDay\":{\"10\":{\"item_count\":0}},\"userItem\":{}}");
-			game.Reply("userItem.shopBuyItem", "{\"result\":\"Succeed\",\"UserInfo\":{\"Gold\":500,\"userItem\":{\"14\":1}}}");
+			game.Reply("userItem.shopBuyItem", "{\"result\":\"Succeed\",\"UserInfo\":{\"Gold\":500,\"userItem\":{\"14\":1},\"limitEveryDay\":{\"2\":{\"item_count\":9}}}}");
 			Assert.True(game.Run(() => game.Screen().Contains("ShopPanel"), 3, "tap MainPageInfo/menu_zhaomu", "tap ShangCheng_2"), game.Screen());
 			string screen = game.Screen();
 			// Nine items, eight to a page, the discounted one first.
@@ -50,7 +50,7 @@ public class ShopTests
 			Assert.Contains("Option=userItem Method=shopBuyItem params=[\"14\",\"1\"]", File.ReadAllText(game.Log));
 			Assert.True(game.Run(() => game.Screen().Contains("SHENG_YU COMMON_YELLOW1"), 3, "tap DIAN_JI_LING_QU"), game.Screen());
 
-			// Hot items: 2 and 12; item 2 buys at most its cap of 3 though 200 yuanbao pay for 5.
+			// Hot items: 2 and 12; item 2 buys at most its cap of 3 though 200 yuanbao pay for 5 and today allows 9.
 			Assert.True(game.Run(() => game.Screen().Contains("Index \"1/1\""), 2, "tap CommonBtnUI/renqi"), game.Screen());
 			Assert.DoesNotContain("\"ITEM_1\"", game.Screen());
 			Assert.True(game.Run(() => game.Screen().Contains("cQueRenPage"), 2, "tap GOU_MAI"), game.Screen());

@@ -188,11 +188,9 @@ public class cQueRenPage : PageBase
                 int item_count2;
                 if (GameDataMng.UserInfo.limitEveryDay != null
                     && GameDataMng.UserInfo.limitEveryDay.TryGetValue(itemInfo.ID, out limitEveryDay2)
-                    && limitEveryDay2.TryGetValue("item_count", out item_count2))
+                    && limitEveryDay2.TryGetValue("item_count", out item_count2)
+                    && divideAmount > item_count2)
                 {
-                    // The daily item_count replaces the amount outright instead of taking the
-                    // smaller value, so it can go above what the balance covers. Update then pulls
-                    // Num back down.
                     divideAmount = item_count2;
                     chooseCntNumber.NumberMax = divideAmount;
                 }
