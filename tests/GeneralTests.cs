@@ -141,9 +141,9 @@ public class GeneralTests
 		}
 	}
 
-	// Base tier: 100 s to its free pull, 10 ingots. Middle: free now. Top: an hour, 300 ingots, 240 in the all-day discount.
+	// Base tier: 100 s to its free pull, 10 ingots. Middle: free now, though pulled before. Top: an hour, 300 ingots, 240 in the all-day discount.
 	const string Recruit = "\"YuanBao\":730,\"MaxCardNum\":8,\"userItem\":{\"110\":2},\"PIntimacyCTime\":100,\"PYuanBao50CTime\":0,\"PYuanBao200CTime\":3600,"
-		+ "\"PYuanBao200Num\":1,\"FirstPump1\":1,\"FirstPump2\":1,\"FirstPump3\":1,"
+		+ "\"PYuanBao50Num\":1,\"PYuanBao200Num\":1,\"FirstPump1\":1,\"FirstPump2\":1,\"FirstPump3\":1,"
 		+ "\"Activity\":{\"Notice\":{},\"Config\":{\"WanLiDiscount\":{\"startTime\":0,\"endTime\":86399,\"cost_1\":8,\"cost_2\":40,\"cost_3\":240}}},";
 
 	[Fact]

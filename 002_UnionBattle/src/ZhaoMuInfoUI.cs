@@ -634,19 +634,8 @@ public class ZhaoMuInfoUI : MyPanelBase
         int cost = getGoldRecruitCost(RecruitType.Middle);
         if ((int) GameDataMng.UserInfo.PYuanBao50CTime <= 0)
         {
-            // For this tier any earlier use (a count of 1 or more) makes an expired timer a paid
-            // draw. Update still labels the button as free in that case.
-            if (GameDataMng.UserInfo.PYuanBao50Num >= 1)
-            {
-                ComUICtrl.CreateDialog(gameObject, string.Format(MLString.ZHAO_MU_HUA_FEI_YUAN_BAO, cost), MLString.QUE_DING,
-                                     ()=>
-                                        WebRequestHelper.ZhaoMuWuJiang(WebRequestHelper.ZhaomuFree.nofree, WebRequestHelper.ZhaomuType.Bailitiaoyi, RecruitCardCallBack)
-                                     );
-            }
-            else
-            {
-                WebRequestHelper.ZhaoMuWuJiang(WebRequestHelper.ZhaomuFree.free, WebRequestHelper.ZhaomuType.Bailitiaoyi, RecruitCardCallBack);
-            }
+            // An expired timer is a free draw, as Update labels it.
+            WebRequestHelper.ZhaoMuWuJiang(WebRequestHelper.ZhaomuFree.free, WebRequestHelper.ZhaomuType.Bailitiaoyi, RecruitCardCallBack);
         }
         else
         {
@@ -678,17 +667,7 @@ public class ZhaoMuInfoUI : MyPanelBase
         int cost = getGoldRecruitCost(RecruitType.Upper);
         if ((int) GameDataMng.UserInfo.PYuanBao200CTime <= 0)
         {
-            if (GameDataMng.UserInfo.PYuanBao200Num >= 1)
-            {
-                ComUICtrl.CreateDialog(gameObject, string.Format(MLString.ZHAO_MU_HUA_FEI_YUAN_BAO, cost), MLString.QUE_DING,
-                     () =>
-                         WebRequestHelper.ZhaoMuWuJiang(WebRequestHelper.ZhaomuFree.nofree, WebRequestHelper.ZhaomuType.Wanlitiaoyi, RecruitCardCallBack)
-                    );
-            }
-            else
-            {
-                WebRequestHelper.ZhaoMuWuJiang(WebRequestHelper.ZhaomuFree.free, WebRequestHelper.ZhaomuType.Wanlitiaoyi, RecruitCardCallBack);
-            }
+            WebRequestHelper.ZhaoMuWuJiang(WebRequestHelper.ZhaomuFree.free, WebRequestHelper.ZhaomuType.Wanlitiaoyi, RecruitCardCallBack);
         }
         else
         {
